@@ -1,0 +1,37 @@
+using dorbenor.timetracking.Core;
+using Soneta.Business;
+using Soneta.Business.App;
+using Soneta.Kadry;
+
+namespace dorbenor.timetracking.core.AutoTaskProcess;
+
+/// <summary>
+/// Implements IRow abstractly so it can be queued as one process item. It groups a level's
+/// employees under a manager.
+/// </summary>
+public abstract class OpenProcesHrBase : IRow, ISessionable
+{
+    public abstract string TableIWniosek { get; }
+    public abstract string TableStartHours { get; }
+    public abstract string LinkToEnova { get; }
+    public abstract Session Session { get; }
+    public abstract bool IsReadOnly();
+    public abstract VerifiersException GetVerifiers(bool withWarnings);
+    public abstract Table Table { get; }
+    public abstract Row Root { get; }
+    public abstract IRow Parent { get; }
+    public abstract RowState State { get; }
+    public abstract string Prefix { get; }
+    public abstract bool IsLive { get; }
+    public abstract int ID { get; }
+    public abstract TableInfo TableInfo { get; }
+    public abstract FeatureCollection Features { get; }
+
+    public Pracownik? Kierownik { get; set; }
+
+    public PoziomStruktura PoziomStruktury { get; set; } = null!;
+
+    public List<Pracownik> ListaPracownikowWgPoziomu { get; set; } = null!;
+
+    public List<Row> Rows { get; set; } = new();
+}

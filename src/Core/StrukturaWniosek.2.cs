@@ -1,0 +1,32 @@
+using Soneta.Business;
+using Soneta.Kadry;
+using dorbenor.timetracking.Enums;
+using Soneta.Types;
+using dorbenor.timetracking.core.Helper;
+using Soneta.Core.Source;
+using Soneta.Web.Business.Templates;
+using NLog;
+
+namespace dorbenor.timetracking.Core
+{
+	/// <summary>
+	/// This is the row table for request approval structures.
+	/// </summary>
+	public class StrukturyWniosek : TimeTrackingCoreModule.StrukturaWniosekTable
+	{
+
+	}
+
+	/// <summary>
+	/// This is a type-specific table derived from StrukturyWniosek.
+	/// </summary>
+	public class StrukturyWniosekDzial : StrukturyWniosek
+	{
+
+	}
+
+	public class StrukturyWniosekKierownikHr : StrukturyWniosek
+	{
+
+	}
+}

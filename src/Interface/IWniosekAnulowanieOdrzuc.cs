@@ -1,0 +1,13 @@
+namespace dorbenor.timetracking.Interface
+{
+    /// <summary>
+    /// Anulowanie odrzucenia wniosku
+    /// </summary>
+    public interface IWniosekAnulowanieOdrzuc
+    {
+        /// <summary>
+        /// Reverses a rejection.
+        /// </summary>
+        void AkcjaAnulujOdrzuć();
+    }
+}

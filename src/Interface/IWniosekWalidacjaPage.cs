@@ -1,0 +1,15 @@
+using Soneta.KalendarzPlace;
+
+namespace dorbenor.timetracking.Interface
+{
+    /// <summary>
+    /// Walidacje strony wniosku
+    /// </summary>
+    public interface IWniosekWalidacjaPage
+    {
+        /// <summary>
+        /// Checks the whole request page before acceptance.
+        /// </summary>
+        void WalidacjaZaakceptujPage();
+    }
+}
