@@ -5,6 +5,9 @@ using dorbenor.timetracking.Enums;
 using Soneta.Business;
 using Soneta.Kadry;
 using Soneta.Types;
+using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace dorbenor.timetracking.AutoTaskProcess;
 
@@ -80,8 +83,8 @@ public abstract class AutoTaskProcessBase
             }
         }
 
-        // Set only after every batch has run; the status is Ok only with zero errors.
-        AutoTaskLog.StatusZadania = AutoTaskLog.IloscBledow == 0 ? AutoTaskStatus.Ok : AutoTaskStatus.Bledy;
+        // Set only after every batch has run; the status is Poprawne only with zero errors.
+        AutoTaskLog.StatusZadania = AutoTaskLog.IloscBledow == 0 ? AutoTaskStatus.Poprawne : AutoTaskStatus.Bledne;
 
         //Wysyłanie powiadomień do administratora
         foreach (var powiadomienie in AutoTask.PowiadomienieAutoTask.Where(x =>

@@ -3,7 +3,7 @@ using Soneta.Core;
 using Soneta.Kalendarz;
 using Soneta.Types;
 using dorbenor.timetracking.Enums;
-using TimeTrackingCoreModule;
+using static dorbenor.timetracking.Core.TimeTrackingCoreModule;
 using System;
 
 namespace dorbenor.timetracking.Core

@@ -3,10 +3,8 @@ using Soneta.Business;
 using System.Linq;
 using Soneta.Business.App;
 using Soneta.Business.Db;
-using Soneta.Core.CoreModule;
 using Soneta.Kadry;
 using Soneta.CRM;
-using Soneta.Ksiega;
 using Soneta.Types;
 using Soneta.Tools;
 

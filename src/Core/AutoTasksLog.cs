@@ -1,7 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using Soneta.Business;
 using Soneta.Business.App;
-using dorbenor.timetracking.Core.Helpers;
 
 namespace dorbenor.timetracking.Core{
     /// <summary>

@@ -3,7 +3,6 @@ using Soneta.Business.Db;
 using Soneta.Business.UI;
 using Soneta.Config;
 using Soneta.Core;
-using Soneta.Ksiega;
 using Soneta.Tools;
 using Soneta.Types;
 using Soneta.Web.Business;

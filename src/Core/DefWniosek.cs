@@ -10,12 +10,8 @@ using Soneta.Tools;
 using Soneta.Types;
 using Soneta.Web.Business;
 using Soneta.Kalend;
-using dorbenor.timetracking.Tekst;
 using dorbenor.timetracking.Enums;
-using Soneta.Workflow.Activities;
 using Soneta.Business.App;
-using dorbenor.timetracking.Core.Workflow;
-using dorbenor.timetracking.Workflow;
 
 
 namespace dorbenor.timetracking.Core

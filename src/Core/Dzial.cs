@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using dorbenor.timetracking.Core;
-using dorbenor.timetracking.Tekst;
 using Soneta.Business;
 using Soneta.Core;
 using Soneta.Kadry;

@@ -4,7 +4,6 @@ using System.Linq;
 using Soneta.Business;
 using Soneta.Business.Db;
 using Soneta.Kadry;
-using dorbenor.timetracking.Tekst;
 using dorbenor.timetracking.Enums;
 using dorbenor.timetracking.Model;
 using Soneta.Workflow;
@@ -94,7 +93,7 @@ namespace dorbenor.timetracking.Core
                                 !EnovaMail.TestMail(x.KierownikPodwojnaAkceptacja.EMAIL))
                                 return true;
 
-                            if (SprawdzPoziom(x.Pracownik, x.KierownikPodwojnaAkceptacja, 3))
+                            if (SprawdzPoziom(wp.Pracownik, x.KierownikPodwojnaAkceptacja, 3))
                                 return false;
                         }                            
                     }

@@ -1,11 +1,6 @@
-using dorbenor.timetracking.Core.Data;
-using dorbenor.timetracking.Core.Workflow.Struktura;
 using dorbenor.timetracking.Enums;
 using Soneta.Business;
 using Soneta.CRM;
-using Soneta.Enums;
-using Soneta.Ksiega;
-using Soneta.Tables;
 using Soneta.Types;
 using Soneta.Workflow;
 using System;

@@ -3,22 +3,19 @@ using System;
 using System.ComponentModel;
 using System.Text;
 using dorbenor.timetracking.core.Weryfikatory.Struktura;
-using Soneta.Access;
 using Soneta.Business;
 using Soneta.Business.App;
 using Soneta.Business.Db;
 using Soneta.Core;
 using Soneta.Kadry;
 using Soneta.Langs;
-using Soneta.Scheduler;
 using Soneta.Tools;
 using Soneta.Types;
 
 namespace dorbenor.timetracking.Core {
-    [System.CodeDom.Compiler.GeneratedCode("Soneta.CodeGenerators", "4")]
     public partial class TimeTrackingCoreModule : Soneta.Business.Module {
         #region Nested Types
-        public abstract class StrukturaWniosekTable : Soneta.Business.Table {
+        public abstract partial class StrukturaWniosekTable : Soneta.Business.Table {
 
             public new StrukturaWniosek[] this[int[] ids] {
                 get {
@@ -110,7 +107,7 @@ namespace dorbenor.timetracking.Core {
                             row.ID};
                 }
 
-                public Soneta.Business.SubTable<StrukturaWniosek> this[Soneta.Kadry.Dzial dzial] {
+                public Soneta.Business.SubTable<StrukturaWniosek> this[dorbenor.timetracking.Core.Dzial dzial] {
                     get {
                         return new Soneta.Business.SubTable<StrukturaWniosek>(this, dzial);
                     }
@@ -214,13 +211,13 @@ namespace dorbenor.timetracking.Core {
                     }
                 }
 
-                public Soneta.Business.SubTable<StrukturaWniosek> this[Soneta.Kadry.Pracownik pracownik, Soneta.Kadry.Dzial dzial] {
+                public Soneta.Business.SubTable<StrukturaWniosek> this[Soneta.Kadry.Pracownik pracownik, dorbenor.timetracking.Core.Dzial dzial] {
                     get {
                         return new Soneta.Business.SubTable<StrukturaWniosek>(this, new object[] { pracownik, dzial });
                     }
                 }
 
-                public Soneta.Business.SubTable<StrukturaWniosek> this[Soneta.Kadry.Pracownik pracownik, Soneta.Kadry.Dzial dzial, dorbenor.timetracking.Enums.TypStruktury typstruktury] {
+                public Soneta.Business.SubTable<StrukturaWniosek> this[Soneta.Kadry.Pracownik pracownik, dorbenor.timetracking.Core.Dzial dzial, dorbenor.timetracking.Enums.TypStruktury typstruktury] {
                     get {
                         return new Soneta.Business.SubTable<StrukturaWniosek>(this, new object[] { pracownik, dzial, typstruktury });
                     }
@@ -377,12 +374,12 @@ namespace dorbenor.timetracking.Core {
             
             [Category("Ogólne")]
             [Caption("Dzial")]
-            public Soneta.Kadry.Dzial Dzial {
+            public dorbenor.timetracking.Core.Dzial Dzial {
                 get {
                     if ((this.record == null)) {
                         this.GetRecord();
                     }
-                    return ((Soneta.Kadry.Dzial)(this.GetRowReference(ref this.record.Dzial)));
+                    return ((dorbenor.timetracking.Core.Dzial)(this.GetRowReference(ref this.record.Dzial)));
                 }
                 set {
                     StrukturaWniosekSchema.DzialBeforeEdit?.Invoke(((StrukturaWniosekRow)(StrukturaWniosek)(this)), ref value);
@@ -543,13 +540,13 @@ namespace dorbenor.timetracking.Core {
             #endregion
         }
         
-        public static class StrukturaWniosekSchema {
+        public static partial class StrukturaWniosekSchema {
             #region Delegates
             internal static RowDelegate<StrukturaWniosekRow, Soneta.Kadry.Pracownik> KierownikBeforeEdit;
             internal static RowDelegate<StrukturaWniosekRow> KierownikAfterEdit;
             internal static RowDelegate<StrukturaWniosekRow, PoziomStruktura> PoziomBeforeEdit;
             internal static RowDelegate<StrukturaWniosekRow> PoziomAfterEdit;
-            internal static RowDelegate<StrukturaWniosekRow, Soneta.Kadry.Dzial> DzialBeforeEdit;
+            internal static RowDelegate<StrukturaWniosekRow, dorbenor.timetracking.Core.Dzial> DzialBeforeEdit;
             internal static RowDelegate<StrukturaWniosekRow> DzialAfterEdit;
             internal static RowDelegate<StrukturaWniosekRow, int> UnitTypeBeforeEdit;
             internal static RowDelegate<StrukturaWniosekRow> UnitTypeAfterEdit;
@@ -583,8 +580,8 @@ namespace dorbenor.timetracking.Core {
                 PoziomAfterEdit = (RowDelegate<StrukturaWniosekRow>)System.Delegate.Combine(PoziomAfterEdit, value);
             }
 
-            public static void AddDzialBeforeEdit(RowDelegate<StrukturaWniosekRow, Soneta.Kadry.Dzial> value) {
-                DzialBeforeEdit = (RowDelegate<StrukturaWniosekRow, Soneta.Kadry.Dzial>)System.Delegate.Combine(DzialBeforeEdit, value);
+            public static void AddDzialBeforeEdit(RowDelegate<StrukturaWniosekRow, dorbenor.timetracking.Core.Dzial> value) {
+                DzialBeforeEdit = (RowDelegate<StrukturaWniosekRow, dorbenor.timetracking.Core.Dzial>)System.Delegate.Combine(DzialBeforeEdit, value);
             }
 
             public static void AddDzialAfterEdit(RowDelegate<StrukturaWniosekRow> value) {

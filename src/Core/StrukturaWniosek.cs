@@ -7,7 +7,7 @@ using Soneta.Types;
 using Soneta.Workflow;
 using dorbenor.timetracking.Enums;
 using dorbenor.timetracking.Interface;
-using TimeTrackingCoreModule;
+using static dorbenor.timetracking.Core.TimeTrackingCoreModule;
 
 namespace dorbenor.timetracking.Core
 {

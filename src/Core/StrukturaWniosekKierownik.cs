@@ -1,4 +1,3 @@
-using dorbenor.timetracking.CalendExt;
 using System;
 using System.Collections.Generic;
 using System.Linq;

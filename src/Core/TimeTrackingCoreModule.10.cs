@@ -9,15 +9,10 @@ using System.Runtime.CompilerServices;
 using Soneta.Types;
 using Soneta.Business;
 using Soneta.Business.Db;
-using Soneta.Business.Licence;
 using Soneta.Core;
-using Soneta.KadryPlace;
 using Soneta.Langs;
-using Soneta.Ksiega;
-using Soneta.Notusy;
 using Soneta.CRM;
 
-using dorbenor.KalendarzHelper;
 using dorbenor.timetracking.Enums;
 using dorbenor.timetracking.Core;
 

@@ -6,15 +6,10 @@ using System.Security.Cryptography;
 using Soneta.Types;
 using Soneta.Business;
 using Soneta.Business.Db;
-using Soneta.Business.TypeConverters;
-using dorbenor.timetracking.Core.Cleanup;
 
-using dorbenor.kalendext;
 using Soneta.Kadry;
 using Soneta.Core;
-using Soneta.Ksiega;
 using Soneta.Kadry;
-using dorbenor.timetracking.Core.Forms;
 using dorbenor.timetracking.Core;
 using Soneta.Kadry;
 using Soneta.Core;

@@ -2,7 +2,6 @@ namespace dorbenor.timetracking.Core
 {
     using System.CodeDom.Compiler;
     using System.ComponentModel;
-    using dorbenor.kalendext;
     using Soneta.Business;
     using Soneta.Business.App;
     using Soneta.Core;

@@ -169,7 +169,7 @@ namespace dorbenor.timetracking.Core
                 /// <summary>
                 /// Returns every configuration row attached to one definition; it can be empty.
                 /// </summary>
-                public new Soneta.Business.SubTable<dorbenor.timetracking.Core.TimeTrackingCoreModule.KonfiguracjaUI> this[DefWniosku defwniosku] { get { return new Soneta.Business.SubTable<dorbenor.timetracking.Core.TimeTrackingCoreModule.KonfiguracjaUI>(this, (object)defwniosku); } }
+                public new Soneta.Business.SubTable<dorbenor.timetracking.Core.KonfiguracjaUI> this[DefWniosku defwniosku] { get { return new Soneta.Business.SubTable<dorbenor.timetracking.Core.KonfiguracjaUI>(this, (object)defwniosku); } }
             }
 
             /// <summary>
@@ -187,7 +187,7 @@ namespace dorbenor.timetracking.Core
                 /// <summary>
                 /// Find returns null when no row has this name.
                 /// </summary>
-                public new KonfiguracjaUI this[string nazwa] { get { return (dorbenor.timetracking.Core.TimeTrackingCoreModule.KonfiguracjaUI)base.Find(new object[] {nazwa}); } }
+                public new KonfiguracjaUI this[string nazwa] { get { return (dorbenor.timetracking.Core.KonfiguracjaUI)base.Find(new object[] {nazwa}); } }
             }
 
             public class WgDefWnioskuNazwaKey : Soneta.Business.Key<KonfiguracjaUI>
@@ -202,12 +202,12 @@ namespace dorbenor.timetracking.Core
                 /// Prefix lookup on the definition only; it yields the same rows as WgDefWniosku,
                 /// but ordered by name.
                 /// </summary>
-                public new Soneta.Business.SubTable<dorbenor.timetracking.Core.TimeTrackingCoreModule.KonfiguracjaUI> this[DefWniosku defwniosku] { get { return new Soneta.Business.SubTable<dorbenor.timetracking.Core.TimeTrackingCoreModule.KonfiguracjaUI>(this, (object)defwniosku); } }
+                public new Soneta.Business.SubTable<dorbenor.timetracking.Core.KonfiguracjaUI> this[DefWniosku defwniosku] { get { return new Soneta.Business.SubTable<dorbenor.timetracking.Core.KonfiguracjaUI>(this, (object)defwniosku); } }
                 /// <summary>
                 /// Prefix lookup on definition and name; it can return several rows because ID is
                 /// still part of the key.
                 /// </summary>
-                public new Soneta.Business.SubTable<dorbenor.timetracking.Core.TimeTrackingCoreModule.KonfiguracjaUI> this[DefWniosku defwniosku, string nazwa] { get { return new Soneta.Business.SubTable<dorbenor.timetracking.Core.TimeTrackingCoreModule.KonfiguracjaUI>(this, new object[] {defwniosku, nazwa}); } }
+                public new Soneta.Business.SubTable<dorbenor.timetracking.Core.KonfiguracjaUI> this[DefWniosku defwniosku, string nazwa] { get { return new Soneta.Business.SubTable<dorbenor.timetracking.Core.KonfiguracjaUI>(this, new object[] {defwniosku, nazwa}); } }
             }
         }
 

@@ -8,6 +8,8 @@ namespace dorbenor.timetracking.Enums;
 /// </summary>
 public enum StatusWniosku
 {
+    [Caption("Brak")]
+    Brak = -1,
     [Caption("Nowy")]
     Nowy = 0,
     [Caption("Do akceptacji")]

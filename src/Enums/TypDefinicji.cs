@@ -7,6 +7,9 @@ namespace dorbenor.timetracking.Enums;
 /// </summary>
 public enum TypDefinicji
 {
+    [Caption("Nieokreślona")]
+    NIEKREŚLONA = -1,
+
     [Caption("Podstawowa")]
     Podstawowa = 0,
 

@@ -1,4 +1,3 @@
-using dorbenor.timetracking.Core.Workflow.Struktura;
 using dorbenor.timetracking.Enums;
 using System;
 

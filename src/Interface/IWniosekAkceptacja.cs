@@ -1,10 +1,8 @@
 using Soneta.Business;
 using Soneta.Core;
-using Soneta.Execution;
 using Soneta.Workflow;
 using Soneta.Kadry;
 using dorbenor.timetracking.Enums;
-using Soneta.Reports.Spec;
 
 namespace dorbenor.timetracking.Interface
 {

@@ -1,6 +1,5 @@
 using Soneta.Business;
 using Soneta.Core;
-using Soneta.Execution;
 using System.Collections.Generic;
 using Soneta.Workflow;
 using Soneta.Kadry;

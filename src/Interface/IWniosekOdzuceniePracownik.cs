@@ -1,5 +1,3 @@
-using Soneta.VacationPlace;
-
 namespace dorbenor.timetracking.Interface
 {
     /// <summary>

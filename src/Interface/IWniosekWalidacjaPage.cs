@@ -1,5 +1,3 @@
-using Soneta.KalendarzPlace;
-
 namespace dorbenor.timetracking.Interface
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using Soneta.Business;
 using Soneta.Core;
-using Soneta.Execution;
 
 namespace dorbenor.timetracking.Model
 {

@@ -1,11 +1,9 @@
 using Soneta.Business;
 using Soneta.Core;
-using Soneta.Execution;
 using Soneta.HR;
 using Soneta.Kadry;
 using Soneta.Types;
 using Soneta.Workflow;
-using dorbenor.Validators;
 using dorbenor.timetracking.Enums;
 
 namespace dorbenor.timetracking.Model

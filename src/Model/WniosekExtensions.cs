@@ -52,7 +52,7 @@ public static class WniosekExtensions
           IWniosekKierownik wniosekKierownik1 = (IWniosekKierownik) wniosekObject;
           // With default notifications only the single manager stored on the request is notified.
           // Any other setting notifies every accepting manager from the configured structure.
-          if (((IWniosekBase) wniosekKierownik1).Definicja.RozszezonePowiadomia == RodzajPowiadomienia.Domyślnie)
+          if (((IWniosekBase) wniosekKierownik1).Definicja.RozszezonePowiadomia == WniosekPowiadomienia.PowiadomienieKierownik)
           {
             list.Add((ITaskUser) wniosekKierownik1.Kierownik);
             break;
@@ -61,7 +61,7 @@ public static class WniosekExtensions
           break;
         case StatusWniosku.DoAkceptacjiAnulowanie:
         case StatusWniosku.DoDodatkowejAkceptacjiAnulowanie:
-          if (((IWniosekBase) wniosekObject).Definicja.RozszezonePowiadomia == RodzajPowiadomienia.Domyślnie)
+          if (((IWniosekBase) wniosekObject).Definicja.RozszezonePowiadomia == WniosekPowiadomienia.PowiadomienieKierownik)
           {
             // For cancellation statuses the default recipient is the cancellation manager, not the
             // request's original manager.

@@ -1,6 +1,7 @@
 using Soneta.Business;
 using Soneta.Business.App;
 using Soneta.Kadry;
+using System.Collections.Generic;
 
 namespace dorbenor.timetracking.core.AutoTaskProcess;
 

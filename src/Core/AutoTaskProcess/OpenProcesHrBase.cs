@@ -2,6 +2,7 @@ using dorbenor.timetracking.Core;
 using Soneta.Business;
 using Soneta.Business.App;
 using Soneta.Kadry;
+using System.Collections.Generic;
 
 namespace dorbenor.timetracking.core.AutoTaskProcess;
 

@@ -3,6 +3,7 @@ using Soneta.Business;
 using Soneta.Business.App;
 using Soneta.Kadry;
 using Soneta.Types;
+using System.Collections.Generic;
 
 namespace dorbenor.timetracking.core.AutoTaskProcess;
 

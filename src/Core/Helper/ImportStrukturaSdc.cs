@@ -4,6 +4,10 @@ using dorbenor.timetracking.Core;
 using dorbenor.timetracking.Enums;
 using Soneta.Business;
 using Soneta.Business.App;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 
 namespace dorbenor.timetracking.core.Helper;
 

@@ -1,5 +1,4 @@
 using Soneta.Business;
-using Soneta.Execution;
 using Soneta.Kadry;
 using Soneta.Types;
 using Soneta.Core;

@@ -3,6 +3,9 @@ using dorbenor.timetracking.Enums;
 using dorbenor.timetracking.Interface;
 using dorbenor.timetracking.Model;
 using Soneta.Business;
+using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace dorbenor.timetracking.core.Interface.Base;
 
@@ -23,7 +26,7 @@ public static class WniosekExtensions
                 // With extended notifications off, only the manager stored on the request is used.
                 // Otherwise every accepting manager from the structure is used, with the structure
                 // type taken from the config.
-                if (wniosekObject.Definicja.RozszezonePowiadomia == false)
+                if (wniosekObject.Definicja.RozszezonePowiadomia == WniosekPowiadomienia.PowiadomienieKierownik)
                 {
                     taskUserList.Add(wniosekObject.Kierownik);
                 }
@@ -36,7 +39,7 @@ public static class WniosekExtensions
                 break;
             case StatusWniosku.DoAkceptacjiAnulowanie:
             case StatusWniosku.DoDodatkowejAkceptacjiAnulowanie:
-                if (wniosekObject.Definicja.RozszezonePowiadomia == false)
+                if (wniosekObject.Definicja.RozszezonePowiadomia == WniosekPowiadomienia.PowiadomienieKierownik)
                 {
                     // The request must implement IWniosekAnulowanieBase here, or the cast throws
                     // InvalidCastException.
@@ -50,7 +53,7 @@ public static class WniosekExtensions
 
                 break;
             case StatusWniosku.DoAkceptacjiZmiana:
-                if (wniosekObject.Definicja.RozszezonePowiadomia == false)
+                if (wniosekObject.Definicja.RozszezonePowiadomia == WniosekPowiadomienia.PowiadomienieKierownik)
                 {
                     // The request must implement IWniosekZmianaBase here, or the cast throws
                     // InvalidCastException.

@@ -1,6 +1,7 @@
 using dorbenor.timetracking.Core;
 using dorbenor.timetracking.Enums;
 using Soneta.Business;
+using System.Linq;
 
 namespace dorbenor.timetracking.core.Model.DefinicjaWniosku;
 

@@ -15,7 +15,7 @@ public class EmailHrPowiadomienieVerifier : ColVerifier<PowiadomienieWniosek>
     {
     }
 
-    public override string Description => string.Format(Soneta.Kalendarz.Strings.Ver_EmailPowiadomienie);
+    public override string Description => string.Format(Strings.Ver_EmailPowiadomienie);
 
     protected override bool IsValid()
     {

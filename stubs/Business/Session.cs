@@ -1,0 +1,323 @@
+// Stand-in for the host framework (Soneta.Business): the in-memory database behind a Login,
+// its sessions, transactions, modules and verifiers.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Soneta.Business.App;
+using Soneta.Business.Db;
+
+namespace Soneta.Business
+{
+    /// <summary>One in-memory database: the rows of every table, shared by the Login's sessions.</summary>
+    public class Database
+    {
+        private readonly Dictionary<TableInfo, List<Row>> rows = new Dictionary<TableInfo, List<Row>>();
+        private int lastId;
+
+        public Database(int version = 0) { Version = version; }
+
+        /// <summary>The version the database was at before the add-ons' initializers ran.</summary>
+        public int Version { get; set; }
+
+        internal int NextId() => ++lastId;
+
+        internal List<Row> RowsOf(TableInfo info)
+        {
+            if (!rows.TryGetValue(info, out var list))
+                rows[info] = list = new List<Row>();
+            return list;
+        }
+
+        /// <summary>The relations marked DeleteCascade that point at the row's table (or an interface it implements).</summary>
+        internal IEnumerable<KeyInfo> CascadesTo(Row row) =>
+            TableInfo.All.SelectMany(t => t.Keys).Where(k => k.DeleteCascade && k.PointsAt(row));
+    }
+
+    public class Login
+    {
+        public Login() : this(new Database()) { }
+
+        public Login(Database database) { Database = database; }
+
+        public Database Database { get; }
+
+        public Operator Operator { get; set; }
+
+        public string UserName { get; set; } = "Administrator";
+
+        public Session CreateSession() => CreateSession(false, false);
+
+        public Session CreateSession(bool readOnly, bool config) => CreateSession(readOnly, config, null);
+
+        public Session CreateSession(bool readOnly, bool config, string name) => new Session(this, readOnly, config, name);
+    }
+
+    public class Session : ISessionable, IDisposable
+    {
+        private readonly List<Row> added = new List<Row>();
+        private readonly List<Row> deleted = new List<Row>();
+        private readonly Dictionary<Row, Record> edited = new Dictionary<Row, Record>();
+        internal int CascadeDepth;
+
+        internal Session(Login login, bool readOnly, bool config, string name)
+        {
+            Login = login;
+            ReadOnly = readOnly;
+            Config = config;
+            Name = name;
+            Tables = new TableCollection(this);
+            Keys = new KeyCollection(this);
+            Modules = new ModuleCollection(this);
+            Verifiers = new Verifiers(this);
+        }
+
+        Session ISessionable.Session => this;
+        public Login Login { get; }
+        public bool ReadOnly { get; }
+        public bool Config { get; }
+        public string Name { get; }
+        public bool InImport { get; set; }
+        public bool IsDisposed { get; private set; }
+        public bool IsDeleting => CascadeDepth > 0;
+
+        public TableCollection Tables { get; }
+        public KeyCollection Keys { get; }
+        public ModuleCollection Modules { get; }
+        public Verifiers Verifiers { get; }
+
+        /// <summary>The web operator of a web session; null outside one.</summary>
+        public Operator WebOperator { get; set; }
+
+        public T Get<T>(T row) where T : IRow
+        {
+            if (row is Row r) r.Rebind(this);
+            return row;
+        }
+
+        public ITransaction Logout(bool editMode) => new Transaction(this);
+
+        internal void RememberAdded(Row row) => added.Add(row);
+
+        internal void RememberDeleted(Row row) => deleted.Add(row);
+
+        internal void RememberEdit(Row row, Record rec)
+        {
+            if (!edited.ContainsKey(row) && !added.Contains(row))
+                edited[row] = rec.Clone();
+        }
+
+        internal IEnumerable<Row> Changed() =>
+            added.Concat(edited.Keys).Where(r => r.IsLive).Distinct().ToList();
+
+        /// <summary>Checks the verifiers and makes this session's changes final.</summary>
+        public void Save()
+        {
+            Verifiers.Check();
+            foreach (var r in added.Concat(edited.Keys).Where(r => r.IsLive))
+                r.State = RowState.Normal;
+            foreach (var r in deleted)
+                r.Table.Store.Remove(r);
+            added.Clear();
+            edited.Clear();
+            deleted.Clear();
+        }
+
+        /// <summary>A session disposed with unsaved changes gives them back.</summary>
+        public void Dispose()
+        {
+            if (IsDisposed) return;
+            IsDisposed = true;
+            foreach (var r in added)
+            {
+                r.State = RowState.Detached;
+                r.Table.Store.Remove(r);
+            }
+            foreach (var kv in edited)
+            {
+                kv.Key.SetRecord(kv.Value);
+                if (kv.Key.State == RowState.Modified) kv.Key.State = RowState.Normal;
+            }
+            foreach (var r in deleted)
+                if (r.Table.Store.Contains(r)) r.State = RowState.Normal;
+        }
+    }
+
+    public interface ITransaction : IDisposable
+    {
+        void Commit();
+    }
+
+    internal class Transaction : ITransaction
+    {
+        private readonly Session session;
+
+        public Transaction(Session session) { this.session = session; }
+
+        /// <summary>Calls OnCommitting and OnCommitted of the changed rows; may be called more than once.</summary>
+        public void Commit()
+        {
+            var rows = session.Changed().ToList();
+            var context = Context.Empty.Clone(session);
+            foreach (var c in rows.OfType<ICommittable>())
+                c.OnCommitting(context);
+            foreach (var c in rows.OfType<ICommittable>())
+                c.OnCommitted(context);
+        }
+
+        public void Dispose() { }
+    }
+
+    public class TableCollection
+    {
+        private readonly Session session;
+        private readonly Dictionary<TableInfo, Table> tables = new Dictionary<TableInfo, Table>();
+
+        internal TableCollection(Session session) { this.session = session; }
+
+        public Table this[TableInfo info]
+        {
+            get
+            {
+                if (!tables.TryGetValue(info, out var t))
+                {
+                    t = info.CreateTable();
+                    t.Init(info, session);
+                    tables[info] = t;
+                }
+                return t;
+            }
+        }
+    }
+
+    public class KeyCollection
+    {
+        private readonly Session session;
+        private readonly Dictionary<KeyInfo, Key> keys = new Dictionary<KeyInfo, Key>();
+
+        internal KeyCollection(Session session) { this.session = session; }
+
+        public Key this[KeyInfo info]
+        {
+            get
+            {
+                if (!keys.TryGetValue(info, out var k))
+                {
+                    k = info.Creator(session.Tables[info.Table]);
+                    k.Info = info;
+                    keys[info] = k;
+                }
+                return k;
+            }
+        }
+    }
+
+    public class ModuleCollection
+    {
+        private readonly Session session;
+        private readonly Dictionary<ModuleInfo, Module> modules = new Dictionary<ModuleInfo, Module>();
+
+        internal ModuleCollection(Session session) { this.session = session; }
+
+        public Module this[ModuleInfo info]
+        {
+            get
+            {
+                if (info == null) return null;
+                if (!modules.TryGetValue(info, out var m))
+                    modules[info] = m = info.Factory(session);
+                return m;
+            }
+        }
+    }
+
+    public abstract class Module : ISessionable
+    {
+        protected Module(Session session) { Session = session; }
+
+        public Session Session { get; }
+    }
+}
+
+namespace Soneta.Business.App
+{
+    public class ModuleInfo
+    {
+        public ModuleInfo(Func<Session, Module> factory) { Factory = factory; }
+
+        internal Func<Session, Module> Factory { get; }
+    }
+
+    public abstract class TableInfo
+    {
+        internal static readonly List<TableInfo> All = new List<TableInfo>();
+
+        protected TableInfo(string name, Type rowType)
+        {
+            Name = name;
+            RowType = rowType;
+            lock (All) All.Add(this);
+        }
+
+        public string Name { get; }
+        public Type RowType { get; }
+        public string SelectorFieldName { get; set; }
+        public bool IsConfig { get; set; }
+        public string[] InterfaceNames { get; set; }
+
+        /// <summary>Row classes by selector value, for tables with a SelectorFieldName.</summary>
+        public Dictionary<int, Type> RowTypes { get; } = new Dictionary<int, Type>();
+
+        internal readonly List<KeyInfo> Keys = new List<KeyInfo>();
+
+        internal abstract Table CreateTable();
+        internal abstract Record CreateRecord();
+
+        public class Create<TTable, TRow, TRecord> : TableInfo
+            where TTable : Table, new()
+            where TRow : Row
+            where TRecord : Record, new()
+        {
+            public Create(string name) : base(name, typeof(TRow)) { }
+
+            internal override Table CreateTable() => new TTable();
+            internal override Record CreateRecord() => new TRecord();
+        }
+    }
+
+    public class KeyInfo
+    {
+        public KeyInfo(TableInfo table, Func<Table, Key> creator)
+        {
+            Table = table;
+            Creator = creator;
+            table.Keys.Add(this);
+        }
+
+        public TableInfo Table { get; }
+        internal Func<Table, Key> Creator { get; }
+
+        public string Name { get; set; }
+        /// <summary>The row class name, or the interface, that the relation points at.</summary>
+        public object RelationTo { get; set; }
+        public string CollectionName { get; set; }
+        public Func<Key, Row, SubTable> SubTableCreator { get; set; }
+        public string[] KeyFields { get; set; } = new string[0];
+        public bool Unique { get; set; }
+        public bool PrimaryKey { get; set; }
+        public bool DeleteCascade { get; set; }
+        public bool PrimaryRelation { get; set; }
+        public bool ExclusiveGetLock { get; set; }
+        public RelationRightType RelationRight { get; set; }
+        public RelationGuidedType Guided { get; set; }
+        public uint Interfaces { get; set; }
+
+        internal bool PointsAt(Row row)
+        {
+            if (RelationTo is Type t) return t.IsInstanceOfType(row);
+            var name = RelationTo as string;
+            for (var type = row.GetType(); type != null; type = type.BaseType)
+                if (type.Name == name) return true;
+            return false;
+        }
+    }
+}

@@ -1,0 +1,339 @@
+// Stand-in for the host framework (Soneta.Business): tables, keys and sub-tables over the
+// in-memory rows of a Login.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using Soneta.Business.App;
+
+namespace Soneta.Business
+{
+    public abstract class Table : IEnumerable, ISessionable
+    {
+        internal TableInfo Info;
+        private Session session;
+
+        public Session Session => session;
+        private Module module;
+
+        /// <summary>The module whose class holds this table's generated base class.</summary>
+        public Module Module
+        {
+            get
+            {
+                if (module != null) return module;
+                for (var t = GetType(); t != null; t = t.BaseType)
+                    if (t.DeclaringType != null && typeof(Module).IsAssignableFrom(t.DeclaringType))
+                    {
+                        var get = t.DeclaringType.GetMethod("GetInstance", new[] { typeof(ISessionable) });
+                        return module = (Module)get.Invoke(null, new object[] { session });
+                    }
+                return null;
+            }
+        }
+        public TableInfo TableInfo => Info;
+
+        internal void Init(TableInfo info, Session s)
+        {
+            Info = info;
+            session = s;
+        }
+
+        internal List<Row> Store => session.Login.Database.RowsOf(Info);
+
+        internal IEnumerable<Row> LiveRows()
+        {
+            foreach (var r in Store.ToArray())
+                if (r.IsLive)
+                {
+                    r.Rebind(session);
+                    yield return r;
+                }
+        }
+
+        public int Count => LiveRows().Count();
+
+        public Row this[int id] => LiveRows().FirstOrDefault(r => r.ID == id);
+
+        public Row[] this[int[] ids] => ids.Select(i => this[i]).ToArray();
+
+        public Row this[Guid guid] => LiveRows().FirstOrDefault(r => r is GuidedRow g && g.Guid == guid);
+
+        public IEnumerator GetEnumerator() => LiveRows().GetEnumerator();
+
+        public IQueryable<T> AsQuery<T>() where T : Row => LiveRows().OfType<T>().AsQueryable();
+
+        public View CreateView() => new View(LiveRows());
+
+        public Row GetPrimaryRow() => LiveRows().FirstOrDefault();
+
+        protected virtual Row CreateRow(RowCreator creator) => throw new NotSupportedException();
+
+        /// <summary>Creates the row class registered for a selector value (TableInfo.RowTypes).</summary>
+        protected Row CreateRow(int selector, RowCreator creator)
+        {
+            if (!Info.RowTypes.TryGetValue(selector, out var type))
+                throw new NotSupportedException("Brak klasy wiersza dla wartości " + selector + " w tabeli " + Info.Name);
+            return (Row)Activator.CreateInstance(type, creator);
+        }
+
+        protected virtual void PrepareNames(StringBuilder names, string divider) { }
+
+        public virtual Row AddRow(Row row)
+        {
+            if (row.State != RowState.Detached)
+                throw new RowException(row, "Wiersz już należy do tabeli.");
+            row.GetRecord();
+            var db = session.Login.Database;
+            row.Bind(this, db.NextId());
+            if (row is GuidedRow g && g.Guid == Guid.Empty) g.SetGuid(Guid.NewGuid());
+            foreach (var key in Info.Keys.Where(k => k.Unique))
+                CheckUnique(row, key);
+            Store.Add(row);
+            row.State = RowState.Added;
+            session.RememberAdded(row);
+            row.OnAdded();
+            return row;
+        }
+
+        internal void CheckUnique(Row row, KeyInfo keyInfo)
+        {
+            var key = session.Keys[keyInfo];
+            var mine = key.DataOf(row);
+            foreach (var other in LiveRows())
+                if (other != row && KeyValues.Compare(key.DataOf(other), mine) == 0)
+                    throw new DuplicatedRowException(row, keyInfo.Name);
+        }
+
+        public void Delete(Row row)
+        {
+            if (!row.IsLive) return;
+            row.OnDeleting();
+            foreach (var rel in session.Login.Database.CascadesTo(row))
+            {
+                var child = session.Tables[rel.Table];
+                foreach (var r in child.LiveRows().ToArray())
+                    if (rel.KeyFields.Length > 0 && ReferenceEquals(session.Keys[rel].DataOf(r)[0], row))
+                        child.DeleteCascaded(r);
+            }
+            row.State = RowState.Deleted;
+            session.RememberDeleted(row);
+            row.OnDeleted();
+        }
+
+        internal void DeleteCascaded(Row row)
+        {
+            session.CascadeDepth++;
+            try { Delete(row); }
+            finally { session.CascadeDepth--; }
+        }
+    }
+
+    public abstract class GuidedTable : Table
+    {
+    }
+
+    /// <summary>A read-only list of rows, as shown in a grid.</summary>
+    public class View : IEnumerable
+    {
+        private readonly List<Row> rows;
+
+        public View(IEnumerable<Row> rows) { this.rows = rows.ToList(); }
+
+        public View(Key key, IEnumerable rows) : this(rows.Cast<Row>()) { }
+
+        public int Count => rows.Count;
+
+        public IEnumerator GetEnumerator() => rows.GetEnumerator();
+    }
+
+    internal static class KeyValues
+    {
+        public static int CompareOne(object a, object b)
+        {
+            if (ReferenceEquals(a, b)) return 0;
+            if (a == null) return -1;
+            if (b == null) return 1;
+            if (a is IRow ra && b is IRow rb) return ra.ID.CompareTo(rb.ID);
+            if (a is string sa && b is string sb) return string.Compare(sa, sb, StringComparison.CurrentCultureIgnoreCase);
+            if (a is Enum && b is Enum) return Convert.ToInt64(a).CompareTo(Convert.ToInt64(b));
+            if (a is IComparable ca && a.GetType() == b.GetType()) return ca.CompareTo(b);
+            return string.CompareOrdinal(a.ToString(), b.ToString());
+        }
+
+        /// <summary>Compares the leading values of a key entry with the values asked for.</summary>
+        public static int Compare(object[] data, object[] wanted)
+        {
+            for (int i = 0; i < wanted.Length && i < data.Length; i++)
+            {
+                var c = CompareOne(data[i], wanted[i]);
+                if (c != 0) return c;
+            }
+            return 0;
+        }
+    }
+
+    public abstract class Key : IEnumerable, ISessionable
+    {
+        protected Key(Table table) { Table = table; }
+
+        public Table Table { get; }
+        public Session Session => Table.Session;
+        internal KeyInfo Info;
+
+        protected abstract object[] GetData(Row row, Record rec);
+
+        internal object[] DataOf(Row row)
+        {
+            row.GetRecord();
+            return GetData(row, row.CurrentRecord);
+        }
+
+        internal IEnumerable<Row> Sorted()
+        {
+            return Table.LiveRows().Select(r => (r, d: DataOf(r)))
+                .OrderBy(x => x.d, Comparer<object[]>.Create((a, b) =>
+                {
+                    for (int i = 0; i < a.Length && i < b.Length; i++)
+                    {
+                        var c = KeyValues.CompareOne(a[i], b[i]);
+                        if (c != 0) return c;
+                    }
+                    return 0;
+                }))
+                .Select(x => x.r);
+        }
+
+        internal IEnumerable<Row> Matching(object[] values) =>
+            Sorted().Where(r => KeyValues.Compare(DataOf(r), values) == 0);
+
+        protected Row Find(params object[] values) => Matching(values).FirstOrDefault();
+
+        public SubTable CreateSubTable(Row parent) =>
+            Info?.SubTableCreator != null ? Info.SubTableCreator(this, parent) : new SubTable(this, parent);
+
+        public IEnumerator GetEnumerator() => Sorted().GetEnumerator();
+
+        public int Count => Sorted().Count();
+    }
+
+    public abstract class Key<T> : Key, IEnumerable<T> where T : Row
+    {
+        protected Key(Table table) : base(table) { }
+
+        public new T Find(params object[] values) => (T)base.Find(values);
+
+        public SubTable<T> this[params object[] values] => new SubTable<T>(this, values);
+
+        public T GetFirst() => Sorted().Cast<T>().FirstOrDefault();
+
+        public T GetLast() => Sorted().Cast<T>().LastOrDefault();
+
+        public new IEnumerator<T> GetEnumerator() => Sorted().Cast<T>().GetEnumerator();
+
+        public IQueryable<T> AsQuery() => Sorted().Cast<T>().AsQueryable();
+
+        public SubTable<T> this[RowCondition condition] => new SubTable<T>(this, new object[0]) { Condition = condition };
+    }
+
+    /// <summary>The rows of a key whose leading values match.</summary>
+    public class SubTable : IEnumerable, ISessionable
+    {
+        public SubTable(Key key, params object[] values)
+        {
+            Key = key;
+            Values = values ?? new object[] { null };
+        }
+
+        public Key Key { get; }
+        internal object[] Values;
+        internal RowCondition Condition;
+        public Session Session => Key.Session;
+
+        internal IEnumerable<Row> Rows()
+        {
+            var rows = Key.Matching(Values);
+            return Condition == null ? rows : rows.Where(r => Condition.Matches(r));
+        }
+
+        public IEnumerator GetEnumerator() => Rows().GetEnumerator();
+
+        public int Count => Rows().Count();
+
+        public bool IsEmpty => !Rows().Any();
+
+        public Row GetFirst() => Rows().FirstOrDefault();
+
+        public Row GetLast() => Rows().LastOrDefault();
+    }
+
+    public class SubTable<T> : SubTable, IEnumerable<T> where T : Row
+    {
+        public SubTable(Key key, params object[] values) : base(key, values) { }
+
+        public SubTable(SubTable parent, object value)
+            : base(parent.Key, parent.Values.Concat(new[] { value }).ToArray()) { }
+
+        public new T GetFirst() => (T)base.GetFirst();
+
+        public new T GetLast() => (T)base.GetLast();
+
+        public T First => GetFirst();
+
+        public new IEnumerator<T> GetEnumerator() => Rows().Cast<T>().GetEnumerator();
+
+        public SubTable<T> this[RowCondition condition] =>
+            new SubTable<T>(Key, Values) { Condition = Condition == null ? condition : Condition & condition };
+
+        public View CreateView() => new View(Rows().Cast<Row>());
+
+        public T[] ToArray() => Rows().Cast<T>().ToArray();
+    }
+
+    /// <summary>A condition on rows; conditions joined with &amp; must all hold.</summary>
+    public abstract class RowCondition
+    {
+        private readonly List<RowCondition> also = new List<RowCondition>();
+
+        protected abstract bool Test(Row row);
+
+        internal bool Matches(Row row) => Test(row) && also.All(c => c.Matches(row));
+
+        internal RowCondition Join(RowCondition other)
+        {
+            also.Add(other);
+            return this;
+        }
+
+        public static RowCondition operator &(RowCondition a, RowCondition b) => new All(a, b);
+
+        private sealed class All : RowCondition
+        {
+            private readonly RowCondition a, b;
+            public All(RowCondition a, RowCondition b) { this.a = a; this.b = b; }
+            protected override bool Test(Row row) => a.Matches(row) && b.Matches(row);
+        }
+    }
+
+    /// <summary>Conditions on a row's field, read by the field's name (a property path).</summary>
+    public abstract class FieldCondition : RowCondition
+    {
+        protected FieldCondition(string field) { Field = field; }
+
+        public string Field { get; }
+
+        protected object ValueOf(Row row) => Soneta.Core.Tools.Execute(row, Field);
+
+        public sealed class Equal : FieldCondition
+        {
+            private readonly object value;
+
+            public Equal(string field, object value) : base(field) { this.value = value; }
+
+            protected override bool Test(Row row) => KeyValues.CompareOne(ValueOf(row), value) == 0;
+
+            public static Equal operator &(Equal a, RowCondition b) => (Equal)a.Join(b);
+        }
+    }
+}
