@@ -30,7 +30,7 @@ namespace dorbenor.timetracking.Core
         private void RecalcNumber()
         {
             if (base.State == RowState.New)
-                NumerWniosku.PrzeliczSymbol(this, this.Symbol);
+                NumerWniosku.PrzeliczSymbol(this, nameof(Definicja));
         }
 
         /// <summary>

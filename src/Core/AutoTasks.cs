@@ -8,6 +8,21 @@ using Soneta.CRM;
 using Soneta.Types;
 using Soneta.Tools;
 
+[assembly: DatabaseInit(typeof(dorbenor.timetracking.Core.AutoTasks.Initializer190), 190)]
+[assembly: DatabaseInit(typeof(dorbenor.timetracking.Core.AutoTasks.Initializer195), 195)]
+[assembly: DatabaseInit(typeof(dorbenor.timetracking.Core.AutoTasks.Initializer204), 204)]
+[assembly: DatabaseInit(typeof(dorbenor.timetracking.Core.AutoTasks.Initializer207), 207)]
+[assembly: DatabaseInit(typeof(dorbenor.timetracking.Core.AutoTasks.Initializer219), 219)]
+[assembly: DatabaseInit(typeof(dorbenor.timetracking.Core.AutoTasks.Initializer225), 225)]
+[assembly: DatabaseInit(typeof(dorbenor.timetracking.Core.AutoTasks.Initializer228), 228)]
+[assembly: DatabaseInit(typeof(dorbenor.timetracking.Core.AutoTasks.Initializer230), 230)]
+[assembly: DatabaseInit(typeof(dorbenor.timetracking.Core.AutoTasks.Initializer251), 251)]
+[assembly: DatabaseInit(typeof(dorbenor.timetracking.Core.AutoTasks.Initializer293), 293)]
+[assembly: DatabaseInit(typeof(dorbenor.timetracking.Core.AutoTasks.Initializer298), 298)]
+[assembly: DatabaseInit(typeof(dorbenor.timetracking.Core.AutoTasks.Initializer299), 299)]
+[assembly: DatabaseInit(typeof(dorbenor.timetracking.Core.AutoTasks.Initializer300), 300)]
+[assembly: DatabaseInit(typeof(dorbenor.timetracking.Core.AutoTasks.Initializer355), 355)]
+
 namespace dorbenor.timetracking.Core
 {
     /// <summary>

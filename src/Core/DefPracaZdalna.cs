@@ -3,7 +3,6 @@ using System.Linq;
 using dorbenor.timetracking.Interface;
 using Soneta.Business;
 using Soneta.Business.Db;
-using Soneta.Config;
 using Soneta.Kadry;
 using Soneta.Web.Business;
 using Soneta.Web.Business.Workers;

@@ -1,7 +1,5 @@
 using Soneta.Business;
 using Soneta.Business.Db;
-using Soneta.Business.UI;
-using Soneta.Config;
 using Soneta.Core;
 using Soneta.Tools;
 using Soneta.Types;

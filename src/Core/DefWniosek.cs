@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using Soneta.Business;
 using Soneta.Business.Db;
-using Soneta.Business.UI;
-using Soneta.Config;
 using Soneta.Core;
 using Soneta.Ksiega;
 using Soneta.Tools;

@@ -7,7 +7,6 @@ using Soneta.Kadry;
 using dorbenor.timetracking.Enums;
 using dorbenor.timetracking.Model;
 using Soneta.Workflow;
-using Soneta.Business.UI;
 using Soneta.Business.App;
 using Soneta.Core;
 using Soneta.Web.Business;

@@ -2,7 +2,6 @@ using Soneta.Business;
 using Soneta.Business.Db;
 using Soneta.Kadry;
 using System.Diagnostics.CodeAnalysis;
-using Soneta.Config;
 using Soneta.Core;
 using Soneta.Tools;
 

@@ -3,7 +3,6 @@ using Soneta.Kadry;
 using dorbenor.timetracking.Enums;
 using Soneta.Types;
 using dorbenor.timetracking.core.Helper;
-using Soneta.Web.Business.Templates;
 using NLog;
 
 namespace dorbenor.timetracking.Core

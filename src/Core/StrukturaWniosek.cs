@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Soneta.Business;
+using App = Soneta.Business.App;
 using Soneta.Kadry;
 using Soneta.Types;
 using Soneta.Workflow;
@@ -209,19 +210,16 @@ namespace dorbenor.timetracking.Core
 
         /// <summary>
         /// Selects a branch by the request definition's Symbol. Only "TSMP" and "TSP" have a case,
-        /// and any other symbol goes straight to the return. The return value is always a new empty
-        /// list, whatever the branch calls produce.
+        /// and any other symbol gets a new empty list.
         /// </summary>
         public static List<Pracownik> GetPodwładniKierPublikacja( IWniosekSimple wniosekSimply, Pracownik kierownik, TypStruktury typ = TypStruktury.Kierownik )
         {
             switch( wniosekSimply.Definicja.Symbol )
             {
                 case "TSMP" :
-                    GetPodwładniKierGrafik( kierownik, typ );
-                    break;
+                    return GetPodwładniKierGrafik( kierownik, typ );
                 case "TSP" :
-                    GetPodwładniKierPublikacja( kierownik, typ );
-                    break ;
+                    return GetPodwładniKierPublikacja( kierownik, typ );
             }
 
             return new List<Pracownik>();

@@ -44,6 +44,58 @@ namespace dorbenor.timetracking.Core
         internal static List<Pracownik> GetPodwładniKierInternal(Pracownik kierownik) => TimeTrackingCoreModule.GetInstance(kierownik.Session)
                 .StrukturyWniosek.WgKierownikTyp[kierownik, TypStruktury.KierownikHr]
                 .Select(x => x.Pracownik).Where(x=>x.ID!=kierownik.ID).ToList();
+
+        internal static bool CzyKierownikInternal(Pracownik pracownik) => TimeTrackingCoreModule.GetInstance(pracownik.Session)
+                .StrukturyWniosek.WgKierownikTyp[pracownik, TypStruktury.KierownikHr].FirstOrDefault() != null;
+
+        /// <summary>
+        /// A single level, so there is no double-approval manager.
+        /// </summary>
+        internal static Pracownik PodwojnaAkceptacjaKierownikInternal(Pracownik pracownik) => null;
+
+        /// <summary>
+        /// Managers of every KierownikHr row of the employee, with the employee excluded.
+        /// </summary>
+        internal static List<Pracownik> KierownicyAkceptacjaInternal(Pracownik pracownik) => TimeTrackingCoreModule.GetInstance(pracownik.Session)
+                .StrukturyWniosek.WgPracownikTyp[pracownik, TypStruktury.KierownikHr]
+                .Select(x => x.Kierownik).Where(x => x.ID != pracownik.ID).ToList();
+
+        /// <summary>
+        /// KierownikHr managers of the employee who are not already approvers.
+        /// </summary>
+        internal static List<Pracownik> KierownicyPodgladInternal(Pracownik pracownik)
+        {
+            var kier = KierownicyAkceptacja(pracownik, TypStruktury.KierownikHr);
+            return TimeTrackingCoreModule.GetInstance(pracownik.Session)
+                .StrukturyWniosek.WgPracownikTyp[pracownik, TypStruktury.KierownikHr]
+                .Where(x => !kier.Contains(x.Kierownik))
+                .Select(x => x.Kierownik).Where(x => x.ID != pracownik.ID).ToList();
+        }
+
+        /// <summary>
+        /// Subordinates as a View ordered by employee code, with the manager excluded.
+        /// </summary>
+        internal static View GetPodwładniInternal(Pracownik kierownik) => new View(KadryModule.GetInstance(kierownik.Session).Pracownicy.WgKodu, GetPodwładniKierInternal(kierownik));
+
+        internal static List<Pracownik> GetPodwładniKierPublikacjaInternal(Pracownik kierownik) => GetPodwładniKierInternal(kierownik);
+
+        internal static List<Pracownik> GetPodwładniKierGrafikInternal(Pracownik kierownik) => GetPodwładniKierInternal(kierownik);
+
+        internal static List<Pracownik> GetPodwładniKierViewInternal(Pracownik kierownik) => GetPodwładniKierInternal(kierownik);
+
+        /// <summary>
+        /// Distinct managers over all KierownikHr rows.
+        /// </summary>
+        internal static List<Pracownik> ListaKierownikowInternal(Session session) => TimeTrackingCoreModule.GetInstance(session)
+                .StrukturyWniosek.WgTypStruktury[TypStruktury.KierownikHr]
+                .GroupBy(x => x.Kierownik)
+                .Select(x => x.Key)
+                .ToList();
+
+        /// <summary>
+        /// No deputy in this structure.
+        /// </summary>
+        internal static bool KierownikJestZastepcaInternal(Pracownik pracownik, Pracownik kierownikSprawdzany) => false;
         #endregion
     }
 }

@@ -263,6 +263,29 @@ namespace dorbenor.timetracking.Core
 		}
 
 
+		/// <summary>
+		/// The second approver: the superior on a unit type 60 row, or, when there is none or it is
+		/// the direct superior, the one on the highest unit type among the other superiors. Null
+		/// without a direct superior.
+		/// </summary>
+		internal static Pracownik PodwojnaAkceptacjaKierownikInternal(Pracownik pracownik)
+		{
+			List<StrukturaWniosek> struktury = TimeTrackingCoreModule
+											   .GetInstance(pracownik.Session)
+											   .StrukturyWniosek
+											   .WgPracownikTyp[pracownik, TypStruktury.KierownikSdc]
+											   .ToList();
+
+			Pracownik kierownik = struktury.FirstOrDefault(x => x.DirectSuperior)?.Kierownik;
+			if (kierownik == null)
+				return null;
+
+			Pracownik kierTemp = struktury.FirstOrDefault(x => x.UnitType == 60)?.Kierownik;
+			if (kierTemp == null || kierownik.ID == kierTemp.ID)
+				kierTemp = struktury.Where(x => x.Kierownik.ID != kierownik.ID).OrderByDescending(x => x.UnitType).FirstOrDefault()?.Kierownik;
+			return kierTemp;
+		}
+
 		#endregion
 
 		#region Metody wykonawcze

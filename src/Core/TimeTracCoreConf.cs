@@ -4,6 +4,8 @@ using Soneta.Business.App;
 using Soneta.Kadry;
 using Soneta.Business.Db;
 
+[assembly: DatabaseInit(typeof(dorbenor.timetracking.Core.TimeTracCoreConf.InitializerConfig), 0)]
+
 namespace dorbenor.timetracking.Core
 {
     public class TimeTracCoreConf : TimeTrackingCoreModule.TimeTrackingCoreConfigTable

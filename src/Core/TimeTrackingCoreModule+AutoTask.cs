@@ -5,7 +5,6 @@ using Soneta.Core;
 using Soneta.CRM;
 using Soneta.Business;
 using Soneta.Business.Db;
-using Soneta.Business.UI;
 using Soneta.Tools;
 using System.Reflection;
 using Soneta.Types;

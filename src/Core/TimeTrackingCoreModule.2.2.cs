@@ -4,7 +4,6 @@ using Soneta.Business;
 using Soneta.Types;
 using Soneta.Business.Db;
 using System.Linq;
-using Soneta.Business.UI;
 using Soneta.Kadry;
 
 namespace dorbenor.timetracking.Core;

@@ -2,7 +2,6 @@ using System.CodeDom.Compiler;
 using Soneta.Business;
 using Soneta.Types;
 using Soneta.Business.Db;
-using Soneta.Business.UI;
 using Soneta.Kadry;
 
 namespace dorbenor.timetracking.Core;

@@ -4,7 +4,6 @@ using dorbenor.timetracking.Enums;
 using Soneta.Types;
 using dorbenor.timetracking.core.Helper;
 using System;
-using Soneta.Web.Business.Templates;
 using NLog;
 
 namespace dorbenor.timetracking.Core

@@ -16,7 +16,7 @@ public static class WniosekBaseExtensions
     // keep their symbol.
     if (wniosekObject.State != RowState.Added)
       return;
-    dorbenor.timetracking.Core.NumerWniosku.PrzeliczSymbol(wniosekObject, wniosekObject.Symbol);
+    dorbenor.timetracking.Core.NumerWniosku.PrzeliczSymbol(wniosekObject, nameof(wniosekObject.Definicja));
   }
 
   public static string MailStatus(this IWniosekBase wniosekObject)

@@ -30,7 +30,13 @@ namespace Soneta.Business
         void Invoke(Action<RowBase> invoker);
     }
 
-    public interface IRecordInvoker<TRow, TResult> { }
+    public interface IRecordInvoker<TRow, TResult>
+    {
+        TResult InvokeAction(object action, Action<Record, object> invoke);
+    }
+
+    [Flags]
+    public enum RowStatus { None = 0, Deleted = 1 }
 
     public interface ICommittable
     {
@@ -67,8 +73,9 @@ namespace Soneta.Business
         public string Read_string() => "";
         public double Read_double() => 0;
         public decimal Read_decimal() => 0;
-        public Soneta.Types.Date Read_Date() => Soneta.Types.Date.Empty;
-        public Soneta.Types.Time Read_Time() => Soneta.Types.Time.Empty;
+        public IRow Read_Interface() => null;
+        public Soneta.Types.Date Read_date() => Soneta.Types.Date.Empty;
+        public Soneta.Types.Time Read_time() => Soneta.Types.Time.Empty;
         public Soneta.Types.YearMonth Read_YearMonth() => Soneta.Types.YearMonth.Empty;
         public Soneta.Types.Currency Read_Currency() => Soneta.Types.Currency.Zero;
         public Soneta.Types.Percent Read_Percent() => Soneta.Types.Percent.Zero;
@@ -106,6 +113,10 @@ namespace Soneta.Business
         public Module Module => table?.Module;
         public RowState State { get; internal set; } = RowState.Detached;
         public bool IsLive => State != RowState.Detached && State != RowState.Deleted;
+        internal bool Deleting;
+
+        /// <summary>Deleted while the row is being deleted (its cascades running) and after.</summary>
+        public RowStatus Status => Deleting || State == RowState.Deleted ? RowStatus.Deleted : RowStatus.None;
 
         protected abstract TableInfo TableInfo { get; }
         internal TableInfo RowTableInfo => TableInfo;
@@ -156,6 +167,8 @@ namespace Soneta.Business
             }
         }
 
+        internal void EditFromSubRow() => GetEdit(true, false);
+
         protected IRow GetRowReference(ref IRow field)
         {
             if (field is Row r && r.State == RowState.Deleted)
@@ -174,6 +187,8 @@ namespace Soneta.Business
         }
 
         protected bool AllowsEditImportantFields(string name) => true;
+
+        protected void CheckAccessDenied(Row parent) { }
 
         protected virtual void LockGuidedRoot() { }
 
@@ -239,6 +254,12 @@ namespace Soneta.Business
 
         public string Value { get => text; set => text = value ?? ""; }
         public bool IsEmpty => text.Length == 0;
+
+        /// <summary>Appends a line.</summary>
+        public void Add(string line) => text = text.Length == 0 ? line ?? "" : text + Environment.NewLine + line;
+
+        /// <summary>The lines of the text.</summary>
+        public string[] ToArray() => text.Length == 0 ? new string[0] : text.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
         public MemoText Clone() => new MemoText(text);
 
         public static implicit operator MemoText(string s) => new MemoText(s);

@@ -19,7 +19,25 @@ namespace Soneta.Business
         /// <summary>The version the database was at before the add-ons' initializers ran.</summary>
         public int Version { get; set; }
 
+        private readonly Dictionary<Type, object> settings = new Dictionary<Type, object>();
+
+        private Connection connection;
+
         internal int NextId() => ++lastId;
+
+        /// <summary>The database's SQL connection.</summary>
+        public Connection Connection => connection ??= new Connection();
+
+        /// <summary>Any live row of the database by its ID.</summary>
+        public Row Find(int id) => rows.Values.SelectMany(l => l).FirstOrDefault(r => r.ID == id && r.IsLive);
+
+        /// <summary>The database's settings object of a kind, made on first use.</summary>
+        public T Settings<T>() where T : new()
+        {
+            if (!settings.TryGetValue(typeof(T), out var s))
+                settings[typeof(T)] = s = new T();
+            return (T)s;
+        }
 
         internal List<Row> RowsOf(TableInfo info)
         {
@@ -44,6 +62,11 @@ namespace Soneta.Business
         public Operator Operator { get; set; }
 
         public string UserName { get; set; } = "Administrator";
+
+        /// <summary>The user of a web login; null for a desktop login.</summary>
+        public WebUser WebUserInstance { get; set; }
+
+        public bool IsWebUser => WebUserInstance != null;
 
         public Session CreateSession() => CreateSession(false, false);
 
@@ -88,6 +111,13 @@ namespace Soneta.Business
         /// <summary>The web operator of a web session; null outside one.</summary>
         public Operator WebOperator { get; set; }
 
+        /// <summary>The module of a type in this session.</summary>
+        public T Get<T>() where T : Module =>
+            (T)typeof(T).GetMethod("GetInstance", new[] { typeof(ISessionable) }).Invoke(null, new object[] { this });
+
+        /// <summary>The row as seen from this session.</summary>
+        public GuidedRow this[GuidedRow row] => Get(row);
+
         public T Get<T>(T row) where T : IRow
         {
             if (row is Row r) r.Rebind(this);
@@ -97,6 +127,13 @@ namespace Soneta.Business
         public ITransaction Logout(bool editMode) => new Transaction(this);
 
         internal void RememberAdded(Row row) => added.Add(row);
+
+        internal bool IsAdded(Row row) => added.Contains(row);
+
+        internal void CheckUnique()
+        {
+            foreach (var r in Changed()) r.Table.CheckUnique(r);
+        }
 
         internal void RememberDeleted(Row row) => deleted.Add(row);
 
@@ -113,6 +150,8 @@ namespace Soneta.Business
         public void Save()
         {
             Verifiers.Check();
+            Soneta.Core.NumerDokumentu.NumberOnSave(added.Where(r => r.IsLive).ToList());
+            CheckUnique();
             foreach (var r in added.Concat(edited.Keys).Where(r => r.IsLive))
                 r.State = RowState.Normal;
             foreach (var r in deleted)
@@ -162,6 +201,7 @@ namespace Soneta.Business
                 c.OnCommitting(context);
             foreach (var c in rows.OfType<ICommittable>())
                 c.OnCommitted(context);
+            session.CheckUnique();
         }
 
         public void Dispose() { }

@@ -97,19 +97,33 @@ namespace Soneta.Business
             return row;
         }
 
-        internal void CheckUnique(Row row, KeyInfo keyInfo)
+        /// <summary>
+        /// Refuses a row whose values of a unique key another row already has. While rows are
+        /// being filled in (added and not yet committed) they are compared with the stored rows
+        /// only; Commit and Save compare every row.
+        /// </summary>
+        internal void CheckUnique(Row row, KeyInfo keyInfo, bool all = false)
         {
             var key = session.Keys[keyInfo];
             var mine = key.DataOf(row);
             foreach (var other in LiveRows())
-                if (other != row && KeyValues.Compare(key.DataOf(other), mine) == 0)
+                if (other != row && (all || !session.IsAdded(other) && !session.IsAdded(row))
+                    && KeyValues.Compare(key.DataOf(other), mine) == 0)
                     throw new DuplicatedRowException(row, keyInfo.Name);
+        }
+
+        internal void CheckUnique(Row row)
+        {
+            foreach (var key in Info.Keys.Where(k => k.Unique))
+                CheckUnique(row, key, true);
         }
 
         public void Delete(Row row)
         {
             if (!row.IsLive) return;
-            row.OnDeleting();
+            row.Deleting = true;
+            try { row.OnDeleting(); }
+            catch { row.Deleting = false; throw; }
             foreach (var rel in session.Login.Database.CascadesTo(row))
             {
                 var child = session.Tables[rel.Table];
@@ -118,6 +132,7 @@ namespace Soneta.Business
                         child.DeleteCascaded(r);
             }
             row.State = RowState.Deleted;
+            row.Deleting = false;
             session.RememberDeleted(row);
             row.OnDeleted();
         }
@@ -144,6 +159,10 @@ namespace Soneta.Business
         public View(Key key, IEnumerable rows) : this(rows.Cast<Row>()) { }
 
         public int Count => rows.Count;
+        public bool AllowNew { get; set; } = true;
+        public bool AllowEdit { get; set; } = true;
+        public bool AllowUpdate { get; set; } = true;
+        public bool AllowRemove { get; set; } = true;
 
         public IEnumerator GetEnumerator() => rows.GetEnumerator();
     }
@@ -174,12 +193,13 @@ namespace Soneta.Business
         }
     }
 
-    public abstract class Key : IEnumerable, ISessionable
+    /// <summary>A key: the rows of its table in the order of its GetData values; as a sub-table it holds them all.</summary>
+    public abstract class Key : SubTable
     {
         protected Key(Table table) { Table = table; }
 
         public Table Table { get; }
-        public Session Session => Table.Session;
+        public override Session Session => Table.Session;
         internal KeyInfo Info;
 
         protected abstract object[] GetData(Row row, Record rec);
@@ -208,14 +228,10 @@ namespace Soneta.Business
         internal IEnumerable<Row> Matching(object[] values) =>
             Sorted().Where(r => KeyValues.Compare(DataOf(r), values) == 0);
 
-        protected Row Find(params object[] values) => Matching(values).FirstOrDefault();
+        protected Row Find(params object[] values) => Matching(values ?? new object[] { null }).FirstOrDefault();
 
         public SubTable CreateSubTable(Row parent) =>
             Info?.SubTableCreator != null ? Info.SubTableCreator(this, parent) : new SubTable(this, parent);
-
-        public IEnumerator GetEnumerator() => Sorted().GetEnumerator();
-
-        public int Count => Sorted().Count();
     }
 
     public abstract class Key<T> : Key, IEnumerable<T> where T : Row
@@ -224,32 +240,39 @@ namespace Soneta.Business
 
         public new T Find(params object[] values) => (T)base.Find(values);
 
-        public SubTable<T> this[params object[] values] => new SubTable<T>(this, values);
+        public new T GetFirst() => (T)base.GetFirst();
 
-        public T GetFirst() => Sorted().Cast<T>().FirstOrDefault();
+        public new T GetLast() => (T)base.GetLast();
 
-        public T GetLast() => Sorted().Cast<T>().LastOrDefault();
+        public new IEnumerator<T> GetEnumerator() => Rows().Cast<T>().GetEnumerator();
 
-        public new IEnumerator<T> GetEnumerator() => Sorted().Cast<T>().GetEnumerator();
+        public IQueryable<T> AsQuery() => Rows().Cast<T>().AsQueryable();
 
-        public IQueryable<T> AsQuery() => Sorted().Cast<T>().AsQueryable();
-
-        public SubTable<T> this[RowCondition condition] => new SubTable<T>(this, new object[0]) { Condition = condition };
+        public SubTable<T> this[RowCondition condition] => new SubTable<T>(this) { Condition = condition };
     }
 
-    /// <summary>The rows of a key whose leading values match.</summary>
+    /// <summary>The rows of a key whose leading values match, optionally filtered by a condition.</summary>
     public class SubTable : IEnumerable, ISessionable
     {
-        public SubTable(Key key, params object[] values)
+        private readonly Key key;
+
+        protected SubTable()
         {
-            Key = key;
-            Values = values ?? new object[] { null };
+            key = (Key)this;
+            Values = new object[0];
         }
 
-        public Key Key { get; }
+        public SubTable(SubTable parent, params object[] values)
+        {
+            key = parent.Key;
+            Values = parent.Values.Concat(values ?? new object[] { null }).ToArray();
+            Condition = parent.Condition;
+        }
+
+        public Key Key => key;
         internal object[] Values;
         internal RowCondition Condition;
-        public Session Session => Key.Session;
+        public virtual Session Session => Key.Session;
 
         internal IEnumerable<Row> Rows()
         {
@@ -266,27 +289,22 @@ namespace Soneta.Business
         public Row GetFirst() => Rows().FirstOrDefault();
 
         public Row GetLast() => Rows().LastOrDefault();
+
+        public View CreateView() => new View(Rows());
     }
 
     public class SubTable<T> : SubTable, IEnumerable<T> where T : Row
     {
-        public SubTable(Key key, params object[] values) : base(key, values) { }
-
-        public SubTable(SubTable parent, object value)
-            : base(parent.Key, parent.Values.Concat(new[] { value }).ToArray()) { }
+        public SubTable(SubTable parent, params object[] values) : base(parent, values) { }
 
         public new T GetFirst() => (T)base.GetFirst();
 
         public new T GetLast() => (T)base.GetLast();
 
-        public T First => GetFirst();
-
         public new IEnumerator<T> GetEnumerator() => Rows().Cast<T>().GetEnumerator();
 
         public SubTable<T> this[RowCondition condition] =>
-            new SubTable<T>(Key, Values) { Condition = Condition == null ? condition : Condition & condition };
-
-        public View CreateView() => new View(Rows().Cast<Row>());
+            new SubTable<T>(this) { Condition = Condition == null ? condition : Condition & condition };
 
         public T[] ToArray() => Rows().Cast<T>().ToArray();
     }

@@ -6,6 +6,8 @@ using System.Linq;
 using static dorbenor.timetracking.Core.SessionTimeTrackingConfigExtension;
 using static dorbenor.timetracking.Core.StaticsTimeTrackingCoreModule;
 
+[assembly: Soneta.Business.Db.Worker(typeof(dorbenor.timetracking.core.Workers.CreateStrukturaWniosekHr), typeof(StrukturyWniosek))]
+
 
 namespace dorbenor.timetracking.core.Workers
 {
@@ -23,10 +25,10 @@ namespace dorbenor.timetracking.core.Workers
         {
             using (var transaction = Session.Logout(true))
             {
-                var timeTrackingModule = GetTimeTrackingCore(Session);
+                var timeTrackingModule = Session.GetTimeTrackingCore();
                 // With the HR structure setting off, nothing is deleted or added and the
                 // transaction closes without commit.
-                if (!TimeTrackingCoreConfig(Session).StrukturaHr)
+                if (!Session.TimeTrackingCoreConfig().StrukturaHr)
                 {
                     return;
                 }
