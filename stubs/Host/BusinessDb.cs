@@ -76,12 +76,17 @@ namespace Soneta.Business.Db
     /// <summary>What the host does for add-ons: creating or upgrading a database, and running actions.</summary>
     public static class Host
     {
-        /// <summary>Runs the registered initializers of the add-on assemblies, by number, passing the database's version before the upgrade.</summary>
+        /// <summary>
+        /// Runs the registered initializers of the add-on assemblies, by number, passing the
+        /// database's version before the upgrade; the database is then at the highest number.
+        /// </summary>
         public static void InitializeDatabase(Login login, params Assembly[] addOns)
         {
-            var inits = addOns.SelectMany(a => a.GetCustomAttributes<DatabaseInitAttribute>()).OrderBy(a => a.Number);
+            var inits = addOns.SelectMany(a => a.GetCustomAttributes<DatabaseInitAttribute>()).OrderBy(a => a.Number).ToList();
             foreach (var init in inits)
                 ((IDatabaseInitializer)Activator.CreateInstance(init.Initializer, true)).Initialize(login, login.Database.Version);
+            if (inits.Count > 0)
+                login.Database.Version = Math.Max(login.Database.Version, inits.Max(i => i.Number));
         }
 
         /// <summary>The captions of the actions that registered workers offer on a table.</summary>
