@@ -34,9 +34,7 @@ namespace dorbenor.timetracking.Core
         }
 
         /// <summary>
-        /// Stamps the run's date and time and starts every run as correct with an empty log. The
-        /// symbol is copied from the task after renumbering, so numbering reads the symbol held
-        /// before this copy.
+        /// Stamps the run's date and time and starts every run as correct with an empty log.
         /// </summary>
         protected override void OnAdded()
         {
