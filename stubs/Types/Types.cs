@@ -63,29 +63,29 @@ namespace Soneta.Types
         public override string ToString() => day.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
     }
 
-    /// <summary>A time of day, to the minute.</summary>
+    /// <summary>A time of day, to the second.</summary>
     public readonly struct Time : IComparable, IComparable<Time>, IEquatable<Time>
     {
-        private readonly int minutes;
+        private readonly int seconds;
 
-        public Time(int hours, int minutes) { this.minutes = hours * 60 + minutes; }
+        public Time(int hours, int minutes, int seconds = 0) { this.seconds = (hours * 60 + minutes) * 60 + seconds; }
 
         public static readonly Time Zero = new Time(0, 0);
         public static readonly Time Empty = Zero;
-        public static Time Now => new Time(DateTime.Now.Hour, DateTime.Now.Minute);
+        public static Time Now => new Time(DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
 
-        public int Hours => minutes / 60;
-        public int Minutes => minutes % 60;
-        public int TotalMinutes => minutes;
+        public int Hours => seconds / 3600;
+        public int Minutes => seconds / 60 % 60;
+        public int Seconds => seconds % 60;
 
-        public static bool operator ==(Time a, Time b) => a.minutes == b.minutes;
-        public static bool operator !=(Time a, Time b) => a.minutes != b.minutes;
+        public static bool operator ==(Time a, Time b) => a.seconds == b.seconds;
+        public static bool operator !=(Time a, Time b) => a.seconds != b.seconds;
 
-        public int CompareTo(Time other) => minutes.CompareTo(other.minutes);
+        public int CompareTo(Time other) => seconds.CompareTo(other.seconds);
         public int CompareTo(object obj) => obj is Time t ? CompareTo(t) : 1;
-        public bool Equals(Time other) => minutes == other.minutes;
+        public bool Equals(Time other) => seconds == other.seconds;
         public override bool Equals(object obj) => obj is Time t && Equals(t);
-        public override int GetHashCode() => minutes;
+        public override int GetHashCode() => seconds;
         public override string ToString() => Hours.ToString("00") + ":" + Minutes.ToString("00");
     }
 
