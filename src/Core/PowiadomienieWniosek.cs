@@ -183,12 +183,11 @@ namespace dorbenor.timetracking.Core
                     }
                     return true;
 
-                // The warehouse case checks the manager's acceptance flag, not a warehouse one.
                 case OperatorWorkflow.DzialMagazynu:
 
                     if (wniosek is Interface.IWniosekAkceptacjaDzialy dmagazynu)
                     {
-                        if (dmagazynu.ZaakceptowanoKierownik)
+                        if (dmagazynu.ZaakceptowanoDzialMagazynu)
                             return true;
 
                         var result = new List<bool>();

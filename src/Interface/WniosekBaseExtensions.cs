@@ -73,7 +73,7 @@ public static class WniosekBaseExtensions
     // The comment is HTML-encoded before being wrapped in paragraph tags, so user text cannot
     // break the stored markup.
     string komentarz = WebUtility.HtmlEncode((string) wniosek.Komentarz);
-    string str = (pracownik != null ? $"<P>{DateTime.Now.ToString("yyyy-MM-dd HH:mm")} - {WebUtility.HtmlEncode(pracownik.ImięNazwisko)}: {komentarz} </P>" : $"<P>{DateTime.Now.ToString("yyyy-MM-dd HH:mm")}: {komentarz} </P>") ?? "";
+    string str = (pracownik != null ? $"<P>{DateTime.Now.ToString("yyyy-MM-dd HH:mm")} - {WebUtility.HtmlEncode(pracownik.ImięNazwisko)}: {komentarz} </P>" : $"<P>{DateTime.Now.ToString("yyyy-MM-dd HH:mm")}: {komentarz} </P>") + "\n";
     // The entry is appended, for example "<P>2024-01-05 14:30 - Name: text </P>". The pending
     // comment is then cleared so it is not saved twice.
     wniosek.HistoriaKomentarzy = (MemoText) ((string) wniosek.HistoriaKomentarzy + str);
