@@ -128,41 +128,18 @@ namespace TimeTracking.Tests
                     kadry.Pracownicy.AddRow(new Pracownik { Kod = kod, Imię = "Jan", Nazwisko = kod, EMAIL = kod.ToLower() + "@firma.pl" });
                 var wf = new WFDefinition { Symbol = "WF" };
                 WorkflowModule.GetInstance(s).WFDefs.AddRow(wf);
-                var def = new DefWnioskuPodstawowa();
-                core.DefWnioski.AddRow(def);
-                def.Symbol = "URL";
-                def.Nazwa = "Urlop";
-                def.NazwaEn = "Leave";
-                def.NazwaZaakceptowany = "Urlop przyjęty";
-                def.NazwaOdrzucony = "Urlop odrzucony";
-                def.KreatorWfWrokflow = wf;
-                def.RozszezonePowiadomia = powiadomienia;
-                var poziomy = new List<PoziomStruktura>();
-                for (int i = 1; i <= 3; i++)
-                {
-                    var poziom = new PoziomStruktura();
+                core.DefWnioski.AddRow(new DefWnioskuPodstawowa { Symbol = "URL", Nazwa = "Urlop", NazwaEn = "Leave", NazwaZaakceptowany = "Urlop przyjęty",
+                    NazwaOdrzucony = "Urlop odrzucony", KreatorWfWrokflow = wf, RozszezonePowiadomia = powiadomienia });
+                var poziomy = new[] { 1, 2, 3 }.Select(i => new PoziomStruktura { Nazwa = "L" + i, Akceptacja = i < 3 }).ToArray();
+                foreach (var poziom in poziomy)
                     core.PoziomStruktury.AddRow(poziom);
-                    poziom.Nazwa = "L" + i;
-                    poziom.Akceptacja = i < 3;
-                    poziomy.Add(poziom);
-                }
-                var config = s.TimeTrackingCoreConfig();
-                config.TypStruktury = typ;
-                config.DomyslnyKierownik = poziomy[0];
+                s.TimeTrackingCoreConfig().TypStruktury = typ;
+                s.TimeTrackingCoreConfig().DomyslnyKierownik = poziomy[0];
                 var p = kadry.Pracownicy.WgKodu["P"];
                 for (int i = 0; i < 3; i++)
-                {
-                    var sw = new StrukturaWniosekKierownik(p);
-                    core.StrukturyWniosek.AddRow(sw);
-                    sw.Kierownik = kadry.Pracownicy.WgKodu["K" + (i + 1)];
-                    sw.Poziom = poziomy[i];
-                }
+                    core.StrukturyWniosek.AddRow(new StrukturaWniosekKierownik(p) { Kierownik = kadry.Pracownicy.WgKodu["K" + (i + 1)], Poziom = poziomy[i] });
                 foreach (var kod in new[] { "H", "K1", "H" })
-                {
-                    var hr = new StrukturaWniosekKierownikHr(p);
-                    core.StrukturyWniosek.AddRow(hr);
-                    hr.Kierownik = kadry.Pracownicy.WgKodu[kod];
-                }
+                    core.StrukturyWniosek.AddRow(new StrukturaWniosekKierownikHr(p) { Kierownik = kadry.Pracownicy.WgKodu[kod] });
                 t.Commit();
             }
             s.Save();
