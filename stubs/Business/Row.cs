@@ -71,17 +71,9 @@ namespace Soneta.Business
         public bool Read_boolean() => false;
         public int Read_int() => 0;
         public string Read_string() => "";
-        public double Read_double() => 0;
-        public decimal Read_decimal() => 0;
         public IRow Read_Interface() => null;
         public Soneta.Types.Date Read_date() => Soneta.Types.Date.Empty;
         public Soneta.Types.Time Read_time() => Soneta.Types.Time.Empty;
-        public Soneta.Types.YearMonth Read_YearMonth() => Soneta.Types.YearMonth.Empty;
-        public Soneta.Types.Currency Read_Currency() => Soneta.Types.Currency.Zero;
-        public Soneta.Types.Percent Read_Percent() => Soneta.Types.Percent.Zero;
-        public Soneta.Types.Fraction Read_Fraction() => Soneta.Types.Fraction.Zero;
-        public Soneta.Types.FromTo Read_FromTo() => Soneta.Types.FromTo.Empty;
-        public MemoText Read_MemoText() => null;
     }
 
     /// <summary>What a table hands to CreateRow when it materialises a stored record.</summary>
@@ -119,7 +111,6 @@ namespace Soneta.Business
         public RowStatus Status => Deleting || State == RowState.Deleted ? RowStatus.Deleted : RowStatus.None;
 
         protected abstract TableInfo TableInfo { get; }
-        internal TableInfo RowTableInfo => TableInfo;
         protected virtual Row PrimaryRow => null;
 
         protected virtual void AssignRecord(Record rec) { }

@@ -39,11 +39,6 @@ namespace Soneta.Types
         public int Year => day.Year;
         public int Month => day.Month;
         public int Day => day.Day;
-        public DayOfWeek DayOfWeek => day.DayOfWeek;
-        public Date AddDays(int days) => new Date(day.AddDays(days));
-        public Date AddMonths(int months) => new Date(day.AddMonths(months));
-        public Date FirstDayMonth() => new Date(day.Year, day.Month, 1);
-        public Date LastDayMonth() => FirstDayMonth().AddMonths(1).AddDays(-1);
 
         public static implicit operator DateTime(Date d) => d.day;
         public static explicit operator Date(DateTime d) => new Date(d);
@@ -98,15 +93,10 @@ namespace Soneta.Types
             Month = month;
         }
 
-        public YearMonth(Date date) : this(date.Year, date.Month) { }
-
         public static readonly YearMonth Empty = new YearMonth(0, 0);
 
         public int Year { get; }
         public int Month { get; }
-        public Date FirstDay => new Date(Year, Month, 1);
-        public Date LastDay => FirstDay.LastDayMonth();
-        public FromTo ToFromTo() => new FromTo(FirstDay, LastDay);
 
         public int CompareTo(object obj) => obj is YearMonth m ? (Year * 12 + Month).CompareTo(m.Year * 12 + m.Month) : 1;
         public bool Equals(YearMonth other) => Year == other.Year && Month == other.Month;
@@ -127,7 +117,6 @@ namespace Soneta.Types
 
         public Date From { get; }
         public Date To { get; }
-        public bool Contains(Date d) => d >= From && d <= To;
         public override string ToString() => From + "..." + To;
     }
 
