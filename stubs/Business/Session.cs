@@ -80,7 +80,6 @@ namespace Soneta.Business
         private readonly List<Row> added = new List<Row>();
         private readonly List<Row> deleted = new List<Row>();
         private readonly Dictionary<Row, Record> edited = new Dictionary<Row, Record>();
-        internal int CascadeDepth;
 
         internal Session(Login login, bool readOnly, bool config, string name)
         {
@@ -101,7 +100,6 @@ namespace Soneta.Business
         public string Name { get; }
         public bool InImport { get; set; }
         public bool IsDisposed { get; private set; }
-        public bool IsDeleting => CascadeDepth > 0;
 
         public TableCollection Tables { get; }
         public KeyCollection Keys { get; }
@@ -291,21 +289,16 @@ namespace Soneta.Business.App
     {
         internal static readonly List<TableInfo> All = new List<TableInfo>();
 
-        protected TableInfo(string name, Type rowType)
+        protected TableInfo(string name)
         {
             Name = name;
-            RowType = rowType;
             lock (All) All.Add(this);
         }
 
         public string Name { get; }
-        public Type RowType { get; }
         public string SelectorFieldName { get; set; }
         public bool IsConfig { get; set; }
         public string[] InterfaceNames { get; set; }
-
-        /// <summary>Row classes by selector value, for tables with a SelectorFieldName.</summary>
-        public Dictionary<int, Type> RowTypes { get; } = new Dictionary<int, Type>();
 
         internal readonly List<KeyInfo> Keys = new List<KeyInfo>();
 
@@ -317,7 +310,7 @@ namespace Soneta.Business.App
             where TRow : Row
             where TRecord : Record, new()
         {
-            public Create(string name) : base(name, typeof(TRow)) { }
+            public Create(string name) : base(name) { }
 
             internal override Table CreateTable() => new TTable();
             internal override Record CreateRecord() => new TRecord();

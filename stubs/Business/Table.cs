@@ -66,17 +66,10 @@ namespace Soneta.Business
 
         public View CreateView() => new View(LiveRows());
 
-        public Row GetPrimaryRow() => LiveRows().FirstOrDefault();
-
         protected virtual Row CreateRow(RowCreator creator) => throw new NotSupportedException();
 
-        /// <summary>Creates the row class registered for a selector value (TableInfo.RowTypes).</summary>
-        protected Row CreateRow(int selector, RowCreator creator)
-        {
-            if (!Info.RowTypes.TryGetValue(selector, out var type))
-                throw new NotSupportedException("Brak klasy wiersza dla wartości " + selector + " w tabeli " + Info.Name);
-            return (Row)Activator.CreateInstance(type, creator);
-        }
+        /// <summary>Creates a stored record's row class chosen by its selector value; the in-memory stand-in stores no records, so it is never asked.</summary>
+        protected Row CreateRow(int selector, RowCreator creator) => throw new NotSupportedException();
 
         protected virtual void PrepareNames(StringBuilder names, string divider) { }
 
@@ -129,19 +122,12 @@ namespace Soneta.Business
                 var child = session.Tables[rel.Table];
                 foreach (var r in child.LiveRows().ToArray())
                     if (rel.KeyFields.Length > 0 && ReferenceEquals(session.Keys[rel].DataOf(r)[0], row))
-                        child.DeleteCascaded(r);
+                        child.Delete(r);
             }
             row.State = RowState.Deleted;
             row.Deleting = false;
             session.RememberDeleted(row);
             row.OnDeleted();
-        }
-
-        internal void DeleteCascaded(Row row)
-        {
-            session.CascadeDepth++;
-            try { Delete(row); }
-            finally { session.CascadeDepth--; }
         }
     }
 

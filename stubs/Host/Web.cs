@@ -150,9 +150,5 @@ namespace Soneta.Kalendarz
 namespace Soneta.Workflow
 {
     /// <summary>What the host hands to a notification's content handler.</summary>
-    public class SysNotificationContentHandleEventArgs : EventArgs
-    {
-        public string Subject { get; set; }
-        public string Body { get; set; }
-    }
+    public class SysNotificationContentHandleEventArgs : EventArgs { }
 }

@@ -71,7 +71,6 @@ namespace Soneta.Types
 
         public int Hours => seconds / 3600;
         public int Minutes => seconds / 60 % 60;
-        public int Seconds => seconds % 60;
 
         public static bool operator ==(Time a, Time b) => a.seconds == b.seconds;
         public static bool operator !=(Time a, Time b) => a.seconds != b.seconds;
