@@ -87,9 +87,19 @@ namespace Soneta.Business
             ReadOnly = readOnly;
             Config = config;
             Name = name;
-            Tables = new TableCollection(this);
-            Keys = new KeyCollection(this);
-            Modules = new ModuleCollection(this);
+            Tables = new SessionObjects<TableInfo, Table>(info =>
+            {
+                var t = info.CreateTable();
+                t.Init(info, this);
+                return t;
+            });
+            Keys = new SessionObjects<KeyInfo, Key>(info =>
+            {
+                var k = info.Creator(Tables[info.Table]);
+                k.Info = info;
+                return k;
+            });
+            Modules = new SessionObjects<ModuleInfo, Module>(info => info.Factory(this));
             Verifiers = new Verifiers(this);
         }
 
@@ -101,9 +111,9 @@ namespace Soneta.Business
         public bool InImport { get; set; }
         public bool IsDisposed { get; private set; }
 
-        public TableCollection Tables { get; }
-        public KeyCollection Keys { get; }
-        public ModuleCollection Modules { get; }
+        public SessionObjects<TableInfo, Table> Tables { get; }
+        public SessionObjects<KeyInfo, Key> Keys { get; }
+        public SessionObjects<ModuleInfo, Module> Modules { get; }
         public Verifiers Verifiers { get; }
 
         /// <summary>The web operator of a web session; null outside one.</summary>
@@ -205,65 +215,22 @@ namespace Soneta.Business
         public void Dispose() { }
     }
 
-    public class TableCollection
+    /// <summary>What a session made once from an info object (its tables, keys and modules).</summary>
+    public class SessionObjects<TInfo, T>
     {
-        private readonly Session session;
-        private readonly Dictionary<TableInfo, Table> tables = new Dictionary<TableInfo, Table>();
+        private readonly Dictionary<TInfo, T> made = new Dictionary<TInfo, T>();
+        private readonly Func<TInfo, T> make;
 
-        internal TableCollection(Session session) { this.session = session; }
+        internal SessionObjects(Func<TInfo, T> make) { this.make = make; }
 
-        public Table this[TableInfo info]
+        public T this[TInfo info]
         {
             get
             {
-                if (!tables.TryGetValue(info, out var t))
-                {
-                    t = info.CreateTable();
-                    t.Init(info, session);
-                    tables[info] = t;
-                }
+                if (info == null) return default;
+                if (!made.TryGetValue(info, out var t))
+                    made[info] = t = make(info);
                 return t;
-            }
-        }
-    }
-
-    public class KeyCollection
-    {
-        private readonly Session session;
-        private readonly Dictionary<KeyInfo, Key> keys = new Dictionary<KeyInfo, Key>();
-
-        internal KeyCollection(Session session) { this.session = session; }
-
-        public Key this[KeyInfo info]
-        {
-            get
-            {
-                if (!keys.TryGetValue(info, out var k))
-                {
-                    k = info.Creator(session.Tables[info.Table]);
-                    k.Info = info;
-                    keys[info] = k;
-                }
-                return k;
-            }
-        }
-    }
-
-    public class ModuleCollection
-    {
-        private readonly Session session;
-        private readonly Dictionary<ModuleInfo, Module> modules = new Dictionary<ModuleInfo, Module>();
-
-        internal ModuleCollection(Session session) { this.session = session; }
-
-        public Module this[ModuleInfo info]
-        {
-            get
-            {
-                if (info == null) return null;
-                if (!modules.TryGetValue(info, out var m))
-                    modules[info] = m = info.Factory(session);
-                return m;
             }
         }
     }
