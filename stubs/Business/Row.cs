@@ -177,7 +177,10 @@ namespace Soneta.Business
                 table.CheckUnique(this, key);
         }
 
+        /// <summary>The stand-in has no state that locks a row's important fields.</summary>
         protected bool AllowsEditImportantFields(string name) => true;
+
+        internal bool AllowsEditImportant(string name) => AllowsEditImportantFields(name);
 
         protected void CheckAccessDenied(Row parent) { }
 

@@ -55,18 +55,14 @@ namespace Soneta.Business
         public override string Description => "Pole " + Column + " jest wymagane.";
     }
 
-    /// <summary>Checks that an important column of a new row has been filled.</summary>
+    /// <summary>Checks at save that an important column was changed while the row still allowed it.</summary>
     public class ImportantColumnVerifier<T> : ColVerifier<T> where T : IRow
     {
         public ImportantColumnVerifier(T row, string column) : base(row, column) { }
 
-        public override string Description => "Pole " + Column + " jest wymagane.";
+        public override string Description => "Pole " + Column + " nie może już być zmieniane.";
 
-        protected override bool IsValid()
-        {
-            var value = Soneta.Core.Tools.Execute(Row, Column);
-            return value != null && !(value is string s && s.Length == 0);
-        }
+        protected override bool IsValid() => !(Row is Row r) || r.AllowsEditImportant(Column);
     }
 
     public class Verifiers : IEnumerable<Verifier>
