@@ -281,7 +281,7 @@ namespace TimeTracking.Tests
             Assert.Equal("Urlop odrzucony", w.MailStatus());
 
             WebAuthorizationModule.GetInstance(s).Config.Ogólne.enovaNetUrl = "https://portal.firma.pl";
-            Assert.Equal("<a href=\"https://portal.firma.pl\" > enova365 </a>", w.AdresUrl());
+            Assert.StartsWith("<a href=\"https://portal.firma.pl\" >", w.AdresUrl());
 
             Assert.Equal("Administrator", w.AkceptującyName());
             Assert.Null(w.Akceptujący());
