@@ -121,7 +121,7 @@ namespace Soneta.Business
         {
             this.table = table;
             this.session = table.Session;
-            if (id != 0) this.id = id;
+            this.id = id;
         }
 
         internal void Rebind(Session s)

@@ -16,7 +16,7 @@ namespace Soneta.Business
 
         public Database(int version = 0) { Version = version; }
 
-        /// <summary>The version the database was at before the add-ons' initializers ran.</summary>
+        /// <summary>The database's version: the one it has before the add-ons' initializers run, the highest initializer's number after.</summary>
         public int Version { get; set; }
 
         private readonly Dictionary<Type, object> settings = new Dictionary<Type, object>();
@@ -58,8 +58,6 @@ namespace Soneta.Business
         public Login(Database database) { Database = database; }
 
         public Database Database { get; }
-
-        public Operator Operator { get; set; }
 
         public string UserName { get; set; } = "Administrator";
 
@@ -120,8 +118,11 @@ namespace Soneta.Business
         public Operator WebOperator { get; set; }
 
         /// <summary>The module of a type in this session.</summary>
-        public T Get<T>() where T : Module =>
-            (T)typeof(T).GetMethod("GetInstance", new[] { typeof(ISessionable) }).Invoke(null, new object[] { this });
+        public T Get<T>() where T : Module => (T)ModuleOf(typeof(T));
+
+        /// <summary>The module of a type in this session, through the type's GetInstance.</summary>
+        internal Module ModuleOf(Type type) =>
+            (Module)type.GetMethod("GetInstance", new[] { typeof(ISessionable) }).Invoke(null, new object[] { this });
 
         /// <summary>The row as seen from this session.</summary>
         public GuidedRow this[GuidedRow row] => Get(row);
@@ -140,7 +141,7 @@ namespace Soneta.Business
 
         internal void CheckUnique()
         {
-            foreach (var r in Changed()) r.Table.CheckUnique(r);
+            foreach (var r in Changed()) r.Table.CheckUnique(r, true);
         }
 
         internal void RememberDeleted(Row row) => deleted.Add(row);
@@ -160,7 +161,7 @@ namespace Soneta.Business
             Verifiers.Check();
             Soneta.Core.NumerDokumentu.NumberOnSave(added.Where(r => r.IsLive).ToList());
             CheckUnique();
-            foreach (var r in added.Concat(edited.Keys).Where(r => r.IsLive))
+            foreach (var r in Changed())
                 r.State = RowState.Normal;
             foreach (var r in deleted)
                 r.Table.Store.Remove(r);
@@ -203,7 +204,7 @@ namespace Soneta.Business
         /// <summary>Calls OnCommitting and OnCommitted of the changed rows; may be called more than once.</summary>
         public void Commit()
         {
-            var rows = session.Changed().ToList();
+            var rows = session.Changed();
             var context = Context.Empty.Clone(session);
             foreach (var c in rows.OfType<ICommittable>())
                 c.OnCommitting(context);

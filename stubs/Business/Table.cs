@@ -25,10 +25,7 @@ namespace Soneta.Business
                 if (module != null) return module;
                 for (var t = GetType(); t != null; t = t.BaseType)
                     if (t.DeclaringType != null && typeof(Module).IsAssignableFrom(t.DeclaringType))
-                    {
-                        var get = t.DeclaringType.GetMethod("GetInstance", new[] { typeof(ISessionable) });
-                        return module = (Module)get.Invoke(null, new object[] { session });
-                    }
+                        return module = session.ModuleOf(t.DeclaringType);
                 return null;
             }
         }
@@ -81,8 +78,7 @@ namespace Soneta.Business
             var db = session.Login.Database;
             row.Bind(this, db.NextId());
             if (row is GuidedRow g && g.Guid == Guid.Empty) g.SetGuid(Guid.NewGuid());
-            foreach (var key in Info.Keys.Where(k => k.Unique))
-                CheckUnique(row, key);
+            CheckUnique(row, false);
             Store.Add(row);
             row.State = RowState.Added;
             session.RememberAdded(row);
@@ -105,10 +101,10 @@ namespace Soneta.Business
                     throw new DuplicatedRowException(row, keyInfo.Name);
         }
 
-        internal void CheckUnique(Row row)
+        internal void CheckUnique(Row row, bool all)
         {
             foreach (var key in Info.Keys.Where(k => k.Unique))
-                CheckUnique(row, key, true);
+                CheckUnique(row, key, all);
         }
 
         public void Delete(Row row)

@@ -124,7 +124,7 @@ namespace Soneta.Core
                 {
                     GetEdit();
                     Rec.Symbol = value ?? "";
-                    Rec.Pelny = Rec.Numer == 0 ? "" : Rec.Symbol.Replace("*", Rec.Numer.ToString());
+                    SetPelny();
                 }
             }
 
@@ -135,9 +135,12 @@ namespace Soneta.Core
                 {
                     GetEdit();
                     Rec.Numer = value;
-                    Rec.Pelny = value == 0 ? "" : Rec.Symbol.Replace("*", value.ToString());
+                    SetPelny();
                 }
             }
+
+            /// <summary>The full number: the symbol with its "*" replaced by the number; empty until numbered.</summary>
+            private void SetPelny() => Rec.Pelny = Rec.Numer == 0 ? "" : Rec.Symbol.Replace("*", Rec.Numer.ToString());
 
             public string NumerPelny => Rec.Pelny;
 
