@@ -184,21 +184,26 @@ namespace TimeTracking.Tests
             Assert.Equal("K1,K2|K1,K4|K1,K2,K3|K1,K4|K1,K3", Per((t, k) => W.KierownicyAkceptacja(E, t)));
             Assert.Equal("K3|K4|K4,K3||K1,K3", Per((t, k) => W.KierownicyPodglad(E, t)));
             Assert.Equal("E,K1|E|E,E2|E|E", Per((t, k) => W.GetPodwładni(k, t)));
-            // Only default (or direct) rows and rows where the manager is the deputy; for Cr the
-            // deputy is read from the Kierownik structure.
-            Assert.Equal("E,K1||E,E2|E|E", Per((t, k) => W.GetPodwładniKier(k, t)));
+            // Only default (or direct) rows and rows where the manager is the deputy.
+            Assert.Equal("E,K1|E|E,E2|E|E", Per((t, k) => W.GetPodwładniKier(k, t)));
             Assert.Equal("|E|E", Show(W.GetPodwładniKier(K3)) + "|" + Show(W.GetPodwładniKier(K1, TypStruktury.KierownikCr)) + "|" + Show(W.GetPodwładniKier(K2, TypStruktury.KierownikSdc)));
             // Level flags: LM schedules, LM and LM+1 publish, Matrix has no view.
             Assert.Equal("K1||E,E2|E|E", Per((t, k) => W.GetPodwładniKierGrafik(k, t)));
             Assert.Equal("E,K1|E|E,E2|E|E", Per((t, k) => W.GetPodwładniKierPublikacja(k, t)));
             Assert.Equal("E,K1|E|E,E2|E|E", Per((t, k) => W.GetPodwładniKierWidoki(k, t)));
             Assert.Empty(W.GetPodwładniKierWidoki(K3));
+            // Sdc lists hold Sdc rows once, with the Sdc deputy (K3 of E2), though K2 and K3 also lead E elsewhere.
+            var sdc = TypStruktury.KierownikSdc;
+            Assert.Equal("E|E|E2|E2|E2", string.Join("|", Show(W.GetPodwładniKierGrafik(K2, sdc)), Show(W.GetPodwładniKierPublikacja(K2, sdc)),
+                Show(W.GetPodwładniKierGrafik(K3, sdc)), Show(W.GetPodwładniKierPublikacja(K3, sdc)), Show(W.GetPodwładniKierWidoki(K3, sdc))));
             // The request's definition picks schedule (TSMP) or publication (TSP); others get none.
             Assert.Equal("K1|E,K1||E,E2", string.Join("|", new[] { ("TSMP", K2, types[0]), ("TSP", K2, types[0]), ("TSP2", K1, types[2]), ("TSP", K1, types[2]) }
                 .Select(x => Show(W.GetPodwładniKierPublikacja(Wniosek.Of(org.S, x.Item1), x.Item2, x.Item3)))));
 
-            Assert.Equal("K1,K2|K1|K1,K4|K1,K3", string.Join("|", types.Where(t => t != TypStruktury.KierownikCr).Select(t => Show(W.ListaKierownikow(org.S, t)))));
-            Assert.Equal("T|F|T|T|F|F", string.Join("|", new[] { (E, K2, types[0]), (E, K1, types[0]), (E, K2, types[2]), (E2, K3, types[2]), (E, K4, types[3]), (E, K3, types[4]) }
+            // K3, a default manager only in the Cr structure, is no Kierownik manager.
+            org.Add(new StrukturaWniosekKierownikCr(E2), K3, org.LM, direct: true);
+            Assert.Equal("K1,K2|K3|K1|K1,K4|K1,K3", Per((t, k) => W.ListaKierownikow(org.S, t)));
+            Assert.Equal("T|F|T|T|T|F|F", string.Join("|", new[] { (E, K2, types[0]), (E, K1, types[0]), (E, K4, types[1]), (E, K2, types[2]), (E2, K3, types[2]), (E, K4, types[3]), (E, K3, types[4]) }
                 .Select(x => Show(W.KierownikJestZastepca(x.Item1, x.Item2, x.Item3)))));
             Assert.Equal("T|T|T|T|T", Per((t, k) => W.CzyKierownik(k, t)));
             Assert.Equal("F|F|F|F|F", Per((t, k) => W.CzyKierownik(E, t)));
@@ -231,6 +236,7 @@ namespace TimeTracking.Tests
             Assert.Equal("K2", Show(W.KierownicyAkceptacja(E2)));
             Assert.Equal("", Show(W.KierownicyPodglad(E2)));
             Assert.Equal("", Show(W.GetPodwładniKier(E2)) + Show(W.GetPodwładni(E2)));
+            Assert.Equal("E,E2,K1", Show(W.GetPodwładni(K2))); // in employee-code order
             // With no default manager only the configured deputy approves.
             org.Config.DomyslnyKierownik = null;
             org.Config.DomyslnyZastepca = org.Matrix;
@@ -329,8 +335,6 @@ namespace TimeTracking.Tests
             Assert.Throws<ArgumentOutOfRangeException>(() => W.KierownicyAkceptacja(org.E, none));
             Assert.Throws<ArgumentOutOfRangeException>(() => W.GetPodwładniKierPublikacja(org.K1, none));
             Assert.Throws<ArgumentOutOfRangeException>(() => W.CzyKierownik(org.K1, none));
-            Assert.Throws<ArgumentOutOfRangeException>(() => W.ListaKierownikow(org.S, TypStruktury.KierownikCr));
-            Assert.Throws<ArgumentOutOfRangeException>(() => W.KierownikJestZastepca(org.E, org.K1, TypStruktury.KierownikCr));
         }
     }
 }

@@ -288,16 +288,14 @@ namespace dorbenor.timetracking.Core
             }
         }
 
-        /// <summary>
-        /// Unlike most dispatchers here, this one has no KierownikCr branch. Passing KierownikCr,
-        /// like any other unlisted type, throws ArgumentOutOfRangeException.
-        /// </summary>
         public static List<Pracownik> ListaKierownikow( Session session, TypStruktury typ = TypStruktury.Kierownik )
         {
             switch( typ )
             {
                 case TypStruktury.Kierownik:
                     return StrukturaWniosekKierownik.ListaKierownikowInternal( session );
+                case TypStruktury.KierownikCr:
+                    return StrukturaWniosekKierownikCr.ListaKierownikowInternal( session );
                 case TypStruktury.KierownikHr:
                     return StrukturaWniosekKierownikHr.ListaKierownikowInternal( session );
                 case TypStruktury.KierownikSdc:
@@ -309,15 +307,14 @@ namespace dorbenor.timetracking.Core
             }
         }
 
-        /// <summary>
-        /// Also has no KierownikCr branch, so KierownikCr throws here just like an unknown type.
-        /// </summary>
         public static bool KierownikJestZastepca( Pracownik pracownik, Pracownik kierownikSprawdzany, TypStruktury typ = TypStruktury.Kierownik )
         {
             switch( typ )
             {
                 case TypStruktury.Kierownik:
                     return StrukturaWniosekKierownik.KierownikJestZastepcaInternal( pracownik, kierownikSprawdzany );
+                case TypStruktury.KierownikCr:
+                    return StrukturaWniosekKierownikCr.KierownikJestZastepcaInternal( pracownik, kierownikSprawdzany );
                 case TypStruktury.KierownikHr:
                     return StrukturaWniosekKierownikHr.KierownikJestZastepcaInternal( pracownik, kierownikSprawdzany );
                 case TypStruktury.KierownikSdc:

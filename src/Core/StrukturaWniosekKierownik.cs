@@ -226,7 +226,7 @@ namespace dorbenor.timetracking.Core
         /// </summary>
         internal static List<Pracownik> ListaKierownikowInternal(Session session)
         {
-            return TimeTrackingCoreModule.GetInstance(session).StrukturyWniosek.CreateView().Cast<StrukturaWniosek>()
+            return TimeTrackingCoreModule.GetInstance(session).StrukturyWniosek.WgTypStruktury[TypStruktury.Kierownik]
                 .Where(x => x.Domyslny).GroupBy(x => x.Kierownik).Select(x => x.Key).ToList();
         }
 

@@ -87,12 +87,11 @@ namespace dorbenor.timetracking.Core
                 .Select(x => x.Pracownik).Where(x => x.ID != kierownik.ID).ToList();
 
         /// <summary>
-        /// Includes a subordinate when this is their default row or the manager is their deputy,
-        /// with the deputy resolved for the Kierownik type rather than KierownikCr.
+        /// Includes a subordinate when this is their default row or the manager is their deputy.
         /// </summary>
         internal static List<Pracownik> GetPodwładniKierInternal(Pracownik kierownik) => TimeTrackingCoreModule.GetInstance(kierownik.Session)
                 .StrukturyWniosek.WgKierownikTyp[kierownik, TypStruktury.KierownikCr]
-                .Where(x => x.Domyslny || KierownikJestZastepca(x.Pracownik, kierownik, TypStruktury.Kierownik))
+                .Where(x => x.Domyslny || KierownikJestZastepca(x.Pracownik, kierownik, TypStruktury.KierownikCr))
                 .Select(x => x.Pracownik).Where(x => x.ID != kierownik.ID).ToList();
 
         internal static List<Pracownik> GetPodwładniKierPublikacjaInternal(Pracownik kierownik) => TimeTrackingCoreModule.GetInstance(kierownik.Session)

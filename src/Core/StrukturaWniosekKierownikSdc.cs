@@ -87,17 +87,13 @@ namespace dorbenor.timetracking.Core
 				 .ToList();
 		}
 
-		/// <summary>
-		/// This searches rows of every structure type, but the deputy check uses the Kierownik
-		/// structure.
-		/// </summary>
 		internal static List<Pracownik> GetPodwładniKierGrafikInternal(Pracownik kierownik)
 		{
 			return TimeTrackingCoreModule
 				 .GetInstance(kierownik.Session)
 				 .StrukturyWniosek
-				 .WgKierownik[kierownik]
-				 .Where(x => x.DirectSuperior || KierownikJestZastepca(x.Pracownik, kierownik, TypStruktury.Kierownik))
+				 .WgKierownikTyp[kierownik, TypStruktury.KierownikSdc]
+				 .Where(x => x.DirectSuperior || KierownikJestZastepca(x.Pracownik, kierownik, TypStruktury.KierownikSdc))
 				 .Select(x => x.Pracownik)
 				 .Where(x => x.ID != kierownik.ID)
 				 .ToList();
@@ -108,8 +104,8 @@ namespace dorbenor.timetracking.Core
 			return TimeTrackingCoreModule
 				 .GetInstance(kierownik.Session)
 				 .StrukturyWniosek
-				 .WgKierownik[kierownik]
-				 .Where(x => x.DirectSuperior || KierownikJestZastepca(x.Pracownik, kierownik, TypStruktury.Kierownik))
+				 .WgKierownikTyp[kierownik, TypStruktury.KierownikSdc]
+				 .Where(x => x.DirectSuperior || KierownikJestZastepca(x.Pracownik, kierownik, TypStruktury.KierownikSdc))
 				 .Select(x => x.Pracownik)
 				 .Where(x => x.ID != kierownik.ID)
 				 .ToList();
@@ -121,7 +117,7 @@ namespace dorbenor.timetracking.Core
 				 .GetInstance(kierownik.Session)
 				 .StrukturyWniosek
 				 .WgKierownikTyp[kierownik, TypStruktury.KierownikSdc]
-				 .Where(x => x.DirectSuperior || KierownikJestZastepca(x.Pracownik, kierownik, TypStruktury.Kierownik))
+				 .Where(x => x.DirectSuperior || KierownikJestZastepca(x.Pracownik, kierownik, TypStruktury.KierownikSdc))
 				 .Select(x => x.Pracownik)
 				 .Where(x => x.ID != kierownik.ID)
 				 .ToList();

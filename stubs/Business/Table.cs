@@ -138,7 +138,7 @@ namespace Soneta.Business
 
         public View(IEnumerable<Row> rows) { this.rows = rows.ToList(); }
 
-        public View(Key key, IEnumerable rows) : this(rows.Cast<Row>()) { }
+        public View(Key key, IEnumerable rows) : this(key.Order(rows.Cast<Row>())) { }
 
         public int Count => rows.Count;
         public bool AllowNew { get; set; } = true;
@@ -192,9 +192,12 @@ namespace Soneta.Business
             return GetData(row, row.CurrentRecord);
         }
 
-        internal IEnumerable<Row> Sorted()
+        internal IEnumerable<Row> Sorted() => Order(Table.LiveRows());
+
+        /// <summary>Lists the rows in this key's order.</summary>
+        internal IEnumerable<Row> Order(IEnumerable<Row> rows)
         {
-            return Table.LiveRows().Select(r => (r, d: DataOf(r)))
+            return rows.Select(r => (r, d: DataOf(r)))
                 .OrderBy(x => x.d, Comparer<object[]>.Create((a, b) =>
                 {
                     for (int i = 0; i < a.Length && i < b.Length; i++)
