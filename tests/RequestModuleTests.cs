@@ -241,6 +241,11 @@ namespace TimeTracking.Tests
             Assert.Matches(@"^<P>\d{4}-\d\d-\d\d \d\d:\d\d: Drugi </P>$", w.MailKomentarz());
             Assert.Matches(@"^\d{4}-\d\d-\d\d \d\d:\d\d: Drugi \n$", w.HistoriaKomentarzyField());
             Assert.Contains("Jan K1: Zgoda", (string)w.HistoriaKomentarzy);
+
+            s.WebOperator = Prac(s, "K2");
+            w.Komentarz = "Trzeci";
+            w.KomentarzSave();
+            Assert.Matches(@"^<P>\d{4}-\d\d-\d\d \d\d:\d\d - Jan K2: Trzeci </P>$", w.MailKomentarz());
         }
 
         [Fact]
@@ -253,6 +258,9 @@ namespace TimeTracking.Tests
                 {
                     var w = Dodaj<Wniosek>(s, StatusWniosku.Zaakceptowany);
                     w.ZmianaWniosek();
+                    s.WebOperator = Prac(s, "K2");
+                    w.StatusWniosku = StatusWniosku.Odrzucony;
+                    w.ZmianaWniosek();
                     t.Commit();
                 }
                 s.Save();
@@ -260,11 +268,15 @@ namespace TimeTracking.Tests
             using (var s = login.CreateSession())
             {
                 var w = WnioskiModule.GetInstance(s).Wnioski.Cast<Wniosek>().Single();
-                var zmiana = TimeTrackingCoreModule.GetInstance(s).ZmianyIWnioski.WgWniosek[w].Single();
-                Assert.Equal(StatusWniosku.Zaakceptowany, zmiana.StatusWniosku);
-                Assert.Equal(Date.Today, zmiana.DataZmiany);
-                Assert.Null(zmiana.Zmieniajacy);
-                Assert.Equal("Administrator", zmiana.ZmieniajacyUi);
+                var zmiany = TimeTrackingCoreModule.GetInstance(s).ZmianyIWnioski.WgWniosek[w].ToArray();
+                Assert.Equal(2, zmiany.Length);
+                Assert.Equal(StatusWniosku.Zaakceptowany, zmiany[0].StatusWniosku);
+                Assert.Equal(Date.Today, zmiany[0].DataZmiany);
+                Assert.Null(zmiany[0].Zmieniajacy);
+                Assert.Equal("Administrator", zmiany[0].ZmieniajacyUi);
+                Assert.Equal(StatusWniosku.Odrzucony, zmiany[1].StatusWniosku);
+                Assert.Equal("K2", zmiany[1].Zmieniajacy.Kod);
+                Assert.Equal("K2 Jan", zmiany[1].ZmieniajacyOpis);
                 w.Delete();
                 s.Save();
                 Assert.Empty(TimeTrackingCoreModule.GetInstance(s).ZmianyIWnioski.Cast<ZmianyIWniosek>());
@@ -285,8 +297,9 @@ namespace TimeTracking.Tests
 
             Assert.Equal("Administrator", w.AkceptującyName());
             Assert.Null(w.Akceptujący());
-            s.WebOperator = new Operator { Name = "kierownik1" };
-            Assert.Equal("kierownik1", w.AkceptującyName());
+            s.WebOperator = Prac(s, "K2");
+            Assert.Equal("K2 Jan", w.AkceptującyName());
+            Assert.Equal("K2", w.Akceptujący().Kod);
 
             Assert.Equal("", w.Nazwa());
             w.WFWorkflow = new WFWorkflow();

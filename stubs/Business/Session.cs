@@ -114,8 +114,8 @@ namespace Soneta.Business
         public SessionObjects<ModuleInfo, Module> Modules { get; }
         public Verifiers Verifiers { get; }
 
-        /// <summary>The web operator of a web session; null outside one.</summary>
-        public Operator WebOperator { get; set; }
+        /// <summary>The web operator of a web session, the employee acting on the web; null outside one.</summary>
+        public Soneta.Kadry.Pracownik WebOperator { get; set; }
 
         /// <summary>The module of a type in this session.</summary>
         public T Get<T>() where T : Module => (T)ModuleOf(typeof(T));
