@@ -1,8 +1,10 @@
 using System.Linq;
+using System.Reflection;
 using dorbenor.timetracking.Core;
 using dorbenor.timetracking.Enums;
 using Soneta.Business;
 using Soneta.Business.Db;
+using Soneta.Types;
 using Xunit;
 
 namespace TimeTracking.Tests
@@ -54,6 +56,30 @@ namespace TimeTracking.Tests
             Assert.Contains("NL", symbols);
             Assert.Contains("APSWP", symbols);
             Assert.DoesNotContain("NL", Symbols(TestDb.Create()));
+        }
+
+        [Fact]
+        public void UpgradeFrom194MakesShcTheClosingTaskWithItsMails()
+        {
+            var login = new Login(new Database());
+            new AutoTasks.Initializer190().Initialize(login, 0);
+            login.Database.Version = 194;
+            Host.InitializeDatabase(login, typeof(TimeTrackingCoreModule).Assembly);
+
+            using var session = login.CreateSession(true, false);
+            var shc = TimeTrackingCoreModule.GetInstance(session).AutoTasks.WgSymbol["SHC"];
+            Assert.Equal(AutoTaskType.ZamykanieStartHour, shc.TypZadania);
+            Assert.Equal(new[] { AutoTaskOperator.Admin, AutoTaskOperator.Pracownik, AutoTaskOperator.Kierownik }.OrderBy(o => o),
+                shc.PowiadomienieAutoTask.Select(p => p.Operator).OrderBy(o => o));
+            Assert.Contains("- Zamykanie Start Hour", (string)shc.PowiadomienieAutoTask.Single(p => p.Operator == AutoTaskOperator.Admin).Tresc);
+        }
+
+        [Fact]
+        public void EachTaskTypeHasItsOwnCaption()
+        {
+            var captions = typeof(AutoTaskType).GetFields(BindingFlags.Public | BindingFlags.Static)
+                .Select(f => f.GetCustomAttribute<CaptionAttribute>().Caption).ToArray();
+            Assert.Equal(captions.Length, captions.Distinct().Count());
         }
     }
 }

@@ -273,6 +273,30 @@ namespace TimeTracking.Tests
         }
 
         [Fact]
+        public void TextColumnsSetToNullAreStoredEmpty()
+        {
+            using var s = TestDb.Create().CreateSession(false, true);
+            var core = TimeTrackingCoreModule.GetInstance(s);
+            var d = Define(s, new DefWnioskuObiegowka(), "OB", Wf(s, "WF"));
+            var task = core.AutoTasks.WgSymbol["FSH"];
+            var elem = (DefObiegowkaElem)core.DefObiegowElems.AddRow(new DefObiegowkaElem(d));
+            var log = (AutoTaskLog)core.AutoTasksLog.AddRow(new AutoTaskLog(task));
+            var szablon = task.PowiadomienieAutoTask.First();
+            var poziom = (PoziomStruktura)core.PoziomStruktury.AddRow(new PoziomStruktura { Nazwa = "L1" });
+            var dzial = (Dzial)core.Dzialy.AddRow(new Dzial { Nazwa = "Kadry" });
+            var wydzial = (Wydzial)KadryModule.GetInstance(s).Wydzialy.AddRow(new Wydzial { Kod = "W1" });
+            var link = (DzialWydzialu)core.DzialyWydzialu.AddRow(new DzialWydzialu(wydzial) { Dzial = dzial, Lokalizacja = "Kraków" });
+            var zmiana = (ZmianyIWniosek)core.ZmianyIWnioski.AddRow(new ZmianyIWniosek { StatusWnioskuOpis = "Opis", ZmieniajacyOpis = "Jan" });
+            var cfg = s.TimeTrackingCoreConfig();
+
+            d.Symbol = null; d.LinkTrescOswiadczenia = null; elem.Nazwa = null; log.Symbol = null; szablon.Temat = null;
+            poziom.Nazwa = null; dzial.Nazwa = null; link.Lokalizacja = null; zmiana.StatusWnioskuOpis = null; zmiana.ZmieniajacyOpis = null; cfg.HREmail = null;
+
+            Assert.All(new[] { d.Symbol, d.LinkTrescOswiadczenia, elem.Nazwa, log.Symbol, szablon.Temat, poziom.Nazwa, dzial.Nazwa, link.Lokalizacja,
+                zmiana.StatusWnioskuOpis, zmiana.ZmieniajacyOpis, cfg.HREmail }, v => Assert.Equal("", v));
+        }
+
+        [Fact]
         public void ErrorsCarryTheAddOnTexts()
         {
             var login = TestDb.Create();

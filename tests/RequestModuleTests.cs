@@ -361,7 +361,10 @@ namespace TimeTracking.Tests
             Assert.False(Pomin(OperatorWorkflow.DodatkowyKierownik, w));
             w.KierownikPodwojnaAkceptacja = Prac(s, "K2");
             Assert.True(Pomin(OperatorWorkflow.DodatkowyKierownik, w));
-            Assert.Throws<ArgumentOutOfRangeException>(() => Pomin(OperatorWorkflow.PracownikHR, w));
+            // HR: reached at the configuration's HR address.
+            Assert.True(Pomin(OperatorWorkflow.PracownikHR, w));
+            s.TimeTrackingCoreConfig().HREmail = "hr@firma.pl";
+            Assert.False(Pomin(OperatorWorkflow.PracownikHR, w));
 
             var hr = Dodaj<WniosekHr>(s);
             hr.Wnioskujacy = Prac(s, "K2");
@@ -386,6 +389,10 @@ namespace TimeTracking.Tests
             Assert.True(Pomin(OperatorWorkflow.DzialKsiegowosci, hr));
             hr.ZaakceptowanoDzialKsiegowosci = false;
             Assert.False(Pomin(OperatorWorkflow.DzialKsiegowosci, hr));
+            // An empty address is one failure, so a good address beside it is still sent to.
+            hr.Zadania = new List<ITaskUser> { Prac(s, "K1"), new Pracownik { EMAIL = "" } };
+            Assert.False(Pomin(OperatorWorkflow.DzialKsiegowosci, hr));
+            Assert.False(Pomin(OperatorWorkflow.Kierownik, hr));
             hr.Zadania = new List<ITaskUser> { new Pracownik { EMAIL = "zly" } };
             Assert.True(Pomin(OperatorWorkflow.DzialKsiegowosci, hr));
             Assert.True(Pomin(OperatorWorkflow.Kierownik, hr));

@@ -872,9 +872,7 @@ namespace dorbenor.timetracking.Core
         {
             public void Initialize(Login login, int version)
             {
-                // The guard uses 194, not 195. This step therefore runs only on databases older
-                // than 194.
-                if (version >= 194)
+                if (version >= 195)
                     return;
                 using (var session = login.CreateSession())
                 {
@@ -896,7 +894,7 @@ namespace dorbenor.timetracking.Core
                             // on SHC keep their text.
                             foreach (var ap in atsc.PowiadomienieAutoTask.Where(x => x.Operator == AutoTaskOperator.Admin))
                             {
-                                ap.Tresc = "<P>Informacja o zadaniu automatycznym - Generowanie Start Hour {AutoTaskLog.Data} {AutoTaskLog.Czas}</P><P>Status: {AutoTaskLog.StatusZadania} <BR>Ilość przeprocesowanych: {AutoTaskLog.IloscProcesowanych}<BR>Ilość poprawnych: {AutoTaskLog.IloscPoprawnych}<BR>Ilość błędów: {AutoTaskLog.IloscBledow} </P>";
+                                ap.Tresc = "<P>Informacja o zadaniu automatycznym - Zamykanie Start Hour {AutoTaskLog.Data} {AutoTaskLog.Czas}</P><P>Status: {AutoTaskLog.StatusZadania} <BR>Ilość przeprocesowanych: {AutoTaskLog.IloscProcesowanych}<BR>Ilość poprawnych: {AutoTaskLog.IloscPoprawnych}<BR>Ilość błędów: {AutoTaskLog.IloscBledow} </P>";
                             }
                             // This commit stores the rewritten texts before the new templates are
                             // added.
@@ -1019,8 +1017,7 @@ namespace dorbenor.timetracking.Core
                             ap.Krok = AutoTaskKtoki.EndAutoTask;
                             ap.Temat = "Zamknięto automatycznie procesy Start Hour w okresie {Miesiac}";
                             // SHC starts with the same admin body as SHG. Initializer195 rewrites
-                            // it only for admin templates, and in the process sets the same
-                            // generation wording again.
+                            // its admin templates with the closing wording.
                             ap.Tresc = "<P>Informacja o zadaniu automatycznym - Generowanie Start Hour {AutoTaskLog.Data} {AutoTaskLog.Czas}</P><P>Status: {AutoTaskLog.StatusZadania} <BR>Ilość przeprocesowanych: {AutoTaskLog.IloscProcesowanych}<BR>Ilość poprawnych: {AutoTaskLog.IloscPoprawnych}<BR>Ilość błędów: {AutoTaskLog.IloscBledow} </P>";
                             tr1.Commit();
 

@@ -348,9 +348,7 @@ public abstract partial class DefWnioskuRow : Soneta.Business.GuidedRow, Soneta.
     // characters plus 10 trailing spaces is stored as 250 and passes the 255 limit.
     set {
       TimeTrackingCoreModule.DefWnioskuSchema.LinkTrescOswiadczeniaBeforeEdit?.Invoke((DefWniosku)this, ref value);
-      if (value != null) {
-        value = value.TrimEnd();
-      }
+      value = value?.TrimEnd() ?? "";
       // This check runs before GetEdit, so an over-long value throws without ever putting the row
       // into edit mode.
       if (value.Length > LinkTrescOswiadczeniaLength) {

@@ -123,10 +123,9 @@ namespace dorbenor.timetracking.Core
                     return true;
                 case OperatorWorkflow.DzialKsiegowosci:
 
-                    // Skipped when already accepted; any task with a missing, empty or invalid
-                    // e-mail marks a failure, and only when there are fewer failures than tasks
-                    // does it send. One address can add two failures, which is why the count uses
-                    // "<".
+                    // Skipped when already accepted; each task with a missing, empty or invalid
+                    // e-mail marks one failure, and only when there are fewer failures than tasks
+                    // does it send.
                     if (wniosek is Interface.IWniosekAkceptacjaDzialy dks)
                     {
                         if (dks.ZaakceptowanoDzialKsiegowosci)
@@ -143,7 +142,7 @@ namespace dorbenor.timetracking.Core
                             {
                                 result.Add(false);
                             }
-                            if (dzialKsiegowosci != null && !EnovaMail.TestMail(dzialKsiegowosci.EMAIL))
+                            else if (dzialKsiegowosci != null && !EnovaMail.TestMail(dzialKsiegowosci.EMAIL))
                             {
                                 result.Add(false);
                             }
@@ -172,7 +171,7 @@ namespace dorbenor.timetracking.Core
                             {
                                 result.Add(false);
                             }
-                            if (dzialIT != null && !EnovaMail.TestMail(dzialIT.EMAIL))
+                            else if (dzialIT != null && !EnovaMail.TestMail(dzialIT.EMAIL))
                             {
                                 result.Add(false);
                             }
@@ -201,7 +200,7 @@ namespace dorbenor.timetracking.Core
                             {
                                 result.Add(false);
                             }
-                            if (dzialMagazynu != null && !EnovaMail.TestMail(dzialMagazynu.EMAIL))
+                            else if (dzialMagazynu != null && !EnovaMail.TestMail(dzialMagazynu.EMAIL))
                             {
                                 result.Add(false);
                             }
@@ -210,6 +209,13 @@ namespace dorbenor.timetracking.Core
                         if (result.Count < dmagazynu.GetTaskDzialMagazynu().Count)
                             return false;
                     }
+                    return true;
+
+                case OperatorWorkflow.PracownikHR:
+
+                    // HR is reached at the HR address set in the module's configuration.
+                    if (EnovaMail.TestMail(wniosek.Session.TimeTrackingCoreConfig().HREmail))
+                        return false;
                     return true;
 
                 default:
@@ -234,7 +240,7 @@ namespace dorbenor.timetracking.Core
                     {
                         result.Add(false);
                     }
-                    if (kierownik != null && !EnovaMail.TestMail(kierownik.EMAIL))
+                    else if (kierownik != null && !EnovaMail.TestMail(kierownik.EMAIL))
                     {
                         result.Add(false);
                     }

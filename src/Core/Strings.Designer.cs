@@ -101,6 +101,12 @@ namespace dorbenor.timetracking.core {
             }
         }
         
+        internal static string Exc_AutoTaskException {
+            get {
+                return ResourceManager.GetString("Exc_AutoTaskException", resourceCulture);
+            }
+        }
+        
         internal static string Exc_BrakDzialuException {
             get {
                 return ResourceManager.GetString("Exc_BrakDzialuException", resourceCulture);

@@ -258,8 +258,7 @@ namespace dorbenor.timetracking.Core
             ZmianyIWniosekSchema.StatusWnioskuOpisBeforeEdit?.Invoke((ZmianyIWniosekRow)this, ref value);
             // Trailing spaces are trimmed before the length check. For example, 148 characters
             // followed by 5 spaces is stored as 148 characters and passes the 150 limit.
-            if (value != null)
-              value = value.TrimEnd();
+            value = value?.TrimEnd() ?? "";
             // The limit matches MaxLength(150) on the record field. Change both together.
             if (value.Length > StatusWnioskuOpisLength)
               throw new ValueToLongException(this, "StatusWnioskuOpis", StatusWnioskuOpisLength);
@@ -301,8 +300,7 @@ namespace dorbenor.timetracking.Core
           }
           set {
             ZmianyIWniosekSchema.ZmieniajacyOpisBeforeEdit?.Invoke((ZmianyIWniosekRow)this, ref value);
-            if (value != null)
-              value = value.TrimEnd();
+            value = value?.TrimEnd() ?? "";
             if (value.Length > ZmieniajacyOpisLength)
               throw new ValueToLongException(this, "ZmieniajacyOpis", ZmieniajacyOpisLength);
             GetEdit((this.record == null));

@@ -336,7 +336,7 @@ namespace dorbenor.timetracking.Core
           // validation, so a handler may rewrite the symbol, but the rewritten value must still
           // fit SymbolLength.
           AutoTaskLogSchema.SymbolBeforeEdit?.Invoke(this, ref value);
-          if (value != null) value = value.TrimEnd();
+          value = value?.TrimEnd() ?? "";
           // Symbol is trimmed of trailing spaces before the length check, so "ABC" followed by
           // eight spaces is stored as "ABC" and passes, while eleven visible characters throw
           // ValueToLongException with the limit 10.

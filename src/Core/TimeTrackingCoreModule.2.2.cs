@@ -157,8 +157,7 @@ public partial class TimeTrackingCoreModule
                 // The hook may rewrite the name through ref before trimming and the length check.
                 // Whatever it leaves is what gets validated and stored.
                 if (TimeTrackingCoreModule.PoziomStrukturaSchema.NazwaBeforeEdit != null) TimeTrackingCoreModule.PoziomStrukturaSchema.NazwaBeforeEdit(this, ref(value));
-                if (value != null)
-                value = value.TrimEnd();
+                value = value?.TrimEnd() ?? "";
                 // The limit applies to the trimmed text and matches MaxLength(40) on the record
                 // field. "Biuro" followed by 50 spaces is accepted as 5 characters.
                 if (value.Length > NazwaLength) throw new ValueToLongException(this, "Nazwa", NazwaLength);

@@ -493,14 +493,10 @@ namespace dorbenor.timetracking.Core
           // The BeforeEdit handlers run first and receive the value by ref, so the trimming and
           // the length check apply to whatever they leave in it, not to what the caller passed.
           TimeTrackingCoreModule.DefObiegowkaElemSchema.NazwaBeforeEdit?.Invoke(((DefObiegowkaElem)(this)), ref value);
-          if ((value != null))
-          {
-            // Trailing spaces are cut before the length check, so a value of 260 characters whose
-            // last 10 are spaces passes the 255 limit and is stored as 250 characters.
-            value = value.TrimEnd();
-          }
-          // A null value skips the trim above and reaches this Length check, so a null Nazwa fails
-          // here instead of being stored.
+          // Trailing spaces are cut before the length check, so a value of 260 characters whose
+          // last 10 are spaces passes the 255 limit and is stored as 250 characters. A null value
+          // is stored as an empty name.
+          value = value?.TrimEnd() ?? "";
           if ((value.Length > 255))
           {
             // The 255 here must match NazwaLength and the MaxLength attribute; changing one

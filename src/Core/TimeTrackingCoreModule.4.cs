@@ -72,7 +72,7 @@ namespace dorbenor.timetracking.Core
                     // value, not to what the caller passed.
                     if (DefPrzyczynySchema.NazwaBeforeEdit != null) DefPrzyczynySchema.NazwaBeforeEdit((DefPrzyczynyRow)(DefPrzyczyny)this, ref value);
 
-                    if (value != null) value = value.TrimEnd();
+                    value = value?.TrimEnd() ?? "";
                     // The length is checked after TrimEnd, so trailing spaces never count toward
                     // the limit. For example, 98 characters followed by 5 spaces is stored as 98
                     // characters and is accepted.
@@ -355,7 +355,7 @@ namespace dorbenor.timetracking.Core
                 {
                     if (DefPracaZdalnaSchema.NazwaBeforeEdit != null) DefPracaZdalnaSchema.NazwaBeforeEdit((DefPracaZdalnaRow)(DefPracaZdalna)this, ref value);
 
-                    if (value != null) value = value.TrimEnd();
+                    value = value?.TrimEnd() ?? "";
                     // The literal 100 must stay equal to NazwaLength and to the MaxLength
                     // attribute above. Otherwise the UI limit and the setter limit disagree.
                     if (value.Length > 100) throw new ValueToLongException(this, "Nazwa", 100);
@@ -387,7 +387,7 @@ namespace dorbenor.timetracking.Core
                 {
                     if (DefPracaZdalnaSchema.NazwaEnBeforeEdit != null) DefPracaZdalnaSchema.NazwaEnBeforeEdit((DefPracaZdalnaRow)(DefPracaZdalna)this, ref value);
 
-                    if (value != null) value = value.TrimEnd();
+                    value = value?.TrimEnd() ?? "";
                     // As with Nazwa, 100 here must match NazwaEnLength and the attribute.
                     if (value.Length > 100) throw new ValueToLongException(this, "NazwaEn", 100);
                     if (!AllowsEditImportantFields("NazwaEn"))
@@ -510,7 +510,7 @@ namespace dorbenor.timetracking.Core
                 {
                     if (DefPracaZdalnaSchema.PotwierdzeniaOswiadczeniaBeforeEdit != null) DefPracaZdalnaSchema.PotwierdzeniaOswiadczeniaBeforeEdit((DefPracaZdalnaRow)(DefPracaZdalna)this, ref value);
 
-                    if (value != null) value = value.TrimEnd();
+                    value = value?.TrimEnd() ?? "";
                     // This column is not an important field, so it can be changed after the row is
                     // saved. It is limited to 255 characters after trimming.
                     if (value.Length > PotwierdzeniaOswiadczeniaLength) throw new ValueToLongException(this, "PotwierdzeniaOswiadczenia", PotwierdzeniaOswiadczeniaLength);
@@ -568,7 +568,7 @@ namespace dorbenor.timetracking.Core
                 {
                     if (DefPracaZdalnaSchema.RolaBeforeEdit != null) DefPracaZdalnaSchema.RolaBeforeEdit((DefPracaZdalnaRow)(DefPracaZdalna)this, ref value);
 
-                    if (value != null) value = value.TrimEnd();
+                    value = value?.TrimEnd() ?? "";
                     // The literal 100 must match RolaLength. As an important field, Rola is
                     // checked and verified like Nazwa.
                     if (value.Length > 100) throw new ValueToLongException(this, "Rola", 100);

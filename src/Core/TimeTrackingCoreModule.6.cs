@@ -148,8 +148,7 @@ public partial class TimeTrackingCoreModule
                 // The before-edit hook runs first and may replace the value through ref. All later
                 // checks apply to what the hook leaves.
                 if (TimeTrackingCoreModule.DzialSchema.NazwaBeforeEdit != null) TimeTrackingCoreModule.DzialSchema.NazwaBeforeEdit(this, ref(value));
-                if (value != null)
-                value = value.TrimEnd();
+                value = value?.TrimEnd() ?? "";
                 // The length is checked after trimming, so "Kadry" followed by 40 spaces (45
                 // characters) passes as 5.
                 if (value.Length > NazwaLength) throw new ValueToLongException(this, "Nazwa", NazwaLength);

@@ -196,10 +196,9 @@ namespace dorbenor.timetracking.Core
                     // so the trim and length check apply to whatever the handlers leave, not to
                     // what the caller passed.
                     TimeTrackingCoreConfigSchema.HREmailBeforeEdit?.Invoke(this, ref value);
-                if (value != null) value = value.TrimEnd();
+                value = value?.TrimEnd() ?? "";
                 // The length check runs after trimming, so trailing spaces never count toward the
-                // 100-character limit; a null value is not trimmed, and with no handler replacing
-                // it the length check would fail on it.
+                // 100-character limit; a null value is stored as an empty address.
                 if (value.Length > HREmailLength) throw new ValueToLongException(this, "HREmail", HREmailLength);
                     GetEdit(record == null, false);
                     record.HREmail = value;

@@ -128,8 +128,7 @@ namespace dorbenor.timetracking.Core
         set
         {
           DefWnioskuSchema.SymbolBeforeEdit?.Invoke((DefWniosku)this, ref value);
-          if (value != null)
-            value = value.TrimEnd();
+          value = value?.TrimEnd() ?? "";
           // Trailing spaces are trimmed before the length check, so "ABC   " is stored as "ABC"
           // (length 3) and padding never counts toward the 10-character limit.
           if (value.Length > SymbolLength)
@@ -179,8 +178,7 @@ namespace dorbenor.timetracking.Core
         set
         {
           DefWnioskuSchema.NazwaBeforeEdit?.Invoke((DefWniosku)this, ref value);
-          if (value != null)
-            value = value.TrimEnd();
+          value = value?.TrimEnd() ?? "";
           // Nazwa is also trimmed first and capped at 100 characters, for example, 100 letters
           // followed by spaces still passes.
           if (value.Length > 100)
@@ -218,8 +216,7 @@ namespace dorbenor.timetracking.Core
         set
         {
           DefWnioskuSchema.NazwaEnBeforeEdit?.Invoke((DefWniosku)this, ref value);
-          if (value != null)
-            value = value.TrimEnd();
+          value = value?.TrimEnd() ?? "";
           if (value.Length > 100)
             throw new ValueToLongException((IRow) this, nameof (NazwaEn), 100);
           if (!this.AllowsEditImportantFields(nameof (NazwaEn)))
@@ -250,8 +247,7 @@ namespace dorbenor.timetracking.Core
         set
         {
           DefWnioskuSchema.NazwaZaakceptowanyBeforeEdit?.Invoke((DefWniosku)this, ref value);
-          if (value != null)
-            value = value.TrimEnd();
+          value = value?.TrimEnd() ?? "";
           if (value.Length > 100)
             throw new ValueToLongException((IRow) this, nameof (NazwaZaakceptowany), 100);
           if (!this.AllowsEditImportantFields(nameof (NazwaZaakceptowany)))
@@ -282,8 +278,7 @@ namespace dorbenor.timetracking.Core
         set
         {
           DefWnioskuSchema.NazwaOdrzuconyBeforeEdit?.Invoke((DefWniosku)this, ref value);
-          if (value != null)
-            value = value.TrimEnd();
+          value = value?.TrimEnd() ?? "";
           if (value.Length > 100)
             throw new ValueToLongException((IRow) this, nameof (NazwaOdrzucony), 100);
           if (!this.AllowsEditImportantFields(nameof (NazwaOdrzucony)))

@@ -54,8 +54,8 @@ namespace dorbenor.timetracking.Core
           this.GetEdit(record == null, false);
           this.record.Zaklad = value;
           // The key on Zaklad is ordered by this value, so it is refreshed after the write for any
-          // row not in Normal state.
-          if(State != RowState.Normal)
+          // row already in its table.
+          if(State != RowState.Detached)
             this.ResyncSet(keyInfoDzialPracownikZakladWgZaklad);
           // AfterEdit runs last, after the value is stored and the key is refreshed, so handlers
           // see the final value.

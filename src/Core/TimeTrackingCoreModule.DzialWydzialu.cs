@@ -213,7 +213,7 @@ namespace dorbenor.timetracking.Core
           this.record.Dzial = value;
           // Dzial is part of two keys, its own relation and the composite Wydzial plus Dzial key,
           // so both must be refreshed or lookups by Dzial go stale.
-          if(State != RowState.Normal)
+          if(State != RowState.Detached)
           {
             this.ResyncSet(keyInfoDzialWydzialuDzial);
             this.ResyncSet(keyInfoDzialWydzialuWgWydzialDzial);
@@ -242,7 +242,7 @@ namespace dorbenor.timetracking.Core
           // PracownikHR is optional. Null is stored without any check and then indexed under the
           // PracownikHR relation.
           this.record.PracownikHR = value;
-          if(State != RowState.Normal)
+          if(State != RowState.Detached)
             this.ResyncSet(keyInfoDzialWydzialuPracownikHR);
           DzialWydzialuSchema.PracownikHRAfterEdit?.Invoke((DzialWydzialuRow)(DzialWydzialu)this);
         }
@@ -268,8 +268,7 @@ namespace dorbenor.timetracking.Core
           // BeforeEdit may replace the value by ref before trimming and the 100-character limit
           // apply.
           DzialWydzialuSchema.LokalizacjaBeforeEdit?.Invoke((DzialWydzialuRow)(DzialWydzialu)this, ref value);
-          if(value != null)
-            value = value.TrimEnd();
+          value = value?.TrimEnd() ?? "";
           // The limit is checked after trailing whitespace is trimmed, so 98 characters plus three
           // trailing spaces is accepted as 98.
           if(value.Length > 100)
@@ -298,8 +297,7 @@ namespace dorbenor.timetracking.Core
         set
         {
           DzialWydzialuSchema.OsobaOdpowiedzialnaBeforeEdit?.Invoke((DzialWydzialuRow)(DzialWydzialu)this, ref value);
-          if(value != null)
-            value = value.TrimEnd();
+          value = value?.TrimEnd() ?? "";
           if(value.Length > 100)
             throw new ValueToLongException(this, "OsobaOdpowiedzialna", 100);
           this.GetEdit(record == null, false);
@@ -326,8 +324,7 @@ namespace dorbenor.timetracking.Core
         set
         {
           DzialWydzialuSchema.AdresEmailOsobaOdpowiedzialnejBeforeEdit?.Invoke((DzialWydzialuRow)(DzialWydzialu)this, ref value);
-          if(value != null)
-            value = value.TrimEnd();
+          value = value?.TrimEnd() ?? "";
           // The limit is 255 and is counted after trailing whitespace is trimmed. No other format
           // check is applied here.
           if(value.Length > TimeTrackingCoreModule.DzialWydzialuRow.AdresEmailOsobaOdpowiedzialnejLength)

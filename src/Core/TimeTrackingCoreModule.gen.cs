@@ -68,10 +68,10 @@ public partial class TimeTrackingCoreModule : Soneta.Business.Module
 			set
 			{
 				AutoTaskPowiadomienieSchema.PoziomBeforeEdit?.Invoke((AutoTaskPowiadomienie)this, ref value);
-				// Here the edit is opened before the important-field check, so a rejected Poziom
-				// assignment throws after GetEdit has already run.
-				base.GetEdit(record == null);
+				// The important-field check runs before the edit is opened, so a rejected Poziom
+				// assignment leaves the row as it was.
 				if (!base.AllowsEditImportantFields("Poziom")) throw new Soneta.Business.ColReadOnlyException(this, "Poziom");
+				base.GetEdit(record == null);
 				record.Poziom = value;
 				if (base.State != Soneta.Business.RowState.None)
 				{
@@ -145,7 +145,7 @@ public partial class TimeTrackingCoreModule : Soneta.Business.Module
 				// Trailing whitespace is removed before the length test, so a subject that is 255
 				// characters only after trimming is accepted. For example, 250 characters followed
 				// by 10 spaces are stored as 250 characters.
-				if (value != null) value = value.TrimEnd();
+				value = value?.TrimEnd() ?? "";
 				// The limit is TematLength, which matches the MaxLength of 255 declared on both
 				// the property and the record field. Longer input raises ValueToLongException, and
 				// no edit is started.

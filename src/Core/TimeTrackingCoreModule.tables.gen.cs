@@ -313,7 +313,7 @@ namespace dorbenor.timetracking.Core
 					TimeTrackingCoreModule.AutoTaskSchema.SymbolBeforeEdit?.Invoke((AutoTask)this, ref value);
 					// Trailing spaces are cut before the length check, so a 12-character value
 					// ending in 2 spaces passes the 10-character limit.
-					if ((value != null)) value = value.TrimEnd();
+					value = value?.TrimEnd() ?? "";
 					if ((value.Length > SymbolLength)) throw new ValueToLongException(this, "Symbol", SymbolLength);
 					// Symbol is an important field; once edits to important fields are not
 					// allowed, assignment throws instead of writing.
@@ -350,7 +350,7 @@ namespace dorbenor.timetracking.Core
 				set
 				{
 					TimeTrackingCoreModule.AutoTaskSchema.NazwaBeforeEdit?.Invoke((AutoTask)this, ref value);
-					if ((value != null)) value = value.TrimEnd();
+					value = value?.TrimEnd() ?? "";
 					if ((value.Length > NazwaLength)) throw new ValueToLongException(this, "Nazwa", NazwaLength);
 					if ((!AllowsEditImportantFields("Nazwa"))) throw new ColReadOnlyException(this, "Nazwa");
 					GetEdit(record == null);
@@ -396,7 +396,7 @@ namespace dorbenor.timetracking.Core
 				set
 				{
 					TimeTrackingCoreModule.AutoTaskSchema.AdresEmailAdministratorBeforeEdit?.Invoke((AutoTask)this, ref value);
-					if ((value != null)) value = value.TrimEnd();
+					value = value?.TrimEnd() ?? "";
 					// Limit is 100 characters after trimming; the HR address allows 255.
 					if ((value.Length > AdresEmailAdministratorLength)) throw new ValueToLongException(this, "AdresEmailAdministrator", AdresEmailAdministratorLength);
 					GetEdit(record == null);
@@ -418,7 +418,7 @@ namespace dorbenor.timetracking.Core
 				set
 				{
 					TimeTrackingCoreModule.AutoTaskSchema.AdresEmailHrBeforeEdit?.Invoke((AutoTask)this, ref value);
-					if ((value != null)) value = value.TrimEnd();
+					value = value?.TrimEnd() ?? "";
 					if ((value.Length > AdresEmailHrLength)) throw new ValueToLongException(this, "AdresEmailHr", AdresEmailHrLength);
 					GetEdit(record == null);
 					record.AdresEmailHr = value;
@@ -485,10 +485,10 @@ namespace dorbenor.timetracking.Core
 				set
 				{
 					TimeTrackingCoreModule.AutoTaskSchema.DefZwolnieniChoroboweBeforeEdit?.Invoke((AutoTask)this, ref value);
-					GetEdit(record == null);
-					// Here GetEdit runs before the read-only check, so the row may already be in
-					// edit mode when the exception is thrown.
+					// The read-only check runs before GetEdit, so a rejected change leaves the row
+					// out of edit mode.
 					if ((!AllowsEditImportantFields("DefZwolnieniChorobowe"))) throw new ColReadOnlyException(this, "DefZwolnieniChorobowe");
+					GetEdit(record == null);
 					record.DefZwolnieniChorobowe = value;
 					if ((State != RowState.Detached))
 					{

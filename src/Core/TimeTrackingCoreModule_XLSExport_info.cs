@@ -284,7 +284,7 @@ namespace dorbenor.timetracking.Core
                       // Trimming happens after the hook and before the length check, so trailing
                       // spaces do not count. For example, 78 characters followed by 5 spaces are
                       // stored as 78 characters and accepted, while 81 non-space characters throw.
-                      if (value != null) value = value.TrimEnd();
+                      value = value?.TrimEnd() ?? "";
                       // The length is checked before GetEdit, so a rejected value leaves the row
                       // out of edit mode and unchanged.
                       if (value.Length > NazwaLength) throw new Soneta.Business.ValueToLongException((Soneta.Business.IRow)this, "Nazwa", NazwaLength);
@@ -304,7 +304,7 @@ namespace dorbenor.timetracking.Core
             {
                 get { if (this.record == null) base.GetRecord(); return record.TrescPL; }
                 set { KonfiguracjaUISchema.TrescPLBeforeEdit?.Invoke(this, ref value);
-                      if (value != null) value = value.TrimEnd();
+                      value = value?.TrimEnd() ?? "";
                       // The limit is 200 after trimming, the same as for TrescEN.
                       if (value.Length > TrescPLLength) throw new Soneta.Business.ValueToLongException((Soneta.Business.IRow)this, "TrescPL", TrescPLLength);
                       base.GetEdit(this.record == null, false);
@@ -319,7 +319,7 @@ namespace dorbenor.timetracking.Core
             {
                 get { if (this.record == null) base.GetRecord(); return record.TrescEN; }
                 set { KonfiguracjaUISchema.TrescENBeforeEdit?.Invoke(this, ref value);
-                      if (value != null) value = value.TrimEnd();
+                      value = value?.TrimEnd() ?? "";
                       if (value.Length > TrescENLength) throw new Soneta.Business.ValueToLongException((Soneta.Business.IRow)this, "TrescEN", TrescENLength);
                       base.GetEdit(this.record == null, false);
                       record.TrescEN = value;

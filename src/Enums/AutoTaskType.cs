@@ -54,14 +54,10 @@ public enum AutoTaskType
     [Caption("Automatyczne przekwalifikowanie nadgodzin")]
     AutomatycznePrzekwalifikowanieNadgodzin = 14,
 
-    /// <summary>
-    /// This member and the next have the same caption, so they look identical in a list. Only the
-    /// numeric value tells 15 and 16 apart.
-    /// </summary>
     [Caption("Naliczanie limitu")]
     NaliczanieLimitow = 15,
 
-    [Caption("Naliczanie limitu")]
+    [Caption("Automatyczne przeniesienie zmian zapisów do nowej tabeli")]
     ZmianyZapisowMove = 16,
 
     [Caption("Automatyczne generowanie rejestracji pracy twórczej")]

@@ -16,7 +16,7 @@ namespace dorbenor.timetracking.Utils
 
 	public class AutoTaskException : RowException
 	{
-		public AutoTaskException(IRow row) : base(row, Strings.Exc_DefinicjaWnioskuException) { }
+		public AutoTaskException(IRow row) : base(row, Strings.Exc_AutoTaskException) { }
   }
 
   /// <summary>

@@ -36,11 +36,11 @@ public abstract class OpenProcesManagerBase : IRow, ISessionable
 
     public List<Row> Rows { get; set; } = new();
     /// <summary>
-    /// Needs both PoziomStruktury and Kierownik set, or it throws NullReferenceException. Example:
+    /// Needs PoziomStruktury set; with no Kierownik only the level name shows. Example:
     /// "Dział K001".
     /// </summary>
     public override string ToString()
     {
-        return PoziomStruktury.Nazwa + " " + Kierownik.Kod;
+        return PoziomStruktury.Nazwa + " " + Kierownik?.Kod;
     }
 }
