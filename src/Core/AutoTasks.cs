@@ -706,12 +706,12 @@ namespace dorbenor.timetracking.Core
                             tr1.Commit();
 
 
-                            var tr4 = new AutoTaskPowiadomienie(at);
-                            core.AutoTaskPowiadom.AddRow(tr4);
-                            tr4.Operator = AutoTaskOperator.Admin;
-                            tr4.Krok = AutoTaskKtoki.EndAutoTask;
-                            tr4.Temat = "Automatyczne zamykanie procesów";
-                            tr4.Tresc = "<P>Informacja o zadaniu automatycznym - Automatyczne zamykanie procesów {AutoTaskLog.Data} {AutoTaskLog.Czas}</P><P>Status: {AutoTaskLog.StatusZadania} <BR>Ilość przeprocesowanych: {AutoTaskLog.IloscProcesowanych}<BR>Ilość poprawnych: {AutoTaskLog.IloscPoprawnych}<BR>Ilość błędów: {AutoTaskLog.IloscBledow} </P>";
+                            var ap1 = new AutoTaskPowiadomienie(at);
+                            core.AutoTaskPowiadom.AddRow(ap1);
+                            ap1.Operator = AutoTaskOperator.Admin;
+                            ap1.Krok = AutoTaskKtoki.EndAutoTask;
+                            ap1.Temat = "Automatyczne zamykanie procesów";
+                            ap1.Tresc = "<P>Informacja o zadaniu automatycznym - Automatyczne zamykanie procesów {AutoTaskLog.Data} {AutoTaskLog.Czas}</P><P>Status: {AutoTaskLog.StatusZadania} <BR>Ilość przeprocesowanych: {AutoTaskLog.IloscProcesowanych}<BR>Ilość poprawnych: {AutoTaskLog.IloscPoprawnych}<BR>Ilość błędów: {AutoTaskLog.IloscBledow} </P>";
                             tr1.Commit();
                         }
                         if (core.AutoTasks.WgSymbol["NWP"] == null)

@@ -18,11 +18,11 @@ public class KonfiguracjaUI : TimeTrackingCoreModule.KonfiguracjaUIRow
     /// </summary>
     public string GetTrescPL()
     {
-        var wniosek =
+        var konfiguracja =
             TimeTrackingCoreModule.GetInstance(Wniosek.Session).KonfiguracjeUI.WgDefWnioskuNazwa[Wniosek.Definicja, Nazwa]
                 .FirstOrDefault() as KonfiguracjaUI;
 
-        return wniosek != null ? wniosek.TrescPL : "Brak";
+        return konfiguracja != null ? konfiguracja.TrescPL : "Brak";
     }
 
     public override string ToString()

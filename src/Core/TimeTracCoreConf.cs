@@ -27,10 +27,10 @@ namespace dorbenor.timetracking.Core
             {
                 using (var session = login.CreateSession(false, true, "TimeTracking Core Config"))
                 {
-                    var obj = TimeTracCoreConf.GetTimeTrackingConfig(session);
+                    var config = TimeTracCoreConf.GetTimeTrackingConfig(session);
 
                     // Jezeli obiekt istnieje to nie dodaje nowego                   
-                    if (obj != null)
+                    if (config != null)
                     {
                         return;
                     }
@@ -39,8 +39,8 @@ namespace dorbenor.timetracking.Core
                     // is saved.
                     using (var trans = session.Logout(true))
                     {
-                        obj = new TimeTrackingCoreConfig();
-                        TimeTrackingCoreModule.GetInstance(session).TimeTracCoreConf.AddRow(obj);
+                        config = new TimeTrackingCoreConfig();
+                        TimeTrackingCoreModule.GetInstance(session).TimeTracCoreConf.AddRow(config);
                         trans.Commit();
                     }
 
