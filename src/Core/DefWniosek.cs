@@ -58,7 +58,7 @@ namespace dorbenor.timetracking.Core
 
         public string DomyślnaNumeracja => "Definicja.Symbol/Data.Year:4/Data.Month:2/*";
 
-        public MemoText WidoczneCechy => (MemoText) string.Empty;
+        public MemoText WidoczneCechy => string.Empty;
 
         /// <summary>
         /// Returns true when no definition has this symbol or when it is not locked, so an unknown

@@ -16,12 +16,12 @@ namespace dorbenor.timetracking.Core
         /// Recalculates only when the changed component is part of the pattern; detached rows are
         /// skipped because they have no session state to update.
         /// </summary>
-        public static void PrzeliczSymbol(IDokument wniosek, string symbol)
+        public static void PrzeliczSymbol(IDokument wniosek, string component)
         {
             if (wniosek.State == RowState.Detached)
                 return;
 
-            var nowySymbol = LiczSymbol(symbol, wniosek);
+            var nowySymbol = LiczSymbol(component, wniosek);
             if (nowySymbol != null)
             {
                 SetSymbol(wniosek, nowySymbol);

@@ -91,6 +91,6 @@ public static class WniosekExtensions
 
         // Distinct drops a manager who appears more than once in the structure, so each manager
         // gets one task.
-        return taskUserList.Distinct().ToList();;
+        return taskUserList.Distinct().ToList();
     }
 }
