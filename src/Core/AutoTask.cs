@@ -54,7 +54,7 @@ namespace dorbenor.timetracking.Core
             // existing row is kept.
             if (base.State == RowState.New)
             {
-                this.@Numeracja.Wzor = this.DomyślnaNumeracja;
+                this.Numeracja.Wzor = this.DomyślnaNumeracja;
             }
 
         }
@@ -70,8 +70,7 @@ namespace dorbenor.timetracking.Core
             TypZadania == AutoTaskType.OpenProcesessHr ||
             TypZadania == AutoTaskType.SickLeaveFirstNotification ||
             TypZadania == AutoTaskType.SickLeaveSecendNotification ||
-            TypZadania == AutoTaskType.NotyfikacjaBadanLekarskich ?
-            true : false;
+            TypZadania == AutoTaskType.NotyfikacjaBadanLekarskich;
 
         /// <summary>
         /// Sick-leave settings are shown only for the first and second sick-leave notification
@@ -79,7 +78,6 @@ namespace dorbenor.timetracking.Core
         /// </summary>
         public bool IsVisibilityDefZwolnieniChorobowe =>
             TypZadania == AutoTaskType.SickLeaveFirstNotification ||
-            TypZadania == AutoTaskType.SickLeaveSecendNotification ?
-            true : false;
+            TypZadania == AutoTaskType.SickLeaveSecendNotification;
     }
 }

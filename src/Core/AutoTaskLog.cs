@@ -21,7 +21,7 @@ namespace dorbenor.timetracking.Core
 
         public IDefinicjaDokumentu Definicja => this.AutoTask;
 
-        public string DokumentNumerPelny => @Numer.NumerPelny;
+        public string DokumentNumerPelny => Numer.NumerPelny;
 
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace dorbenor.timetracking.Core
             this.Data = (Date)Date.Now;
             this.Czas = Time.Now;
             this.RecalcNumber();
-            this.Symbol = this.@AutoTask.Symbol;
+            this.Symbol = this.AutoTask.Symbol;
             this.StatusZadania = AutoTaskStatus.Poprawne;
             this.Log = "";
             base.OnAdded();

@@ -37,14 +37,14 @@ namespace dorbenor.timetracking.Core
         /// Sends only for Admin-operator notifications, to the task's administrator address. An
         /// address that fails TestMail is not added, yet sending is still tried.
         /// </summary>
-        public void SendAdminEmail(AutoTaskProcessBase @autoTaskLog)
+        public void SendAdminEmail(AutoTaskProcessBase autoTaskLog)
         {
             if (Operator != AutoTaskOperator.Admin) return;
             EnovaMail enovaMail = new EnovaMail(this.Session);
             enovaMail.IsHtmlMail(true);
-            enovaMail.AddSubject(PathDescriptorInfo.Format(this.Temat, @autoTaskLog));
-            enovaMail.AddBody(PathDescriptorInfo.Format((string)this.Tresc, @autoTaskLog), true);
-            string mailTo =  this.@AutoTask.AdresEmailAdministrator;
+            enovaMail.AddSubject(PathDescriptorInfo.Format(this.Temat, autoTaskLog));
+            enovaMail.AddBody(PathDescriptorInfo.Format((string)this.Tresc, autoTaskLog), true);
+            string mailTo =  this.AutoTask.AdresEmailAdministrator;
             if (EnovaMail.TestMail(mailTo))
             {
                 enovaMail.AddTo(mailTo);
@@ -68,7 +68,7 @@ namespace dorbenor.timetracking.Core
         /// Counterpart of the admin overload: it returns for Admin notifications and sends to the
         /// given recipients. An empty or invalid CC is never added.
         /// </summary>
-        public void SendAdminEmail(object @autoTaskLog, string mailTo, string mailCc = "")
+        public void SendAdminEmail(object autoTaskLog, string mailTo, string mailCc = "")
         {
             if (autoTaskLog.GetType() == typeof(Row))
                 autoTaskLog = (Row)autoTaskLog;
@@ -77,8 +77,8 @@ namespace dorbenor.timetracking.Core
             if (Operator == AutoTaskOperator.Admin) return;
             EnovaMail enovaMail = new EnovaMail(this.Session);
             enovaMail.IsHtmlMail(true);
-            enovaMail.AddSubject(PathDescriptorInfo.Format(this.Temat, @autoTaskLog));
-            enovaMail.AddBody(PathDescriptorInfo.Format((string)this.Tresc, @autoTaskLog), true);
+            enovaMail.AddSubject(PathDescriptorInfo.Format(this.Temat, autoTaskLog));
+            enovaMail.AddBody(PathDescriptorInfo.Format((string)this.Tresc, autoTaskLog), true);
             if (EnovaMail.TestMail(mailTo))
             {
                 enovaMail.AddTo(mailTo);
@@ -103,8 +103,8 @@ namespace dorbenor.timetracking.Core
         /// The "NKU" and "CVL" checks are exact, case-sensitive comparisons against the task
         /// symbol.
         /// </summary>
-        public bool IsVisibilityMailDotyczy => this.@AutoTask.Symbol == "NKU";
+        public bool IsVisibilityMailDotyczy => this.AutoTask.Symbol == "NKU";
 
-        public bool IsVisibilityProcesAnulowania => this.@AutoTask.Symbol == "CVL";
+        public bool IsVisibilityProcesAnulowania => this.AutoTask.Symbol == "CVL";
     }
 }

@@ -106,7 +106,7 @@ public static class ImportStrukturaSdc
         try
         {
             var logs = new List<string>();
-            list = ImportStrukturaFromCsvInterlnal(file, session.Login, ref logs);
+            list = ImportStrukturaFromCsvInternal(file, session.Login, ref logs);
             foreach (var s in logs)
             {
                 log.WriteLine(s);
@@ -129,7 +129,7 @@ public static class ImportStrukturaSdc
         try
         {
             var logs = new List<string>();
-            list = ImportStrukturaFromCsvInterlnal(file, login, ref logs);
+            list = ImportStrukturaFromCsvInternal(file, login, ref logs);
             foreach (var s in logs)
             {
                 log.Info(s);
@@ -149,12 +149,12 @@ public static class ImportStrukturaSdc
     /// The file content must be JSON: a list of StrukturaWniosekResult. Nothing is saved if any row
     /// fails before Commit.
     /// </summary>
-    internal static List<StrukturaWniosekKierownikSdc> ImportStrukturaFromCsvInterlnal(string file,
+    internal static List<StrukturaWniosekKierownikSdc> ImportStrukturaFromCsvInternal(string file,
         Login login, ref List<string> logs)
     {
         // The local copy is needed because a ref parameter cannot be used inside the lambda. It is
         // copied back at the end.
-        var logsInterlnal = logs;
+        var logsInternal = logs;
         using (var ses = login.CreateSession(false, false))
         {
             List<StrukturaWniosekKierownikSdc> listKierownikSdc;
@@ -164,14 +164,14 @@ public static class ImportStrukturaSdc
                 var list = JsonConvert.DeserializeObject<List<StrukturaWniosekResult>>(File.ReadAllText(file));
                 // ToList runs FromCsv for every record inside the open transaction.
                 listKierownikSdc = list
-                    .Select(v => StrukturaWniosekKierownikSdc.FromCsv(v, ses, ref logsInterlnal)
+                    .Select(v => StrukturaWniosekKierownikSdc.FromCsv(v, ses, ref logsInternal)
                     )
                     .ToList();
                 t.Commit();
             }
 
             ses.Save();
-            logs = logsInterlnal;
+            logs = logsInternal;
             return listKierownikSdc;
         }
     }
