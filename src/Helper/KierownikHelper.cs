@@ -36,14 +36,14 @@ namespace dorbenor.timetracking.Helper
     public static Pracownik GetKierownik(Pracownik prac, bool strukturaCr = false)
     {
       if (prac == null)
-        return (Pracownik) null;
+        return null;
       TimeTrackingCoreConfig timeTrackingCoreConfig = prac.Session.TimeTrackingCoreConfig();
       return !strukturaCr ? StrukturaWniosek.DomyslnyKierownik(prac, timeTrackingCoreConfig.TypStruktury.ToTypStruktury()) : StrukturaWniosek.DomyslnyKierownik(prac, TypStruktury.KierownikCr);
     }
 
     public static List<Pracownik> GetPodwładniLista(Pracownik prac)
     {
-      return prac != null ? StrukturaWniosek.GetPodwładniKier(prac, TypStruktury.Kierownik) : (List<Pracownik>) null;
+      return prac != null ? StrukturaWniosek.GetPodwładniKier(prac, TypStruktury.Kierownik) : null;
     }
 
     /// <summary>
@@ -77,14 +77,14 @@ namespace dorbenor.timetracking.Helper
     public static bool IsKWKO(PracHistoria pracHistora)
     {
       Kalendarz kalendarz = pracHistora.Etat.Kalendarz;
-      KalendarzExt kalendarzExt = StaticsKalendExtModule.GetKalendExt(pracHistora.Session).KalendarzeExt.WgHost[(KalendarzBase) kalendarz];
+      KalendarzExt kalendarzExt = StaticsKalendExtModule.GetKalendExt(pracHistora.Session).KalendarzeExt.WgHost[kalendarz];
       return kalendarzExt != null && kalendarzExt.KWKO;
     }
 
     public static bool IsKWKOSpecial(PracHistoria pracHistora)
     {
       Kalendarz kalendarz = pracHistora.Etat.Kalendarz;
-      KalendarzExt kalendarzExt = StaticsKalendExtModule.GetKalendExt(pracHistora.Session).KalendarzeExt.WgHost[(KalendarzBase) kalendarz];
+      KalendarzExt kalendarzExt = StaticsKalendExtModule.GetKalendExt(pracHistora.Session).KalendarzeExt.WgHost[kalendarz];
       return kalendarzExt != null && kalendarzExt.KWKOSpecial;
     }
 
@@ -92,10 +92,10 @@ namespace dorbenor.timetracking.Helper
     {
       // Returns null outside web logins, and also when the web user's host is not an employee.
       if (!session.Login.IsWebUser)
-        return (Pracownik) null;
+        return null;
       // The employee is fetched again by ID so that the returned row belongs to this session's
       // Kadry module.
-      return session.Login.WebUserInstance.Host is Pracownik host ? session.GetKadry().Pracownicy[host.ID] : (Pracownik) null;
+      return session.Login.WebUserInstance.Host is Pracownik host ? session.GetKadry().Pracownicy[host.ID] : null;
     }
 
     /// <summary>
@@ -104,14 +104,14 @@ namespace dorbenor.timetracking.Helper
     /// </summary>
     public static ArrayList ListaKierownikow(Session session)
     {
-      ArrayList arrayList = new ArrayList();
+      ArrayList kierownicy = new ArrayList();
       foreach (Row row in session.GetKadry().Pracownicy.CreateView())
       {
         Pracownik kierownik = KierownikHelper.GetKierownik((Pracownik) row);
-        if (!arrayList.Contains((object) kierownik) && kierownik != null)
-          arrayList.Add((object) kierownik);
+        if (!kierownicy.Contains(kierownik) && kierownik != null)
+          kierownicy.Add(kierownik);
       }
-      return arrayList;
+      return kierownicy;
     }
 
     /// <summary>
@@ -122,7 +122,7 @@ namespace dorbenor.timetracking.Helper
     {
       SubTable<StrukturaWniosek> subTable = TimeTrackingCoreModule.GetInstance(pracownik.Session).StrukturyWniosek.WgPracownikTyp[pracownik, TypStruktury.Kierownik];
       PoziomStruktura structureLevel = TimeTrackingCoreModule.GetInstance(pracownik.Session).PoziomStruktury.WgNazwa["Matrix"];
-      return subTable.FirstOrDefault<StrukturaWniosek>((Func<StrukturaWniosek, bool>)(x => x.Poziom == structureLevel))?.Kierownik;
+      return subTable.FirstOrDefault<StrukturaWniosek>(x => x.Poziom == structureLevel)?.Kierownik;
     }
 
     /// <summary>
@@ -156,8 +156,8 @@ namespace dorbenor.timetracking.Helper
     {
       TimeTrackingCoreModule timeTrackingCoreModule = TimeTrackingCoreModule.GetInstance(kierownik.Session);
       PoziomStruktura structureLevel = timeTrackingCoreModule.PoziomStruktury.WgNazwa[poziom];
-      RowCondition condition = (RowCondition) new FieldCondition.Equal("Poziom", (object) structureLevel);
-      return timeTrackingCoreModule.StrukturyWniosek.WgKierownikTyp[kierownik, TypStruktury.Kierownik][condition].Select<StrukturaWniosek, Pracownik>((Func<StrukturaWniosek, Pracownik>) (x => x.Pracownik)).Where<Pracownik>((Func<Pracownik, bool>) (x => ((Row) x).ID != ((Row) kierownik).ID)).ToList<Pracownik>();
+      RowCondition condition = new FieldCondition.Equal("Poziom", structureLevel);
+      return timeTrackingCoreModule.StrukturyWniosek.WgKierownikTyp[kierownik, TypStruktury.Kierownik][condition].Select<StrukturaWniosek, Pracownik>(x => x.Pracownik).Where<Pracownik>(x => x.ID != kierownik.ID).ToList<Pracownik>();
     }
 
   }

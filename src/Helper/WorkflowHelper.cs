@@ -19,9 +19,9 @@ namespace dorbenor.timetracking.Helper
       Pracownik pracownik)
     {
       Soneta.Business.Db.Task task = WorkflowModule.GetInstance(session).WFDefs.WgSymbolu[symbolDefinicjiWFWorkflow].GetStartPoint().StartProcess((GuidedRow) null, (Row) null, context);
-      task.TaskUser = (ITaskUser) pracownik;
+      task.TaskUser = pracownik;
       task.OperatorRoleType = OperatorRoleType.User;
-      return (WFWorkflow) (object) task.WFWorkflow;
+      return task.WFWorkflow;
     }
 
     /// <summary>
