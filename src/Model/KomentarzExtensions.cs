@@ -12,14 +12,14 @@ namespace dorbenor.timetracking.Model
     /// </summary>
     public static string MailKomentarz(this IKomentarz wniosekObject)
     {
-      return ((IEnumerable<string>)wniosekObject.HistoriaKomentarzy.ToArray()).LastOrDefault<string>((Func<string, bool>) (x => !string.IsNullOrEmpty(x))) ?? "";
+      return wniosekObject.HistoriaKomentarzy.ToArray().LastOrDefault<string>(x => !string.IsNullOrEmpty(x)) ?? "";
     }
 
     public static string HistoriaKomentarzyField(this IKomentarz wniosekObject)
     {
       // Takes the newest non-empty entry and turns its paragraph tags into line breaks. It then
       // reverses the HTML encoding applied by KomentarzSave.
-      return (string) wniosekObject.HistoriaKomentarzy != "" ? WebUtility.HtmlDecode(((IEnumerable<string>)wniosekObject.HistoriaKomentarzy.ToArray()).Last<string>((Func<string, bool>) (x => !string.IsNullOrEmpty(x))).Replace("<P>", "").Replace("</P>", "\n")) : "";
+      return (string) wniosekObject.HistoriaKomentarzy != "" ? WebUtility.HtmlDecode(wniosekObject.HistoriaKomentarzy.ToArray().Last<string>(x => !string.IsNullOrEmpty(x)).Replace("<P>", "").Replace("</P>", "\n")) : "";
     }
   }
 }

@@ -49,26 +49,25 @@ public static class WniosekExtensions
       {
         case StatusWniosku.DoAkceptacji:
         case StatusWniosku.DoDodatkowejAkceptacji:
-          IWniosekKierownik wniosekKierownik1 = (IWniosekKierownik) wniosekObject;
           // With default notifications only the single manager stored on the request is notified.
           // Any other setting notifies every accepting manager from the configured structure.
-          if (((IWniosekBase) wniosekKierownik1).Definicja.RozszezonePowiadomia == WniosekPowiadomienia.PowiadomienieKierownik)
+          if (wniosekObject.Definicja.RozszezonePowiadomia == WniosekPowiadomienia.PowiadomienieKierownik)
           {
-            list.Add((ITaskUser) wniosekKierownik1.Kierownik);
+            list.Add(wniosekObject.Kierownik);
             break;
           }
-          list.AddRange((IEnumerable<ITaskUser>) StrukturaWniosek.KierownicyAkceptacja(wniosekObject.Pracownik, config.TypStruktury.ToTypStruktury()));
+          list.AddRange(StrukturaWniosek.KierownicyAkceptacja(wniosekObject.Pracownik, config.TypStruktury.ToTypStruktury()));
           break;
         case StatusWniosku.DoAkceptacjiAnulowanie:
         case StatusWniosku.DoDodatkowejAkceptacjiAnulowanie:
-          if (((IWniosekBase) wniosekObject).Definicja.RozszezonePowiadomia == WniosekPowiadomienia.PowiadomienieKierownik)
+          if (wniosekObject.Definicja.RozszezonePowiadomia == WniosekPowiadomienia.PowiadomienieKierownik)
           {
             // For cancellation statuses the default recipient is the cancellation manager, not the
             // request's original manager.
-            list.Add((ITaskUser) ((IWniosekAnulowanieBase) wniosekObject).AnulowanieKierownik);
+            list.Add(((IWniosekAnulowanieBase) wniosekObject).AnulowanieKierownik);
             break;
           }
-          list.AddRange((IEnumerable<ITaskUser>) StrukturaWniosek.KierownicyAkceptacja(wniosekObject.Pracownik, config.TypStruktury.ToTypStruktury()));
+          list.AddRange(StrukturaWniosek.KierownicyAkceptacja(wniosekObject.Pracownik, config.TypStruktury.ToTypStruktury()));
           break;
         case StatusWniosku.Nowy:
         case StatusWniosku.Zaakceptowany:
@@ -103,15 +102,15 @@ public static class WniosekExtensions
       TimeTrackingCoreConfig timeTrackingCoreConfig = wniosekObject.Session.TimeTrackingCoreConfig();
       List<Pracownik> list = new List<Pracownik>();
       if (!strukturaCr)
-        list.AddRange((IEnumerable<Pracownik>) StrukturaWniosek.KierownicyAkceptacja(wniosekObject.Pracownik, timeTrackingCoreConfig.TypStruktury.ToTypStruktury()));
+        list.AddRange(StrukturaWniosek.KierownicyAkceptacja(wniosekObject.Pracownik, timeTrackingCoreConfig.TypStruktury.ToTypStruktury()));
       else
-        list.AddRange((IEnumerable<Pracownik>) StrukturaWniosek.KierownicyAkceptacja(wniosekObject.Pracownik, TypStruktury.KierownikCr));
-      EnumerableItem enumerableItem = new EnumerableItem("T", (IEnumerable) list, new string[1]
+        list.AddRange(StrukturaWniosek.KierownicyAkceptacja(wniosekObject.Pracownik, TypStruktury.KierownikCr));
+      EnumerableItem enumerableItem = new EnumerableItem("T", list, new string[1]
       {
         "Kod"
       });
       enumerableItem.ComboBox = true;
-      return (object) enumerableItem;
+      return enumerableItem;
     }
 
     /// <summary>
@@ -124,15 +123,15 @@ public static class WniosekExtensions
       TimeTrackingCoreConfig timeTrackingCoreConfig = wniosekObject.Session.TimeTrackingCoreConfig();
       List<Pracownik> list = new List<Pracownik>();
       if (!strukturaCr)
-        list.AddRange((IEnumerable<Pracownik>) StrukturaWniosek.KierownicyAkceptacja(wniosekObject.Pracownik, timeTrackingCoreConfig.TypStruktury.ToTypStruktury()));
+        list.AddRange(StrukturaWniosek.KierownicyAkceptacja(wniosekObject.Pracownik, timeTrackingCoreConfig.TypStruktury.ToTypStruktury()));
       else
-        list.AddRange((IEnumerable<Pracownik>) StrukturaWniosek.KierownicyAkceptacja(wniosekObject.Pracownik, TypStruktury.KierownikCr));
-      EnumerableItem enumerableItem = new EnumerableItem("T", (IEnumerable) list, new string[1]
+        list.AddRange(StrukturaWniosek.KierownicyAkceptacja(wniosekObject.Pracownik, TypStruktury.KierownikCr));
+      EnumerableItem enumerableItem = new EnumerableItem("T", list, new string[1]
       {
         "Kod"
       });
       enumerableItem.ComboBox = true;
-      return (object) enumerableItem;
+      return enumerableItem;
     }
 
     /// <summary>
@@ -174,12 +173,12 @@ public static class WniosekExtensions
       }
       else
         view = wniosekObject.Session.GetKadry().Pracownicy.CreateView();
-      EnumerableItem enumerableItem = new EnumerableItem("T", (IEnumerable) view, new string[1]
+      EnumerableItem enumerableItem = new EnumerableItem("T", view, new string[1]
       {
         "Kod"
       });
       // Unlike the manager lists, this pick list is not shown as a combo box.
       enumerableItem.ComboBox = false;
-      return (object) enumerableItem;
+      return enumerableItem;
     }
 }
