@@ -22,7 +22,7 @@ public static class WniosekBaseExtensions
   public static string MailStatus(this IWniosekBase wniosekObject)
   {
     // Any status other than Zaakceptowany is reported with the rejected name.
-    return ((IWniosekStatus<StatusWniosku>) (object) wniosekObject).StatusWniosku != StatusWniosku.Zaakceptowany ? wniosekObject.Definicja.NazwaOdrzucony : wniosekObject.Definicja.NazwaZaakceptowany;
+    return ((IWniosekStatus<StatusWniosku>) wniosekObject).StatusWniosku != StatusWniosku.Zaakceptowany ? wniosekObject.Definicja.NazwaOdrzucony : wniosekObject.Definicja.NazwaZaakceptowany;
   }
 
   public static string AdresUrl(this IWniosekBase wniosekObject)
@@ -41,7 +41,7 @@ public static class WniosekBaseExtensions
 
   public static Pracownik Akceptujący(this IWniosekBase wniosekObject)
   {
-    return (Pracownik) (object) wniosekObject.Session.WebOperator;
+    return wniosekObject.Session.WebOperator;
   }
 
   public static string Nazwa(this IWniosekBase wniosekObject)
@@ -67,16 +67,16 @@ public static class WniosekBaseExtensions
       return;
     // Prefers the employee behind the web login and falls back to the web operator. With neither,
     // the entry is written without an author.
-    Pracownik pracownik = wniosek.Session.Login.WebUserInstance != null ? wniosek.Session.Login.WebUserInstance.Host as Pracownik : (Pracownik) null;
+    Pracownik pracownik = wniosek.Session.Login.WebUserInstance != null ? wniosek.Session.Login.WebUserInstance.Host as Pracownik : null;
     if (pracownik == null)
       pracownik = wniosek.Akceptujący();
     // The comment is HTML-encoded before being wrapped in paragraph tags, so user text cannot
     // break the stored markup.
     string komentarz = WebUtility.HtmlEncode((string) wniosek.Komentarz);
-    string str = (pracownik != null ? $"<P>{DateTime.Now.ToString("yyyy-MM-dd HH:mm")} - {WebUtility.HtmlEncode(pracownik.ImięNazwisko)}: {komentarz} </P>" : $"<P>{DateTime.Now.ToString("yyyy-MM-dd HH:mm")}: {komentarz} </P>") + "\n";
+    string wpis = (pracownik != null ? $"<P>{DateTime.Now.ToString("yyyy-MM-dd HH:mm")} - {WebUtility.HtmlEncode(pracownik.ImięNazwisko)}: {komentarz} </P>" : $"<P>{DateTime.Now.ToString("yyyy-MM-dd HH:mm")}: {komentarz} </P>") + "\n";
     // The entry is appended, for example "<P>2024-01-05 14:30 - Name: text </P>". The pending
     // comment is then cleared so it is not saved twice.
-    wniosek.HistoriaKomentarzy = (MemoText) ((string) wniosek.HistoriaKomentarzy + str);
+    wniosek.HistoriaKomentarzy = (MemoText) ((string) wniosek.HistoriaKomentarzy + wpis);
     wniosek.Komentarz = (MemoText) "";
   }
 
