@@ -55,9 +55,9 @@ namespace dorbenor.timetracking.Core
         /// </summary>
         internal static View GetPodwładniInternal(Pracownik kierownik)
         {
-            TimeTrackingCoreModule calendextModule = TimeTrackingCoreModule.GetInstance(kierownik.Session);
+            TimeTrackingCoreModule timeTrackingCoreModule = TimeTrackingCoreModule.GetInstance(kierownik.Session);
             KadryModule kadryModule = KadryModule.GetInstance(kierownik.Session);
-            var pracownicy = calendextModule.StrukturyWniosek.WgKierownikTyp[kierownik, TypStruktury.Kierownik]
+            var pracownicy = timeTrackingCoreModule.StrukturyWniosek.WgKierownikTyp[kierownik, TypStruktury.Kierownik]
                 .Select(x => x.Pracownik)
                 .Where(x => x.ID != kierownik.ID)
                 .ToList();
@@ -185,9 +185,9 @@ namespace dorbenor.timetracking.Core
         /// </summary>
         internal static List<Pracownik> KierownicyPodgladInternal(Pracownik pracownik)
         {
-            TimeTrackingCoreModule calendextModule = TimeTrackingCoreModule.GetInstance(pracownik.Session);
+            TimeTrackingCoreModule timeTrackingCoreModule = TimeTrackingCoreModule.GetInstance(pracownik.Session);
             List<Pracownik> kier = KierownicyAkceptacja(pracownik, TypStruktury.Kierownik);
-            return calendextModule.StrukturyWniosek.WgPracownikTyp[pracownik, TypStruktury.Kierownik].Where(x => !kier.Contains(x.Kierownik))
+            return timeTrackingCoreModule.StrukturyWniosek.WgPracownikTyp[pracownik, TypStruktury.Kierownik].Where(x => !kier.Contains(x.Kierownik))
                 .Select(x => x.Kierownik)
                 .Where(x => x.ID != pracownik.ID)
                 .ToList();
@@ -200,7 +200,6 @@ namespace dorbenor.timetracking.Core
         internal static bool KierownikJestZastepcaInternal(Pracownik pracownik, Pracownik kierownikSprawdzany)
         {
             StrukturaWniosek[] struktury = TimeTrackingCoreModule.GetInstance(pracownik.Session).StrukturyWniosek.WgPracownikTyp[pracownik, TypStruktury.Kierownik]
-                    .Cast<StrukturaWniosek>()
                     .ToArray();
             var kierownik = struktury.FirstOrDefault(x => x.Domyslny)?.Kierownik;
             var zastepca = struktury.FirstOrDefault(x => x.Zastepca)?.Kierownik;
@@ -237,11 +236,11 @@ namespace dorbenor.timetracking.Core
         /// </summary>
         internal static Pracownik PodwojnaAkceptacjaKierownikInternal(Pracownik pracownik)
         {
-            TimeTrackingCoreModule calendextModule = TimeTrackingCoreModule.GetInstance(pracownik.Session);
-            List<StrukturaWniosek> struktury = calendextModule.StrukturyWniosek.WgPracownikTyp[pracownik, TypStruktury.Kierownik].ToList();
+            TimeTrackingCoreModule timeTrackingCoreModule = TimeTrackingCoreModule.GetInstance(pracownik.Session);
+            List<StrukturaWniosek> struktury = timeTrackingCoreModule.StrukturyWniosek.WgPracownikTyp[pracownik, TypStruktury.Kierownik].ToList();
             // An employee with no assigned manager has no double-approval manager.
             if (struktury.Count <= 0) return null; // praocwnik bez przypisanego kierownika
-            int max_poziom = calendextModule.PoziomStruktury.Cast<PoziomStruktura>().Max(y => y.Poziom);
+            int max_poziom = timeTrackingCoreModule.PoziomStruktury.Cast<PoziomStruktura>().Max(y => y.Poziom);
             return struktury.FirstOrDefault(x => x.Poziom.Poziom == max_poziom)?.Kierownik;
         }
     }

@@ -71,14 +71,14 @@ namespace dorbenor.timetracking.Core
         /// </summary>
         internal static View GetPodwładniInternal(Pracownik kierownik)
         {
-            var ttModule = TimeTrackingCoreModule.GetInstance(kierownik.Session);
-            var kadrModule = KadryModule.GetInstance(kierownik.Session);
+            var timeTrackingCoreModule = TimeTrackingCoreModule.GetInstance(kierownik.Session);
+            var kadryModule = KadryModule.GetInstance(kierownik.Session);
 
-            var list = ttModule.StrukturyWniosek.WgKierownikTyp[kierownik, TypStruktury.KierownikCr].Select(x => x.Pracownik)
+            var list = timeTrackingCoreModule.StrukturyWniosek.WgKierownikTyp[kierownik, TypStruktury.KierownikCr].Select(x => x.Pracownik)
                 .Where(x => x.ID != kierownik.ID)
                 .ToList();
 
-            return new View(kadrModule.Pracownicy.WgKodu, list);
+            return new View(kadryModule.Pracownicy.WgKodu, list);
         }
 
         internal static List<Pracownik> GetPodwładniKierGrafikInternal(Pracownik kierownik) => TimeTrackingCoreModule.GetInstance(kierownik.Session)
@@ -112,9 +112,9 @@ namespace dorbenor.timetracking.Core
         /// </summary>
         internal static List<Pracownik> KierownicyAkceptacjaInternal(Pracownik pracownik)
         {
-            var ttModule = TimeTrackingCoreModule.GetInstance(pracownik.Session);
+            var timeTrackingCoreModule = TimeTrackingCoreModule.GetInstance(pracownik.Session);
 
-            var listaWniosek = ttModule.StrukturyWniosek.WgPracownikTyp[pracownik, TypStruktury.KierownikCr]
+            var listaWniosek = timeTrackingCoreModule.StrukturyWniosek.WgPracownikTyp[pracownik, TypStruktury.KierownikCr]
                 .Where(x => x.Poziom.Akceptacja).ToList();
 
             Pracownik kierownik = listaWniosek.FirstOrDefault(x=> x.Domyslny)?.Kierownik;
@@ -175,11 +175,11 @@ namespace dorbenor.timetracking.Core
         /// </summary>
         internal static List<Pracownik> KierownicyPodgladInternal(Pracownik pracownik)
         {
-            var ttModule = TimeTrackingCoreModule.GetInstance(pracownik.Session);
+            var timeTrackingCoreModule = TimeTrackingCoreModule.GetInstance(pracownik.Session);
 
             var kier = KierownicyAkceptacja(pracownik, TypStruktury.Kierownik);
 
-            return ttModule.StrukturyWniosek
+            return timeTrackingCoreModule.StrukturyWniosek
                 .WgPracownikTyp[pracownik, TypStruktury.KierownikCr]
                 .Where(x => !kier.Contains(x.Kierownik))
                 .Select(x => x.Kierownik).Where(x=>x.ID!=pracownik.ID).ToList();
@@ -191,9 +191,9 @@ namespace dorbenor.timetracking.Core
         /// </summary>
         internal static Boolean KierownikJestZastepcaInternal(Pracownik pracownik, Pracownik kierownikSprawdzany)
         {
-            var ttModule = TimeTrackingCoreModule.GetInstance(pracownik.Session);
-            var listaWniosek = ttModule.StrukturyWniosek.WgPracownikTyp[pracownik, TypStruktury.KierownikCr]
-                .Cast<StrukturaWniosek>().ToArray();
+            var timeTrackingCoreModule = TimeTrackingCoreModule.GetInstance(pracownik.Session);
+            var listaWniosek = timeTrackingCoreModule.StrukturyWniosek.WgPracownikTyp[pracownik, TypStruktury.KierownikCr]
+                .ToArray();
 
             Pracownik kierownik = listaWniosek.FirstOrDefault(x => x.Domyslny)?.Kierownik;
             Pracownik zastepca = listaWniosek.FirstOrDefault(x => x.Zastepca)?.Kierownik;
@@ -231,14 +231,14 @@ namespace dorbenor.timetracking.Core
         /// </summary>
         internal static Pracownik PodwojnaAkceptacjaKierownikInternal(Pracownik pracownik)
         {
-            TimeTrackingCoreModule ttModule = TimeTrackingCoreModule.GetInstance(pracownik.Session);
-            var listaWniosek = ttModule.StrukturyWniosek.WgPracownikTyp[pracownik, TypStruktury.KierownikCr].ToList();
+            TimeTrackingCoreModule timeTrackingCoreModule = TimeTrackingCoreModule.GetInstance(pracownik.Session);
+            var listaWniosek = timeTrackingCoreModule.StrukturyWniosek.WgPracownikTyp[pracownik, TypStruktury.KierownikCr].ToList();
 
             if (listaWniosek.Count <= 0)
                 return null;
 
             // Max throws on an empty level table; the empty-row check above does not guard it.
-            int poziom = ttModule.PoziomStruktury.Cast<PoziomStruktura>().Max(y => y.Poziom);
+            int poziom = timeTrackingCoreModule.PoziomStruktury.Cast<PoziomStruktura>().Max(y => y.Poziom);
             return listaWniosek.FirstOrDefault(x => x.Poziom.Poziom == poziom)?.Kierownik;
         }
     }

@@ -61,10 +61,10 @@ namespace dorbenor.timetracking.Core
 		/// </summary>
 		internal static View GetPodwładniInternal(Pracownik kierownik)
 		{
-			TimeTrackingCoreModule TCModule = TimeTrackingCoreModule.GetInstance(kierownik.Session);
+			TimeTrackingCoreModule timeTrackingCoreModule = TimeTrackingCoreModule.GetInstance(kierownik.Session);
 			KadryModule kadryModule = KadryModule.GetInstance(kierownik.Session);
 
-			List<Pracownik> list = TCModule.StrukturyWniosek.WgKierownikTyp[kierownik, TypStruktury.KierownikSdc]
+			List<Pracownik> list = timeTrackingCoreModule.StrukturyWniosek.WgKierownikTyp[kierownik, TypStruktury.KierownikSdc]
 				.Select(x => x.Pracownik)
 				.Where(x => x.ID != kierownik.ID)
 				.ToList();
@@ -200,9 +200,9 @@ namespace dorbenor.timetracking.Core
 		/// </summary>
 		internal static List<Pracownik> KierownicyPodgladInternal(Pracownik pracownik)
 		{
-			TimeTrackingCoreModule TCModule = TimeTrackingCoreModule.GetInstance(pracownik.Session);
+			TimeTrackingCoreModule timeTrackingCoreModule = TimeTrackingCoreModule.GetInstance(pracownik.Session);
 			var kier = StrukturaWniosek.KierownicyAkceptacja(pracownik, TypStruktury.Kierownik);
-			return TCModule.StrukturyWniosek.WgPracownikTyp[pracownik, TypStruktury.KierownikSdc].Where(x => !kier.Contains(x.Kierownik)).Select(x => x.Kierownik).Where(x => x.ID != pracownik.ID).ToList();
+			return timeTrackingCoreModule.StrukturyWniosek.WgPracownikTyp[pracownik, TypStruktury.KierownikSdc].Where(x => !kier.Contains(x.Kierownik)).Select(x => x.Kierownik).Where(x => x.ID != pracownik.ID).ToList();
 
 
 		}
@@ -297,15 +297,15 @@ namespace dorbenor.timetracking.Core
 			int organizationUnitTypeId = strucResult.OrganizationUnitTypeId;
 			bool directSuperior = strucResult.DirectSuperior;
 
-			KadryModule KModule = KadryModule.GetInstance(session);
-			Pracownik pracownik = KModule.Pracownicy.WgKodu[staffId];
+			KadryModule kadryModule = KadryModule.GetInstance(session);
+			Pracownik pracownik = kadryModule.Pracownicy.WgKodu[staffId];
 			if (pracownik == null)
 			{
 				if (!String.IsNullOrEmpty(staffId))
 					logs.Add($"Brak pracownika o kodzie {staffId}");
 				return null;
 			}
-			Pracownik kierownik = KModule.Pracownicy.WgKodu[superiorStaffId];
+			Pracownik kierownik = kadryModule.Pracownicy.WgKodu[superiorStaffId];
 
 			if (kierownik == null)
 			{
