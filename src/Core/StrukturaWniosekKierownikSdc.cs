@@ -139,7 +139,7 @@ namespace dorbenor.timetracking.Core
 			Pracownik kierownik = struktury
 								  .FirstOrDefault(x => x.DirectSuperior)?.Kierownik;
 
-			Pracownik kierTemp =
+			Pracownik zastepca =
 				struktury.FirstOrDefault(x => x.UnitType == 60)?.Kierownik;
 
 			if (kierownik == null) 
@@ -152,7 +152,7 @@ namespace dorbenor.timetracking.Core
 			
 			// When no unit type 60 row exists, or it points at the direct superior, the second
 			// approver is taken from the highest unit type among the other superiors instead.
-			if (kierTemp == null || kierownik.ID == kierTemp.ID)
+			if (zastepca == null || kierownik.ID == zastepca.ID)
 			{
 				var listZ = struktury.Where(o => o.Kierownik.ID != kierownik.ID).ToList();
 				if (listZ.Count > 0)
@@ -160,16 +160,16 @@ namespace dorbenor.timetracking.Core
 					// Max is computed over listZ but the match searches all rows. For example,
 					// with other rows of unit types 20 and 40, the first non-direct superior with
 					// type 40 is chosen.
-					kierTemp = struktury.FirstOrDefault(x => x.UnitType == listZ.Max(y => y.UnitType) && x.Kierownik.ID != kierownik.ID)?.Kierownik;
-					if (kierTemp != null)
-						listaKierownikow.Add(kierTemp);
+					zastepca = struktury.FirstOrDefault(x => x.UnitType == listZ.Max(y => y.UnitType) && x.Kierownik.ID != kierownik.ID)?.Kierownik;
+					if (zastepca != null)
+						listaKierownikow.Add(zastepca);
 
-					// This lambda reads kierTemp even when it is null, so a null second approver
+					// This lambda reads zastepca even when it is null, so a null second approver
 					// makes the filter throw.
-					var listKz = struktury.Where(o => o.Kierownik.ID != kierownik.ID && o.Kierownik.ID != kierTemp.ID).ToList();
+					var listKz = struktury.Where(o => o.Kierownik.ID != kierownik.ID && o.Kierownik.ID != zastepca.ID).ToList();
 					if (listKz.Count > 0)
 					{
-						Pracownik kierAdd = struktury.FirstOrDefault(x => x.UnitType == listKz.Max(y => y.UnitType) && x.Kierownik.ID != kierownik.ID && x.Kierownik.ID != kierTemp.ID)?.Kierownik;
+						Pracownik kierAdd = struktury.FirstOrDefault(x => x.UnitType == listKz.Max(y => y.UnitType) && x.Kierownik.ID != kierownik.ID && x.Kierownik.ID != zastepca.ID)?.Kierownik;
 						if (kierAdd != null)
 							listaKierownikow.Add(kierAdd);
 					}
@@ -177,14 +177,14 @@ namespace dorbenor.timetracking.Core
 			}
 			else
 			{
-				listaKierownikow.Add(kierTemp);
-				var listKz = struktury.Where(o => o.Kierownik.ID != kierownik.ID && o.Kierownik.ID != kierTemp.ID).ToList();
+				listaKierownikow.Add(zastepca);
+				var listKz = struktury.Where(o => o.Kierownik.ID != kierownik.ID && o.Kierownik.ID != zastepca.ID).ToList();
 				// With only one distinct superior besides the direct one, the list ends after two
 				// approvers.
 				if (listKz.Count <= 0)
 					return listaKierownikow.Where(x => x.ID != pracownik.ID).ToList();
 				
-				Pracownik kierownikKz = struktury.FirstOrDefault(x => x.UnitType == listKz.Max(y => y.UnitType) && x.Kierownik.ID != kierownik.ID && x.Kierownik.ID != kierTemp.ID)?.Kierownik;
+				Pracownik kierownikKz = struktury.FirstOrDefault(x => x.UnitType == listKz.Max(y => y.UnitType) && x.Kierownik.ID != kierownik.ID && x.Kierownik.ID != zastepca.ID)?.Kierownik;
 				if (kierownikKz != null)
 					listaKierownikow.Add(kierownikKz);
 			}
@@ -222,24 +222,24 @@ namespace dorbenor.timetracking.Core
 
 			Pracownik kierownik = struktury
 								  .FirstOrDefault(x => x.DirectSuperior)?.Kierownik;
-			Pracownik kierTemp = struktury.FirstOrDefault(x => x.UnitType == 60)?.Kierownik;
+			Pracownik zastepca = struktury.FirstOrDefault(x => x.UnitType == 60)?.Kierownik;
 
 			if (kierownik == null)
 				return false;
 			
-			if (kierTemp == null || kierownik.ID == kierTemp.ID)
+			if (zastepca == null || kierownik.ID == zastepca.ID)
 			{
 				// Here the superiors are compared by reference, while the sibling method compares
 				// them by ID.
 				var listZ = struktury.Where(o => o.Kierownik != kierownik).ToList();
 				if (listZ.Count > 0)
 				{
-					kierTemp = struktury.FirstOrDefault(x => x.UnitType == listZ.Max(y => y.UnitType) && x.Kierownik.ID != kierownik.ID)?.Kierownik;
+					zastepca = struktury.FirstOrDefault(x => x.UnitType == listZ.Max(y => y.UnitType) && x.Kierownik.ID != kierownik.ID)?.Kierownik;
 				}
 				else
 					return false;
 			}
-			return kierTemp != null && kierTemp.ID == kierownikSprawdzany.ID;
+			return zastepca != null && zastepca.ID == kierownikSprawdzany.ID;
 
 		}
 
@@ -276,10 +276,10 @@ namespace dorbenor.timetracking.Core
 			if (kierownik == null)
 				return null;
 
-			Pracownik kierTemp = struktury.FirstOrDefault(x => x.UnitType == 60)?.Kierownik;
-			if (kierTemp == null || kierownik.ID == kierTemp.ID)
-				kierTemp = struktury.Where(x => x.Kierownik.ID != kierownik.ID).OrderByDescending(x => x.UnitType).FirstOrDefault()?.Kierownik;
-			return kierTemp;
+			Pracownik zastepca = struktury.FirstOrDefault(x => x.UnitType == 60)?.Kierownik;
+			if (zastepca == null || kierownik.ID == zastepca.ID)
+				zastepca = struktury.Where(x => x.Kierownik.ID != kierownik.ID).OrderByDescending(x => x.UnitType).FirstOrDefault()?.Kierownik;
+			return zastepca;
 		}
 
 		#endregion
