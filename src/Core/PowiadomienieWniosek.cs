@@ -84,15 +84,15 @@ namespace dorbenor.timetracking.Core
 
                     if (wniosek is Interface.IWniosekPracownik wp)
                     {
-                        if (wp is Interface.IWniosekDodatkowyKierownik x)
+                        if (wp is Interface.IWniosekDodatkowyKierownik wniosekDodatkowyKierownik)
                         {
                             // The extra manager is notified only when their e-mail is valid and
                             // they are at structure level 3 for the employee.
-                            if (x.KierownikPodwojnaAkceptacja == null ||
-                                !EnovaMail.TestMail(x.KierownikPodwojnaAkceptacja.EMAIL))
+                            if (wniosekDodatkowyKierownik.KierownikPodwojnaAkceptacja == null ||
+                                !EnovaMail.TestMail(wniosekDodatkowyKierownik.KierownikPodwojnaAkceptacja.EMAIL))
                                 return true;
 
-                            if (SprawdzPoziom(wp.Pracownik, x.KierownikPodwojnaAkceptacja, 3))
+                            if (SprawdzPoziom(wp.Pracownik, wniosekDodatkowyKierownik.KierownikPodwojnaAkceptacja, 3))
                                 return false;
                         }                            
                     }

@@ -360,7 +360,7 @@ namespace dorbenor.timetracking.Core
         /// </summary>
         public static SqlTask[] SqlGetTasksByWorkflow( App.Connection connection, WFWorkflow wf )
         {
-            var l = new List<SqlTask>();
+            var tasks = new List<SqlTask>();
 
             // The workflow ID is an int interpolated straight into the text. The two Progress
             // values are written as literals, so the filter changes only by editing this string.
@@ -384,14 +384,14 @@ namespace dorbenor.timetracking.Core
                     // Keeps only the first row for each Id, so a later row with an Id already
                     // collected is dropped. The scan is linear per row, so the cost grows
                     // quadratically with the number of rows.
-                    if( !l.All( s => s.Id != task.Id ) )
+                    if( !tasks.All( s => s.Id != task.Id ) )
                         continue;
 
-                    l.Add( task );
+                    tasks.Add( task );
                 }
             }
 
-            return l.ToArray();
+            return tasks.ToArray();
         }
 
         #endregion
