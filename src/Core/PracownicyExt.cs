@@ -32,7 +32,7 @@ namespace dorbenor.timetracking.Core
             base.OnDeleting();
             // The row may only be deleted together with its employee, or during an import.
             if ((this.Host.Status & RowStatus.Deleted) == RowStatus.None && !this.Session.InImport)
-                throw new RowException((IRow)this, "Dodatkowe informacje o pracowniku moga być kasowane tylko razem z pracownikiem.");
+                throw new RowException(this, "Dodatkowe informacje o pracowniku moga być kasowane tylko razem z pracownikiem.");
         }
     }
 }
