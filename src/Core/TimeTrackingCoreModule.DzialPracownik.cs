@@ -9,10 +9,7 @@ using Soneta.Business.Db;
 
 using Soneta.Kadry;
 using Soneta.Core;
-using Soneta.Kadry;
 using dorbenor.timetracking.Core;
-using Soneta.Kadry;
-using Soneta.Core;
 namespace dorbenor.timetracking.Core {
   using Soneta.Types;
 
@@ -27,17 +24,17 @@ namespace dorbenor.timetracking.Core {
       /// <include file='TimeTrackingCoreModule.xml' path='//Class[@name="TimeTrackingCoreModule.DzialRow"]/Method[@name="OnDeleting"]/*' />
       protected override void OnDeleting() {
         base.OnDeleting();
-        TimeTrackingCoreModule.DzialSchema.OnDeleting?.Invoke((dorbenor.timetracking.Core.TimeTrackingCoreModule.DzialRow)this);
+        TimeTrackingCoreModule.DzialSchema.OnDeleting?.Invoke(this);
       }
       /// <include file='TimeTrackingCoreModule.xml' path='//Class[@name="TimeTrackingCoreModule.DzialRow"]/Method[@name="OnDeleted"]/*' />
       protected override void OnDeleted() {
         base.OnDeleted();
-        TimeTrackingCoreModule.DzialSchema.OnDeleted?.Invoke((dorbenor.timetracking.Core.TimeTrackingCoreModule.DzialRow)this);
+        TimeTrackingCoreModule.DzialSchema.OnDeleted?.Invoke(this);
       }
       /// <include file='TimeTrackingCoreModule.xml' path='//Class[@name="TimeTrackingCoreModule.DzialRow"]/Method[@name="OnRepacked"]/*' />
       protected override void OnRepacked() {
         base.OnRepacked();
-        TimeTrackingCoreModule.DzialSchema.OnRepacked?.Invoke((dorbenor.timetracking.Core.TimeTrackingCoreModule.DzialRow)this);
+        TimeTrackingCoreModule.DzialSchema.OnRepacked?.Invoke(this);
       }
     }
 
@@ -301,7 +298,7 @@ namespace dorbenor.timetracking.Core {
         }
         [System.CodeDom.Compiler.GeneratedCodeAttribute("Soneta.CodeGenerators", "4")]
         set {
-          TimeTrackingCoreModule.DzialPracownikSchema.DzialBeforeEdit?.Invoke((dorbenor.timetracking.Core.TimeTrackingCoreModule.DzialPracownikRow)this, ref value);
+          TimeTrackingCoreModule.DzialPracownikSchema.DzialBeforeEdit?.Invoke(this, ref value);
           GetEdit(record == null, false);
           if (value == null) throw new RequiredException(this, "Dzial");
           record.Dzial = value;
@@ -309,7 +306,7 @@ namespace dorbenor.timetracking.Core {
             ResyncSet(keyInfoDzialPracownikDzial);
             ResyncSet(keyInfoDzialPracownikWgDzialPracownik);
           }
-          TimeTrackingCoreModule.DzialPracownikSchema.DzialAfterEdit?.Invoke((dorbenor.timetracking.Core.TimeTrackingCoreModule.DzialPracownikRow)this);
+          TimeTrackingCoreModule.DzialPracownikSchema.DzialAfterEdit?.Invoke(this);
         }
       }
 
@@ -325,14 +322,14 @@ namespace dorbenor.timetracking.Core {
         }
         [System.CodeDom.Compiler.GeneratedCodeAttribute("Soneta.CodeGenerators", "4")]
         set {
-          TimeTrackingCoreModule.DzialPracownikSchema.PracownikBeforeEdit?.Invoke((dorbenor.timetracking.Core.TimeTrackingCoreModule.DzialPracownikRow)this, ref value);
+          TimeTrackingCoreModule.DzialPracownikSchema.PracownikBeforeEdit?.Invoke(this, ref value);
           GetEdit(record == null, false);
           record.Pracownik = value;
           if (State != RowState.Detached) {
             ResyncSet(keyInfoDzialPracownikPracownik);
             ResyncSet(keyInfoDzialPracownikWgDzialPracownik);
           }
-          TimeTrackingCoreModule.DzialPracownikSchema.PracownikAfterEdit?.Invoke((dorbenor.timetracking.Core.TimeTrackingCoreModule.DzialPracownikRow)this);
+          TimeTrackingCoreModule.DzialPracownikSchema.PracownikAfterEdit?.Invoke(this);
         }
       }
 
@@ -364,7 +361,7 @@ namespace dorbenor.timetracking.Core {
       [System.CodeDom.Compiler.GeneratedCodeAttribute("Soneta.CodeGenerators", "4")]
       public sealed override AccessRights GetObjectRight() {
         var result = CalcObjectRight();
-        TimeTrackingCoreModule.DzialPracownikSchema.OnCalcObjectRight?.Invoke((dorbenor.timetracking.Core.TimeTrackingCoreModule.DzialPracownikRow)this, ref result);
+        TimeTrackingCoreModule.DzialPracownikSchema.OnCalcObjectRight?.Invoke(this, ref result);
         return result;
       }
 
@@ -372,7 +369,7 @@ namespace dorbenor.timetracking.Core {
       [System.CodeDom.Compiler.GeneratedCodeAttribute("Soneta.CodeGenerators", "4")]
       protected sealed override AccessRights GetParentsObjectRight() {
         var result = CalcParentsObjectRight();
-        TimeTrackingCoreModule.DzialPracownikSchema.OnCalcParentsObjectRight?.Invoke((dorbenor.timetracking.Core.TimeTrackingCoreModule.DzialPracownikRow)this, ref result);
+        TimeTrackingCoreModule.DzialPracownikSchema.OnCalcParentsObjectRight?.Invoke(this, ref result);
         return result;
       }
 
@@ -380,7 +377,7 @@ namespace dorbenor.timetracking.Core {
       [System.CodeDom.Compiler.GeneratedCodeAttribute("Soneta.CodeGenerators", "4")]
       protected override bool CalcReadOnly() {
         var result = false;
-        TimeTrackingCoreModule.DzialPracownikSchema.OnCalcReadOnly?.Invoke((dorbenor.timetracking.Core.TimeTrackingCoreModule.DzialPracownikRow)this, ref result);
+        TimeTrackingCoreModule.DzialPracownikSchema.OnCalcReadOnly?.Invoke(this, ref result);
         return result;
       }
 
@@ -389,42 +386,42 @@ namespace dorbenor.timetracking.Core {
       protected override void OnAdded() {
         base.OnAdded();
         Session.Verifiers.Add(new DzialRequiredVerifier(this));
-        TimeTrackingCoreModule.DzialPracownikSchema.OnAdded?.Invoke((dorbenor.timetracking.Core.TimeTrackingCoreModule.DzialPracownikRow)this);
+        TimeTrackingCoreModule.DzialPracownikSchema.OnAdded?.Invoke(this);
       }
 
       /// <include file='TimeTrackingCoreModule.xml' path='//Class[@name="TimeTrackingCoreModule.DzialPracownikRow"]/Method[@name="OnLoaded"]/*' />
       [System.CodeDom.Compiler.GeneratedCodeAttribute("Soneta.CodeGenerators", "4")]
       protected override void OnLoaded() {
         base.OnLoaded();
-        TimeTrackingCoreModule.DzialPracownikSchema.OnLoaded?.Invoke((dorbenor.timetracking.Core.TimeTrackingCoreModule.DzialPracownikRow)this);
+        TimeTrackingCoreModule.DzialPracownikSchema.OnLoaded?.Invoke(this);
       }
 
       /// <include file='TimeTrackingCoreModule.xml' path='//Class[@name="TimeTrackingCoreModule.DzialPracownikRow"]/Method[@name="OnEditing"]/*' />
       [System.CodeDom.Compiler.GeneratedCodeAttribute("Soneta.CodeGenerators", "4")]
       protected override void OnEditing() {
         base.OnEditing();
-        TimeTrackingCoreModule.DzialPracownikSchema.OnEditing?.Invoke((dorbenor.timetracking.Core.TimeTrackingCoreModule.DzialPracownikRow)this);
+        TimeTrackingCoreModule.DzialPracownikSchema.OnEditing?.Invoke(this);
       }
 
       /// <include file='TimeTrackingCoreModule.xml' path='//Class[@name="TimeTrackingCoreModule.DzialPracownikRow"]/Method[@name="OnDeleting"]/*' />
       [System.CodeDom.Compiler.GeneratedCodeAttribute("Soneta.CodeGenerators", "4")]
       protected override void OnDeleting() {
         base.OnDeleting();
-        TimeTrackingCoreModule.DzialPracownikSchema.OnDeleting?.Invoke((dorbenor.timetracking.Core.TimeTrackingCoreModule.DzialPracownikRow)this);
+        TimeTrackingCoreModule.DzialPracownikSchema.OnDeleting?.Invoke(this);
       }
 
       /// <include file='TimeTrackingCoreModule.xml' path='//Class[@name="TimeTrackingCoreModule.DzialPracownikRow"]/Method[@name="OnDeleted"]/*' />
       [System.CodeDom.Compiler.GeneratedCodeAttribute("Soneta.CodeGenerators", "4")]
       protected override void OnDeleted() {
         base.OnDeleted();
-        TimeTrackingCoreModule.DzialPracownikSchema.OnDeleted?.Invoke((dorbenor.timetracking.Core.TimeTrackingCoreModule.DzialPracownikRow)this);
+        TimeTrackingCoreModule.DzialPracownikSchema.OnDeleted?.Invoke(this);
       }
 
       /// <include file='TimeTrackingCoreModule.xml' path='//Class[@name="TimeTrackingCoreModule.DzialPracownikRow"]/Method[@name="OnRepacked"]/*' />
       [System.CodeDom.Compiler.GeneratedCodeAttribute("Soneta.CodeGenerators", "4")]
       protected override void OnRepacked() {
         base.OnRepacked();
-        TimeTrackingCoreModule.DzialPracownikSchema.OnRepacked?.Invoke((dorbenor.timetracking.Core.TimeTrackingCoreModule.DzialPracownikRow)this);
+        TimeTrackingCoreModule.DzialPracownikSchema.OnRepacked?.Invoke(this);
       }
 
       [System.CodeDom.Compiler.GeneratedCodeAttribute("Soneta.CodeGenerators", "4")]
@@ -697,14 +694,14 @@ namespace dorbenor.timetracking.Core {
         }
         [System.CodeDom.Compiler.GeneratedCodeAttribute("Soneta.CodeGenerators", "4")]
         set {
-          TimeTrackingCoreModule.DzialPracownikZakladSchema.DzialPracownikBeforeEdit?.Invoke((dorbenor.timetracking.Core.TimeTrackingCoreModule.DzialPracownikZakladRow)this, ref value);
+          TimeTrackingCoreModule.DzialPracownikZakladSchema.DzialPracownikBeforeEdit?.Invoke(this, ref value);
           GetEdit(record == null, false);
           if (value == null) throw new RequiredException(this, "DzialPracownik");
           record.DzialPracownik = value;
           if (State != RowState.Detached) {
             ResyncSet(keyInfoDzialPracownikZakladDzialPracownik);
           }
-          TimeTrackingCoreModule.DzialPracownikZakladSchema.DzialPracownikAfterEdit?.Invoke((dorbenor.timetracking.Core.TimeTrackingCoreModule.DzialPracownikZakladRow)this);
+          TimeTrackingCoreModule.DzialPracownikZakladSchema.DzialPracownikAfterEdit?.Invoke(this);
         }
       }
 
