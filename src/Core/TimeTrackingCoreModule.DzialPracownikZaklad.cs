@@ -38,7 +38,7 @@ namespace dorbenor.timetracking.Core
           // BeforeEdit handlers run before any check and get the value by ref, so one can replace
           // it. Trimming, the empty check and the length check then apply to whatever the handlers
           // leave.
-          DzialPracownikZakladSchema.ZakladBeforeEdit?.Invoke((DzialPracownikZakladRow)(DzialPracownikZaklad)this, ref value);
+          DzialPracownikZakladSchema.ZakladBeforeEdit?.Invoke((DzialPracownikZaklad)this, ref value);
           // Only trailing whitespace is removed. "Salon  " is stored as "Salon" and counts 5
           // toward the 50 limit, while leading spaces are kept and counted.
           if(value != null)
@@ -59,7 +59,7 @@ namespace dorbenor.timetracking.Core
             this.ResyncSet(keyInfoDzialPracownikZakladWgZaklad);
           // AfterEdit runs last, after the value is stored and the key is refreshed, so handlers
           // see the final value.
-          DzialPracownikZakladSchema.ZakladAfterEdit?.Invoke((DzialPracownikZakladRow)(DzialPracownikZaklad)this);
+          DzialPracownikZakladSchema.ZakladAfterEdit?.Invoke((DzialPracownikZaklad)this);
         }
       }
 
@@ -79,7 +79,7 @@ namespace dorbenor.timetracking.Core
         // The base rights are computed first, then each OnCalcObjectRight handler may change them
         // through the ref parameter. With several handlers, the last one to write wins.
         AccessRights o = this.CalcObjectRight();
-        DzialPracownikZakladSchema.OnCalcObjectRight?.Invoke((DzialPracownikZakladRow)(DzialPracownikZaklad)this, ref o);
+        DzialPracownikZakladSchema.OnCalcObjectRight?.Invoke((DzialPracownikZaklad)this, ref o);
         return o;
       }
 
@@ -88,7 +88,7 @@ namespace dorbenor.timetracking.Core
         // Same pattern as object rights: handlers adjust the parent-derived rights in registration
         // order.
         AccessRights o = this.CalcParentsObjectRight();
-        DzialPracownikZakladSchema.OnCalcParentsObjectRight?.Invoke((DzialPracownikZakladRow)(DzialPracownikZaklad)this, ref o);
+        DzialPracownikZakladSchema.OnCalcParentsObjectRight?.Invoke((DzialPracownikZaklad)this, ref o);
         return o;
       }
 
@@ -96,7 +96,7 @@ namespace dorbenor.timetracking.Core
       {
         // The row is editable by default. Only an OnCalcReadOnly handler can make it read-only.
         bool o = false;
-        DzialPracownikZakladSchema.OnCalcReadOnly?.Invoke((DzialPracownikZakladRow)(DzialPracownikZaklad)this, ref o);
+        DzialPracownikZakladSchema.OnCalcReadOnly?.Invoke((DzialPracownikZaklad)this, ref o);
         return o;
       }
 
@@ -106,39 +106,39 @@ namespace dorbenor.timetracking.Core
         // Required fields are checked by verifiers registered when the row is added, not in the
         // setters. A new row with no DzialPracownik, or whose Zaklad was never set, fails when the
         // session is verified.
-        this.Session.Verifiers.Add((Verifier) new TimeTrackingCoreModule.DzialPracownikZakladRow.DzialPracownikRequiredVerifier((IRow) this));
-        this.Session.Verifiers.Add((Verifier) new TimeTrackingCoreModule.DzialPracownikZakladRow.ZakladRequiredVerifier((IRow) this));
-        DzialPracownikZakladSchema.OnAdded?.Invoke((DzialPracownikZakladRow)(DzialPracownikZaklad)this);
+        this.Session.Verifiers.Add(new TimeTrackingCoreModule.DzialPracownikZakladRow.DzialPracownikRequiredVerifier(this));
+        this.Session.Verifiers.Add(new TimeTrackingCoreModule.DzialPracownikZakladRow.ZakladRequiredVerifier(this));
+        DzialPracownikZakladSchema.OnAdded?.Invoke((DzialPracownikZaklad)this);
       }
 
       protected override void OnLoaded()
       {
         base.OnLoaded();
-        DzialPracownikZakladSchema.OnLoaded?.Invoke((DzialPracownikZakladRow)(DzialPracownikZaklad)this);
+        DzialPracownikZakladSchema.OnLoaded?.Invoke((DzialPracownikZaklad)this);
       }
 
       protected override void OnEditing()
       {
         base.OnEditing();
-        DzialPracownikZakladSchema.OnEditing?.Invoke((DzialPracownikZakladRow)(DzialPracownikZaklad)this);
+        DzialPracownikZakladSchema.OnEditing?.Invoke((DzialPracownikZaklad)this);
       }
 
       protected override void OnDeleting()
       {
         base.OnDeleting();
-        DzialPracownikZakladSchema.OnDeleting?.Invoke((DzialPracownikZakladRow)(DzialPracownikZaklad)this);
+        DzialPracownikZakladSchema.OnDeleting?.Invoke((DzialPracownikZaklad)this);
       }
 
       protected override void OnDeleted()
       {
         base.OnDeleted();
-        DzialPracownikZakladSchema.OnDeleted?.Invoke((DzialPracownikZakladRow)(DzialPracownikZaklad)this);
+        DzialPracownikZakladSchema.OnDeleted?.Invoke((DzialPracownikZaklad)this);
       }
 
       protected override void OnRepacked()
       {
         base.OnRepacked();
-        DzialPracownikZakladSchema.OnRepacked?.Invoke((DzialPracownikZakladRow)(DzialPracownikZaklad)this);
+        DzialPracownikZakladSchema.OnRepacked?.Invoke((DzialPracownikZaklad)this);
       }
 
       private class DzialPracownikRequiredVerifier : RequiredVerifier
@@ -224,19 +224,19 @@ namespace dorbenor.timetracking.Core
       /// Delegate.Combine appends, so handlers run in registration order. Registering the same
       /// delegate twice makes it run twice, and nothing here ever removes one.
       /// </summary>
-      public static void AddDzialPracownikBeforeEdit(RowDelegate<DzialPracownikZakladRow, DzialPracownik> value) => TimeTrackingCoreModule.DzialPracownikZakladSchema.DzialPracownikBeforeEdit = (RowDelegate<DzialPracownikZakladRow, DzialPracownik>) Delegate.Combine((Delegate) TimeTrackingCoreModule.DzialPracownikZakladSchema.DzialPracownikBeforeEdit, (Delegate) value);
-      public static void AddDzialPracownikAfterEdit(RowDelegate<DzialPracownikZakladRow> value) => TimeTrackingCoreModule.DzialPracownikZakladSchema.DzialPracownikAfterEdit = (RowDelegate<DzialPracownikZakladRow>) Delegate.Combine((Delegate) TimeTrackingCoreModule.DzialPracownikZakladSchema.DzialPracownikAfterEdit, (Delegate) value);
-      public static void AddZakladBeforeEdit(RowDelegate<DzialPracownikZakladRow, string> value) => TimeTrackingCoreModule.DzialPracownikZakladSchema.ZakladBeforeEdit = (RowDelegate<DzialPracownikZakladRow, string>) Delegate.Combine((Delegate) TimeTrackingCoreModule.DzialPracownikZakladSchema.ZakladBeforeEdit, (Delegate) value);
-      public static void AddZakladAfterEdit(RowDelegate<DzialPracownikZakladRow> value) => TimeTrackingCoreModule.DzialPracownikZakladSchema.ZakladAfterEdit = (RowDelegate<DzialPracownikZakladRow>) Delegate.Combine((Delegate) TimeTrackingCoreModule.DzialPracownikZakladSchema.ZakladAfterEdit, (Delegate) value);
-      public static void AddOnLoaded(RowDelegate<DzialPracownikZakladRow> value) => TimeTrackingCoreModule.DzialPracownikZakladSchema.OnLoaded = (RowDelegate<DzialPracownikZakladRow>) Delegate.Combine((Delegate) TimeTrackingCoreModule.DzialPracownikZakladSchema.OnLoaded, (Delegate) value);
-      public static void AddOnAdded(RowDelegate<DzialPracownikZakladRow> value) => TimeTrackingCoreModule.DzialPracownikZakladSchema.OnAdded = (RowDelegate<DzialPracownikZakladRow>) Delegate.Combine((Delegate) TimeTrackingCoreModule.DzialPracownikZakladSchema.OnAdded, (Delegate) value);
-      public static void AddOnEditing(RowDelegate<DzialPracownikZakladRow> value) => TimeTrackingCoreModule.DzialPracownikZakladSchema.OnEditing = (RowDelegate<DzialPracownikZakladRow>) Delegate.Combine((Delegate) TimeTrackingCoreModule.DzialPracownikZakladSchema.OnEditing, (Delegate) value);
-      public static void AddOnDeleting(RowDelegate<DzialPracownikZakladRow> value) => TimeTrackingCoreModule.DzialPracownikZakladSchema.OnDeleting = (RowDelegate<DzialPracownikZakladRow>) Delegate.Combine((Delegate) TimeTrackingCoreModule.DzialPracownikZakladSchema.OnDeleting, (Delegate) value);
-      public static void AddOnDeleted(RowDelegate<DzialPracownikZakladRow> value) => TimeTrackingCoreModule.DzialPracownikZakladSchema.OnDeleted = (RowDelegate<DzialPracownikZakladRow>) Delegate.Combine((Delegate) TimeTrackingCoreModule.DzialPracownikZakladSchema.OnDeleted, (Delegate) value);
-      public static void AddOnRepacked(RowDelegate<DzialPracownikZakladRow> value) => TimeTrackingCoreModule.DzialPracownikZakladSchema.OnRepacked = (RowDelegate<DzialPracownikZakladRow>) Delegate.Combine((Delegate) TimeTrackingCoreModule.DzialPracownikZakladSchema.OnRepacked, (Delegate) value);
-      public static void AddOnCalcObjectRight(RowAccessRightsDelegate<DzialPracownikZakladRow> value) => TimeTrackingCoreModule.DzialPracownikZakladSchema.OnCalcObjectRight = (RowAccessRightsDelegate<DzialPracownikZakladRow>) Delegate.Combine((Delegate) TimeTrackingCoreModule.DzialPracownikZakladSchema.OnCalcObjectRight, (Delegate) value);
-      public static void AddOnCalcParentsObjectRight(RowAccessRightsDelegate<DzialPracownikZakladRow> value) => TimeTrackingCoreModule.DzialPracownikZakladSchema.OnCalcParentsObjectRight = (RowAccessRightsDelegate<DzialPracownikZakladRow>) Delegate.Combine((Delegate) TimeTrackingCoreModule.DzialPracownikZakladSchema.OnCalcParentsObjectRight, (Delegate) value);
-      public static void AddOnCalcReadOnly(RowReadOnlyDelegate<DzialPracownikZakladRow> value) => TimeTrackingCoreModule.DzialPracownikZakladSchema.OnCalcReadOnly = (RowReadOnlyDelegate<DzialPracownikZakladRow>) Delegate.Combine((Delegate) TimeTrackingCoreModule.DzialPracownikZakladSchema.OnCalcReadOnly, (Delegate) value);
+      public static void AddDzialPracownikBeforeEdit(RowDelegate<DzialPracownikZakladRow, DzialPracownik> value) => TimeTrackingCoreModule.DzialPracownikZakladSchema.DzialPracownikBeforeEdit = (RowDelegate<DzialPracownikZakladRow, DzialPracownik>) Delegate.Combine(TimeTrackingCoreModule.DzialPracownikZakladSchema.DzialPracownikBeforeEdit, value);
+      public static void AddDzialPracownikAfterEdit(RowDelegate<DzialPracownikZakladRow> value) => TimeTrackingCoreModule.DzialPracownikZakladSchema.DzialPracownikAfterEdit = (RowDelegate<DzialPracownikZakladRow>) Delegate.Combine(TimeTrackingCoreModule.DzialPracownikZakladSchema.DzialPracownikAfterEdit, value);
+      public static void AddZakladBeforeEdit(RowDelegate<DzialPracownikZakladRow, string> value) => TimeTrackingCoreModule.DzialPracownikZakladSchema.ZakladBeforeEdit = (RowDelegate<DzialPracownikZakladRow, string>) Delegate.Combine(TimeTrackingCoreModule.DzialPracownikZakladSchema.ZakladBeforeEdit, value);
+      public static void AddZakladAfterEdit(RowDelegate<DzialPracownikZakladRow> value) => TimeTrackingCoreModule.DzialPracownikZakladSchema.ZakladAfterEdit = (RowDelegate<DzialPracownikZakladRow>) Delegate.Combine(TimeTrackingCoreModule.DzialPracownikZakladSchema.ZakladAfterEdit, value);
+      public static void AddOnLoaded(RowDelegate<DzialPracownikZakladRow> value) => TimeTrackingCoreModule.DzialPracownikZakladSchema.OnLoaded = (RowDelegate<DzialPracownikZakladRow>) Delegate.Combine(TimeTrackingCoreModule.DzialPracownikZakladSchema.OnLoaded, value);
+      public static void AddOnAdded(RowDelegate<DzialPracownikZakladRow> value) => TimeTrackingCoreModule.DzialPracownikZakladSchema.OnAdded = (RowDelegate<DzialPracownikZakladRow>) Delegate.Combine(TimeTrackingCoreModule.DzialPracownikZakladSchema.OnAdded, value);
+      public static void AddOnEditing(RowDelegate<DzialPracownikZakladRow> value) => TimeTrackingCoreModule.DzialPracownikZakladSchema.OnEditing = (RowDelegate<DzialPracownikZakladRow>) Delegate.Combine(TimeTrackingCoreModule.DzialPracownikZakladSchema.OnEditing, value);
+      public static void AddOnDeleting(RowDelegate<DzialPracownikZakladRow> value) => TimeTrackingCoreModule.DzialPracownikZakladSchema.OnDeleting = (RowDelegate<DzialPracownikZakladRow>) Delegate.Combine(TimeTrackingCoreModule.DzialPracownikZakladSchema.OnDeleting, value);
+      public static void AddOnDeleted(RowDelegate<DzialPracownikZakladRow> value) => TimeTrackingCoreModule.DzialPracownikZakladSchema.OnDeleted = (RowDelegate<DzialPracownikZakladRow>) Delegate.Combine(TimeTrackingCoreModule.DzialPracownikZakladSchema.OnDeleted, value);
+      public static void AddOnRepacked(RowDelegate<DzialPracownikZakladRow> value) => TimeTrackingCoreModule.DzialPracownikZakladSchema.OnRepacked = (RowDelegate<DzialPracownikZakladRow>) Delegate.Combine(TimeTrackingCoreModule.DzialPracownikZakladSchema.OnRepacked, value);
+      public static void AddOnCalcObjectRight(RowAccessRightsDelegate<DzialPracownikZakladRow> value) => TimeTrackingCoreModule.DzialPracownikZakladSchema.OnCalcObjectRight = (RowAccessRightsDelegate<DzialPracownikZakladRow>) Delegate.Combine(TimeTrackingCoreModule.DzialPracownikZakladSchema.OnCalcObjectRight, value);
+      public static void AddOnCalcParentsObjectRight(RowAccessRightsDelegate<DzialPracownikZakladRow> value) => TimeTrackingCoreModule.DzialPracownikZakladSchema.OnCalcParentsObjectRight = (RowAccessRightsDelegate<DzialPracownikZakladRow>) Delegate.Combine(TimeTrackingCoreModule.DzialPracownikZakladSchema.OnCalcParentsObjectRight, value);
+      public static void AddOnCalcReadOnly(RowReadOnlyDelegate<DzialPracownikZakladRow> value) => TimeTrackingCoreModule.DzialPracownikZakladSchema.OnCalcReadOnly = (RowReadOnlyDelegate<DzialPracownikZakladRow>) Delegate.Combine(TimeTrackingCoreModule.DzialPracownikZakladSchema.OnCalcReadOnly, value);
     }
   }
 }

@@ -50,7 +50,7 @@ namespace dorbenor.timetracking.Core
 
       protected override Row CreateRow(RowCreator creator)
       {
-        return (Row) new DzialWydzialu(creator);
+        return new DzialWydzialu(creator);
       }
 
       [TranslateIgnore]
@@ -85,11 +85,11 @@ namespace dorbenor.timetracking.Core
         {
           // The row ID is the last key part, so rows with the same Wydzial stay distinct and are
           // ordered by ID within that Wydzial.
-          return new object[2]{ (object) ((DzialWydzialuRecord) rec).Wydzial, (object) row.ID };
+          return new object[2]{ ((DzialWydzialuRecord) rec).Wydzial, row.ID };
         }
 
         public SubTable<DzialWydzialu> this[Wydzial wydzial]
-        => new SubTable<DzialWydzialu>((SubTable) this, (object) wydzial);
+        => new SubTable<DzialWydzialu>(this, wydzial);
       }
 
       public class DzialRelation : Key<DzialWydzialu>
@@ -101,11 +101,11 @@ namespace dorbenor.timetracking.Core
 
         protected override object[] GetData(Row row, Record rec)
         {
-          return new object[2]{ (object) ((DzialWydzialuRecord) rec).Dzial, (object) row.ID };
+          return new object[2]{ ((DzialWydzialuRecord) rec).Dzial, row.ID };
         }
 
         public SubTable<DzialWydzialu> this[Dzial dzial]
-        => new SubTable<DzialWydzialu>((SubTable) this, (object) dzial);
+        => new SubTable<DzialWydzialu>(this, dzial);
       }
 
       public class PracownikHRRelation : Key<DzialWydzialu>
@@ -117,11 +117,11 @@ namespace dorbenor.timetracking.Core
 
         protected override object[] GetData(Row row, Record rec)
         {
-          return new object[2]{ (object) ((DzialWydzialuRecord) rec).PracownikHR, (object) row.ID };
+          return new object[2]{ ((DzialWydzialuRecord) rec).PracownikHR, row.ID };
         }
 
         public SubTable<DzialWydzialu> this[Pracownik pracownikhr]
-        => new SubTable<DzialWydzialu>((SubTable) this, (object) pracownikhr);
+        => new SubTable<DzialWydzialu>(this, pracownikhr);
       }
 
       public class WgWydzialDzialKey : Key<DzialWydzialu>
@@ -138,20 +138,20 @@ namespace dorbenor.timetracking.Core
           // Wydzial and Dzial pair.
           return new object[3]
           {
-            (object) ((DzialWydzialuRecord) rec).Wydzial,
-            (object) ((DzialWydzialuRecord) rec).Dzial,
-            (object) row.ID
+            ((DzialWydzialuRecord) rec).Wydzial,
+            ((DzialWydzialuRecord) rec).Dzial,
+            row.ID
           };
         }
 
         public SubTable<DzialWydzialu> this[Wydzial wydzial]
-        => new SubTable<DzialWydzialu>((SubTable) this, (object) wydzial);
+        => new SubTable<DzialWydzialu>(this, wydzial);
 
         public SubTable<DzialWydzialu> this[Wydzial wydzial, Dzial dzial]
-        => new SubTable<DzialWydzialu>((SubTable) this, new object[2]
+        => new SubTable<DzialWydzialu>(this, new object[2]
         {
-          (object) wydzial,
-          (object) dzial
+          wydzial,
+          dzial
         });
       }
     }
@@ -204,7 +204,7 @@ namespace dorbenor.timetracking.Core
         }
         set
         {
-          DzialWydzialuSchema.DzialBeforeEdit?.Invoke((DzialWydzialuRow)(DzialWydzialu)this, ref value);
+          DzialWydzialuSchema.DzialBeforeEdit?.Invoke((DzialWydzialu)this, ref value);
           // Here the row enters edit before the null check, unlike Zaklad, so a null Dzial throws
           // after GetEdit has already been called.
           this.GetEdit(record == null, false);
@@ -218,7 +218,7 @@ namespace dorbenor.timetracking.Core
             this.ResyncSet(keyInfoDzialWydzialuDzial);
             this.ResyncSet(keyInfoDzialWydzialuWgWydzialDzial);
           }
-          DzialWydzialuSchema.DzialAfterEdit?.Invoke((DzialWydzialuRow)(DzialWydzialu)this);
+          DzialWydzialuSchema.DzialAfterEdit?.Invoke((DzialWydzialu)this);
         }
       }
 
@@ -237,14 +237,14 @@ namespace dorbenor.timetracking.Core
         }
         set
         {
-          DzialWydzialuSchema.PracownikHRBeforeEdit?.Invoke((DzialWydzialuRow)(DzialWydzialu)this, ref value);
+          DzialWydzialuSchema.PracownikHRBeforeEdit?.Invoke((DzialWydzialu)this, ref value);
           this.GetEdit(record == null, false);
           // PracownikHR is optional. Null is stored without any check and then indexed under the
           // PracownikHR relation.
           this.record.PracownikHR = value;
           if(State != RowState.Detached)
             this.ResyncSet(keyInfoDzialWydzialuPracownikHR);
-          DzialWydzialuSchema.PracownikHRAfterEdit?.Invoke((DzialWydzialuRow)(DzialWydzialu)this);
+          DzialWydzialuSchema.PracownikHRAfterEdit?.Invoke((DzialWydzialu)this);
         }
       }
 
@@ -267,15 +267,15 @@ namespace dorbenor.timetracking.Core
         {
           // BeforeEdit may replace the value by ref before trimming and the 100-character limit
           // apply.
-          DzialWydzialuSchema.LokalizacjaBeforeEdit?.Invoke((DzialWydzialuRow)(DzialWydzialu)this, ref value);
+          DzialWydzialuSchema.LokalizacjaBeforeEdit?.Invoke((DzialWydzialu)this, ref value);
           value = value?.TrimEnd() ?? "";
           // The limit is checked after trailing whitespace is trimmed, so 98 characters plus three
           // trailing spaces is accepted as 98.
-          if(value.Length > 100)
-            throw new ValueToLongException(this, "Lokalizacja", 100);
+          if(value.Length > LokalizacjaLength)
+            throw new ValueToLongException(this, "Lokalizacja", LokalizacjaLength);
           this.GetEdit(record == null, false);
           this.record.Lokalizacja = value;
-          DzialWydzialuSchema.LokalizacjaAfterEdit?.Invoke((DzialWydzialuRow)(DzialWydzialu)this);
+          DzialWydzialuSchema.LokalizacjaAfterEdit?.Invoke((DzialWydzialu)this);
         }
       }
 
@@ -296,13 +296,13 @@ namespace dorbenor.timetracking.Core
         }
         set
         {
-          DzialWydzialuSchema.OsobaOdpowiedzialnaBeforeEdit?.Invoke((DzialWydzialuRow)(DzialWydzialu)this, ref value);
+          DzialWydzialuSchema.OsobaOdpowiedzialnaBeforeEdit?.Invoke((DzialWydzialu)this, ref value);
           value = value?.TrimEnd() ?? "";
-          if(value.Length > 100)
-            throw new ValueToLongException(this, "OsobaOdpowiedzialna", 100);
+          if(value.Length > OsobaOdpowiedzialnaLength)
+            throw new ValueToLongException(this, "OsobaOdpowiedzialna", OsobaOdpowiedzialnaLength);
           this.GetEdit(record == null, false);
           this.record.OsobaOdpowiedzialna = value;
-          DzialWydzialuSchema.OsobaOdpowiedzialnaAfterEdit?.Invoke((DzialWydzialuRow)(DzialWydzialu)this);
+          DzialWydzialuSchema.OsobaOdpowiedzialnaAfterEdit?.Invoke((DzialWydzialu)this);
         }
       }
 
@@ -323,7 +323,7 @@ namespace dorbenor.timetracking.Core
         }
         set
         {
-          DzialWydzialuSchema.AdresEmailOsobaOdpowiedzialnejBeforeEdit?.Invoke((DzialWydzialuRow)(DzialWydzialu)this, ref value);
+          DzialWydzialuSchema.AdresEmailOsobaOdpowiedzialnejBeforeEdit?.Invoke((DzialWydzialu)this, ref value);
           value = value?.TrimEnd() ?? "";
           // The limit is 255 and is counted after trailing whitespace is trimmed. No other format
           // check is applied here.
@@ -331,7 +331,7 @@ namespace dorbenor.timetracking.Core
             throw new ValueToLongException(this, "AdresEmailOsobaOdpowiedzialnej", TimeTrackingCoreModule.DzialWydzialuRow.AdresEmailOsobaOdpowiedzialnejLength);
           this.GetEdit(record == null, false);
           this.record.AdresEmailOsobaOdpowiedzialnej = value;
-          DzialWydzialuSchema.AdresEmailOsobaOdpowiedzialnejAfterEdit?.Invoke((DzialWydzialuRow)(DzialWydzialu)this);
+          DzialWydzialuSchema.AdresEmailOsobaOdpowiedzialnejAfterEdit?.Invoke((DzialWydzialu)this);
         }
       }
 
@@ -352,10 +352,10 @@ namespace dorbenor.timetracking.Core
         {
           // A bool has no range or required rule, and no key depends on it, so nothing is resynced
           // after the write.
-          DzialWydzialuSchema.NotyfikacjaZwolnienieChoroboweBeforeEdit?.Invoke((DzialWydzialuRow)(DzialWydzialu)this, ref value);
+          DzialWydzialuSchema.NotyfikacjaZwolnienieChoroboweBeforeEdit?.Invoke((DzialWydzialu)this, ref value);
           this.GetEdit(record == null, false);
           this.record.NotyfikacjaZwolnienieChorobowe = value;
-          DzialWydzialuSchema.NotyfikacjaZwolnienieChoroboweAfterEdit?.Invoke((DzialWydzialuRow)(DzialWydzialu)this);
+          DzialWydzialuSchema.NotyfikacjaZwolnienieChoroboweAfterEdit?.Invoke((DzialWydzialu)this);
         }
       }
 
@@ -405,19 +405,19 @@ namespace dorbenor.timetracking.Core
       /// There is no primary row.
       /// </summary>
       protected override Row PrimaryRow
-      => (Row) null;
+      => null;
 
       public override sealed AccessRights GetObjectRight()
       {
         AccessRights o = this.CalcObjectRight();
-        DzialWydzialuSchema.OnCalcObjectRight?.Invoke((DzialWydzialuRow)(DzialWydzialu)this, ref o);
+        DzialWydzialuSchema.OnCalcObjectRight?.Invoke((DzialWydzialu)this, ref o);
         return o;
       }
 
       protected override sealed AccessRights GetParentsObjectRight()
       {
         AccessRights o = this.CalcParentsObjectRight();
-        DzialWydzialuSchema.OnCalcParentsObjectRight?.Invoke((DzialWydzialuRow)(DzialWydzialu)this, ref o);
+        DzialWydzialuSchema.OnCalcParentsObjectRight?.Invoke((DzialWydzialu)this, ref o);
         return o;
       }
 
@@ -425,7 +425,7 @@ namespace dorbenor.timetracking.Core
       {
         // The row is editable unless an OnCalcReadOnly handler sets the flag.
         bool o = false;
-        DzialWydzialuSchema.OnCalcReadOnly?.Invoke((DzialWydzialuRow)(DzialWydzialu)this, ref o);
+        DzialWydzialuSchema.OnCalcReadOnly?.Invoke((DzialWydzialu)this, ref o);
         return o;
       }
 
@@ -434,38 +434,38 @@ namespace dorbenor.timetracking.Core
         base.OnAdded();
         // Only Dzial gets a verifier. Wydzial is already enforced by the constructor, and
         // PracownikHR, Lokalizacja and the other fields may stay empty.
-        this.Session.Verifiers.Add((Verifier) new TimeTrackingCoreModule.DzialWydzialuRow.DzialRequiredVerifier((IRow) this));
-        DzialWydzialuSchema.OnAdded?.Invoke((DzialWydzialuRow)(DzialWydzialu)this);
+        this.Session.Verifiers.Add(new TimeTrackingCoreModule.DzialWydzialuRow.DzialRequiredVerifier(this));
+        DzialWydzialuSchema.OnAdded?.Invoke((DzialWydzialu)this);
       }
 
       protected override void OnLoaded()
       {
         base.OnLoaded();
-        DzialWydzialuSchema.OnLoaded?.Invoke((DzialWydzialuRow)(DzialWydzialu)this);
+        DzialWydzialuSchema.OnLoaded?.Invoke((DzialWydzialu)this);
       }
 
       protected override void OnEditing()
       {
         base.OnEditing();
-        DzialWydzialuSchema.OnEditing?.Invoke((DzialWydzialuRow)(DzialWydzialu)this);
+        DzialWydzialuSchema.OnEditing?.Invoke((DzialWydzialu)this);
       }
 
       protected override void OnDeleting()
       {
         base.OnDeleting();
-        DzialWydzialuSchema.OnDeleting?.Invoke((DzialWydzialuRow)(DzialWydzialu)this);
+        DzialWydzialuSchema.OnDeleting?.Invoke((DzialWydzialu)this);
       }
 
       protected override void OnDeleted()
       {
         base.OnDeleted();
-        DzialWydzialuSchema.OnDeleted?.Invoke((DzialWydzialuRow)(DzialWydzialu)this);
+        DzialWydzialuSchema.OnDeleted?.Invoke((DzialWydzialu)this);
       }
 
       protected override void OnRepacked()
       {
         base.OnRepacked();
-        DzialWydzialuSchema.OnRepacked?.Invoke((DzialWydzialuRow)(DzialWydzialu)this);
+        DzialWydzialuSchema.OnRepacked?.Invoke((DzialWydzialu)this);
       }
 
       private class DzialRequiredVerifier : RequiredVerifier
