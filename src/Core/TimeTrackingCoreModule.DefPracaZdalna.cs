@@ -179,11 +179,11 @@ public bool NaliczacSkladnik;
 /// original would share and change one memo.
 /// </summary>
 public override Soneta.Business.Record Clone() {
-	var obj = (DefPracaZdalnaRecord)base.MemberwiseClone();
+	var cloned = (DefPracaZdalnaRecord)base.MemberwiseClone();
 	// A null memo stays null in the copy.
 	if (TrescOswiadczenia != null)
-		obj.TrescOswiadczenia = TrescOswiadczenia.Clone();
-	return obj;}
+		cloned.TrescOswiadczenia = TrescOswiadczenia.Clone();
+	return cloned;}
 public override void Load(RecordReader creator)
 {
   // Guid is read first, then the parent row, then the remaining columns in storage order.

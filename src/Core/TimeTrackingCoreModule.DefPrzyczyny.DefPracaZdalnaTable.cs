@@ -70,7 +70,7 @@ namespace dorbenor.timetracking.Core
                     // BeforeEdit handlers run first and can replace the value through ref. The
                     // trim, length check and read-only check below then apply to the replaced
                     // value, not to what the caller passed.
-                    if (DefPrzyczynySchema.NazwaBeforeEdit != null) DefPrzyczynySchema.NazwaBeforeEdit((DefPrzyczynyRow)(DefPrzyczyny)this, ref value);
+                    if (DefPrzyczynySchema.NazwaBeforeEdit != null) DefPrzyczynySchema.NazwaBeforeEdit((DefPrzyczyny)this, ref value);
 
                     value = value?.TrimEnd() ?? "";
                     // The length is checked after TrimEnd, so trailing spaces never count toward
@@ -89,7 +89,7 @@ namespace dorbenor.timetracking.Core
                     // The verifier is queued only while the row is still Added. A row that already
                     // exists is protected by the AllowsEditImportantFields check above instead.
                     if (State == RowState.Added) Session.Verifiers.Add(new ImportantColumnVerifier<DefPrzyczyny>((DefPrzyczyny)this, "Nazwa"));
-                    if (DefPrzyczynySchema.NazwaAfterEdit != null) DefPrzyczynySchema.NazwaAfterEdit((DefPrzyczynyRow)(DefPrzyczyny)this);
+                    if (DefPrzyczynySchema.NazwaAfterEdit != null) DefPrzyczynySchema.NazwaAfterEdit((DefPrzyczyny)this);
                 }
             }
             public bool IsReadOnlyNazwa()
@@ -110,14 +110,14 @@ namespace dorbenor.timetracking.Core
                 // The base rights are computed first, then each registered handler may change them
                 // through ref. The last handler therefore decides the result.
                 AccessRights o = CalcObjectRight();
-                if (DefPrzyczynySchema.OnCalcObjectRight != null) DefPrzyczynySchema.OnCalcObjectRight((DefPrzyczynyRow)(DefPrzyczyny)this, ref o);
+                if (DefPrzyczynySchema.OnCalcObjectRight != null) DefPrzyczynySchema.OnCalcObjectRight((DefPrzyczyny)this, ref o);
                 return o;
             }
 
             protected sealed override AccessRights GetParentsObjectRight()
             {
                 AccessRights o = CalcParentsObjectRight();
-                if (DefPrzyczynySchema.OnCalcParentsObjectRight != null) DefPrzyczynySchema.OnCalcParentsObjectRight((DefPrzyczynyRow)(DefPrzyczyny)this, ref o);
+                if (DefPrzyczynySchema.OnCalcParentsObjectRight != null) DefPrzyczynySchema.OnCalcParentsObjectRight((DefPrzyczyny)this, ref o);
                 return o;
             }
 
@@ -126,7 +126,7 @@ namespace dorbenor.timetracking.Core
                 // By default the row is not read-only. Only registered handlers can make it
                 // read-only.
                 bool o = false;
-                if (DefPrzyczynySchema.OnCalcReadOnly != null) DefPrzyczynySchema.OnCalcReadOnly((DefPrzyczynyRow)(DefPrzyczyny)this, ref o);
+                if (DefPrzyczynySchema.OnCalcReadOnly != null) DefPrzyczynySchema.OnCalcReadOnly((DefPrzyczyny)this, ref o);
                 return o;
             }
 
@@ -135,37 +135,37 @@ namespace dorbenor.timetracking.Core
                 // The base logic runs before the schema handlers, so handlers see a row whose base
                 // state is already set.
                 base.OnAdded();
-                if (DefPrzyczynySchema.OnAdded != null) DefPrzyczynySchema.OnAdded((DefPrzyczynyRow)(DefPrzyczyny)this);
+                if (DefPrzyczynySchema.OnAdded != null) DefPrzyczynySchema.OnAdded((DefPrzyczyny)this);
             }
 
             protected override void OnLoaded()
             {
                 base.OnLoaded();
-                if (DefPrzyczynySchema.OnLoaded != null) DefPrzyczynySchema.OnLoaded((DefPrzyczynyRow)(DefPrzyczyny)this);
+                if (DefPrzyczynySchema.OnLoaded != null) DefPrzyczynySchema.OnLoaded((DefPrzyczyny)this);
             }
 
             protected override void OnEditing()
             {
                 base.OnEditing();
-                if (DefPrzyczynySchema.OnEditing != null) DefPrzyczynySchema.OnEditing((DefPrzyczynyRow)(DefPrzyczyny)this);
+                if (DefPrzyczynySchema.OnEditing != null) DefPrzyczynySchema.OnEditing((DefPrzyczyny)this);
             }
 
             protected override void OnDeleting()
             {
                 base.OnDeleting();
-                if (DefPrzyczynySchema.OnDeleting != null) DefPrzyczynySchema.OnDeleting((DefPrzyczynyRow)(DefPrzyczyny)this);
+                if (DefPrzyczynySchema.OnDeleting != null) DefPrzyczynySchema.OnDeleting((DefPrzyczyny)this);
             }
 
             protected override void OnDeleted()
             {
                 base.OnDeleted();
-                if (DefPrzyczynySchema.OnDeleted != null) DefPrzyczynySchema.OnDeleted((DefPrzyczynyRow)(DefPrzyczyny)this);
+                if (DefPrzyczynySchema.OnDeleted != null) DefPrzyczynySchema.OnDeleted((DefPrzyczyny)this);
             }
 
             protected override void OnRepacked()
             {
                 base.OnRepacked();
-                if (DefPrzyczynySchema.OnRepacked != null) DefPrzyczynySchema.OnRepacked((DefPrzyczynyRow)(DefPrzyczyny)this);
+                if (DefPrzyczynySchema.OnRepacked != null) DefPrzyczynySchema.OnRepacked((DefPrzyczyny)this);
             }
         }
         /// <summary>
@@ -256,7 +256,7 @@ namespace dorbenor.timetracking.Core
             {
                 // Every row this table loads is created as DefPracaZdalna, so the casts in the
                 // indexers below hold.
-                return new DefPracaZdalna((RowCreator)creator);
+                return new DefPracaZdalna(creator);
             }
 
             [TranslateIgnore]
@@ -353,7 +353,7 @@ namespace dorbenor.timetracking.Core
                 }
                 set
                 {
-                    if (DefPracaZdalnaSchema.NazwaBeforeEdit != null) DefPracaZdalnaSchema.NazwaBeforeEdit((DefPracaZdalnaRow)(DefPracaZdalna)this, ref value);
+                    if (DefPracaZdalnaSchema.NazwaBeforeEdit != null) DefPracaZdalnaSchema.NazwaBeforeEdit((DefPracaZdalna)this, ref value);
 
                     value = value?.TrimEnd() ?? "";
                     // The literal 100 must stay equal to NazwaLength and to the MaxLength
@@ -364,7 +364,7 @@ namespace dorbenor.timetracking.Core
                     this.GetEdit(record == null, false);
                     record.Nazwa = value;
                     if (State == RowState.Added) Session.Verifiers.Add(new ImportantColumnVerifier<DefPracaZdalna>((DefPracaZdalna)this, "Nazwa"));
-                    if (DefPracaZdalnaSchema.NazwaAfterEdit != null) DefPracaZdalnaSchema.NazwaAfterEdit((DefPracaZdalnaRow)(DefPracaZdalna)this);
+                    if (DefPracaZdalnaSchema.NazwaAfterEdit != null) DefPracaZdalnaSchema.NazwaAfterEdit((DefPracaZdalna)this);
                 }
             }
             /// <summary>
@@ -385,7 +385,7 @@ namespace dorbenor.timetracking.Core
                 }
                 set
                 {
-                    if (DefPracaZdalnaSchema.NazwaEnBeforeEdit != null) DefPracaZdalnaSchema.NazwaEnBeforeEdit((DefPracaZdalnaRow)(DefPracaZdalna)this, ref value);
+                    if (DefPracaZdalnaSchema.NazwaEnBeforeEdit != null) DefPracaZdalnaSchema.NazwaEnBeforeEdit((DefPracaZdalna)this, ref value);
 
                     value = value?.TrimEnd() ?? "";
                     // As with Nazwa, 100 here must match NazwaEnLength and the attribute.
@@ -395,7 +395,7 @@ namespace dorbenor.timetracking.Core
                     this.GetEdit(record == null, false);
                     record.NazwaEn = value;
                     if (State == RowState.Added) Session.Verifiers.Add(new ImportantColumnVerifier<DefPracaZdalna>((DefPracaZdalna)this, "NazwaEn"));
-                    if (DefPracaZdalnaSchema.NazwaEnAfterEdit != null) DefPracaZdalnaSchema.NazwaEnAfterEdit((DefPracaZdalnaRow)(DefPracaZdalna)this);
+                    if (DefPracaZdalnaSchema.NazwaEnAfterEdit != null) DefPracaZdalnaSchema.NazwaEnAfterEdit((DefPracaZdalna)this);
                 }
             }
             /// <summary>
@@ -416,13 +416,13 @@ namespace dorbenor.timetracking.Core
                 }
                 set
                 {
-                    if (DefPracaZdalnaSchema.ZablokowanaBeforeEdit != null) DefPracaZdalnaSchema.ZablokowanaBeforeEdit((DefPracaZdalnaRow)(DefPracaZdalna)this, ref value);
+                    if (DefPracaZdalnaSchema.ZablokowanaBeforeEdit != null) DefPracaZdalnaSchema.ZablokowanaBeforeEdit((DefPracaZdalna)this, ref value);
 
                     // Flag and number columns have no important-field check. They stay editable
                     // after the row is saved, subject only to row read-only and handlers.
                     this.GetEdit(record == null, false);
                     record.Zablokowana = value;
-                    if (DefPracaZdalnaSchema.ZablokowanaAfterEdit != null) DefPracaZdalnaSchema.ZablokowanaAfterEdit((DefPracaZdalnaRow)(DefPracaZdalna)this);
+                    if (DefPracaZdalnaSchema.ZablokowanaAfterEdit != null) DefPracaZdalnaSchema.ZablokowanaAfterEdit((DefPracaZdalna)this);
                 }
             }
             [CategoryAttribute("Ogólne"), CaptionAttribute("Rodzaj akceptacji")]
@@ -435,11 +435,11 @@ namespace dorbenor.timetracking.Core
                 }
                 set
                 {
-                    if (DefPracaZdalnaSchema.RodzajAkceptacjiBeforeEdit != null) DefPracaZdalnaSchema.RodzajAkceptacjiBeforeEdit((DefPracaZdalnaRow)(DefPracaZdalna)this, ref value);
+                    if (DefPracaZdalnaSchema.RodzajAkceptacjiBeforeEdit != null) DefPracaZdalnaSchema.RodzajAkceptacjiBeforeEdit((DefPracaZdalna)this, ref value);
 
                     this.GetEdit(record == null, false);
                     record.RodzajAkceptacji = value;
-                    if (DefPracaZdalnaSchema.RodzajAkceptacjiAfterEdit != null) DefPracaZdalnaSchema.RodzajAkceptacjiAfterEdit((DefPracaZdalnaRow)(DefPracaZdalna)this);
+                    if (DefPracaZdalnaSchema.RodzajAkceptacjiAfterEdit != null) DefPracaZdalnaSchema.RodzajAkceptacjiAfterEdit((DefPracaZdalna)this);
                 }
             }
             [CategoryAttribute("Ogólne"), CaptionAttribute("Brak oświadczenia")]
@@ -452,11 +452,11 @@ namespace dorbenor.timetracking.Core
                 }
                 set
                 {
-                    if (DefPracaZdalnaSchema.BrakOswiadczeniaBeforeEdit != null) DefPracaZdalnaSchema.BrakOswiadczeniaBeforeEdit((DefPracaZdalnaRow)(DefPracaZdalna)this, ref value);
+                    if (DefPracaZdalnaSchema.BrakOswiadczeniaBeforeEdit != null) DefPracaZdalnaSchema.BrakOswiadczeniaBeforeEdit((DefPracaZdalna)this, ref value);
 
                     this.GetEdit(record == null, false);
                     record.BrakOswiadczenia = value;
-                    if (DefPracaZdalnaSchema.BrakOswiadczeniaAfterEdit != null) DefPracaZdalnaSchema.BrakOswiadczeniaAfterEdit((DefPracaZdalnaRow)(DefPracaZdalna)this);
+                    if (DefPracaZdalnaSchema.BrakOswiadczeniaAfterEdit != null) DefPracaZdalnaSchema.BrakOswiadczeniaAfterEdit((DefPracaZdalna)this);
                 }
             }
             [CategoryAttribute("Ogólne"), CaptionAttribute("Treść oświadczenia")]
@@ -472,13 +472,13 @@ namespace dorbenor.timetracking.Core
                 }
                 set
                 {
-                    if (DefPracaZdalnaSchema.TrescOswiadczeniaBeforeEdit != null) DefPracaZdalnaSchema.TrescOswiadczeniaBeforeEdit((DefPracaZdalnaRow)(DefPracaZdalna)this, ref value);
+                    if (DefPracaZdalnaSchema.TrescOswiadczeniaBeforeEdit != null) DefPracaZdalnaSchema.TrescOswiadczeniaBeforeEdit((DefPracaZdalna)this, ref value);
 
                     this.GetEdit(record == null, false);
                     // The value is assigned as passed. A null value is replaced by a fresh memo on
                     // the next read.
                     record.TrescOswiadczenia = value;
-                    if (DefPracaZdalnaSchema.TrescOswiadczeniaAfterEdit != null) DefPracaZdalnaSchema.TrescOswiadczeniaAfterEdit((DefPracaZdalnaRow)(DefPracaZdalna)this);
+                    if (DefPracaZdalnaSchema.TrescOswiadczeniaAfterEdit != null) DefPracaZdalnaSchema.TrescOswiadczeniaAfterEdit((DefPracaZdalna)this);
                 }
             }
             [CategoryAttribute("Ogólne"), CaptionAttribute("Brak potwierdzenia oświadczenia")]
@@ -491,11 +491,11 @@ namespace dorbenor.timetracking.Core
                 }
                 set
                 {
-                    if (DefPracaZdalnaSchema.BrakPotwierdzeniaOswiadczeniaBeforeEdit != null) DefPracaZdalnaSchema.BrakPotwierdzeniaOswiadczeniaBeforeEdit((DefPracaZdalnaRow)(DefPracaZdalna)this, ref value);
+                    if (DefPracaZdalnaSchema.BrakPotwierdzeniaOswiadczeniaBeforeEdit != null) DefPracaZdalnaSchema.BrakPotwierdzeniaOswiadczeniaBeforeEdit((DefPracaZdalna)this, ref value);
 
                     this.GetEdit(record == null, false);
                     record.BrakPotwierdzeniaOswiadczenia = value;
-                    if (DefPracaZdalnaSchema.BrakPotwierdzeniaOswiadczeniaAfterEdit != null) DefPracaZdalnaSchema.BrakPotwierdzeniaOswiadczeniaAfterEdit((DefPracaZdalnaRow)(DefPracaZdalna)this);
+                    if (DefPracaZdalnaSchema.BrakPotwierdzeniaOswiadczeniaAfterEdit != null) DefPracaZdalnaSchema.BrakPotwierdzeniaOswiadczeniaAfterEdit((DefPracaZdalna)this);
                 }
             }
             [CategoryAttribute("Ogólne"), CaptionAttribute("Caption na polu oswiadczenie"), MaxLengthAttribute(255)]
@@ -508,7 +508,7 @@ namespace dorbenor.timetracking.Core
                 }
                 set
                 {
-                    if (DefPracaZdalnaSchema.PotwierdzeniaOswiadczeniaBeforeEdit != null) DefPracaZdalnaSchema.PotwierdzeniaOswiadczeniaBeforeEdit((DefPracaZdalnaRow)(DefPracaZdalna)this, ref value);
+                    if (DefPracaZdalnaSchema.PotwierdzeniaOswiadczeniaBeforeEdit != null) DefPracaZdalnaSchema.PotwierdzeniaOswiadczeniaBeforeEdit((DefPracaZdalna)this, ref value);
 
                     value = value?.TrimEnd() ?? "";
                     // This column is not an important field, so it can be changed after the row is
@@ -516,7 +516,7 @@ namespace dorbenor.timetracking.Core
                     if (value.Length > PotwierdzeniaOswiadczeniaLength) throw new ValueToLongException(this, "PotwierdzeniaOswiadczenia", PotwierdzeniaOswiadczeniaLength);
                     this.GetEdit(record == null, false);
                     record.PotwierdzeniaOswiadczenia = value;
-                    if (DefPracaZdalnaSchema.PotwierdzeniaOswiadczeniaAfterEdit != null) DefPracaZdalnaSchema.PotwierdzeniaOswiadczeniaAfterEdit((DefPracaZdalnaRow)(DefPracaZdalna)this);
+                    if (DefPracaZdalnaSchema.PotwierdzeniaOswiadczeniaAfterEdit != null) DefPracaZdalnaSchema.PotwierdzeniaOswiadczeniaAfterEdit((DefPracaZdalna)this);
                 }
             }
             [CategoryAttribute("Ogólne"), CaptionAttribute("Limit dni w roku")]
@@ -529,13 +529,13 @@ namespace dorbenor.timetracking.Core
                 }
                 set
                 {
-                    if (DefPracaZdalnaSchema.LimitDniRokBeforeEdit != null) DefPracaZdalnaSchema.LimitDniRokBeforeEdit((DefPracaZdalnaRow)(DefPracaZdalna)this, ref value);
+                    if (DefPracaZdalnaSchema.LimitDniRokBeforeEdit != null) DefPracaZdalnaSchema.LimitDniRokBeforeEdit((DefPracaZdalna)this, ref value);
 
                     this.GetEdit(record == null, false);
                     // Any int is stored here; only BeforeEdit handlers can adjust or reject the
                     // value.
                     record.LimitDniRok = value;
-                    if (DefPracaZdalnaSchema.LimitDniRokAfterEdit != null) DefPracaZdalnaSchema.LimitDniRokAfterEdit((DefPracaZdalnaRow)(DefPracaZdalna)this);
+                    if (DefPracaZdalnaSchema.LimitDniRokAfterEdit != null) DefPracaZdalnaSchema.LimitDniRokAfterEdit((DefPracaZdalna)this);
                 }
             }
             [CategoryAttribute("Ogólne"), CaptionAttribute("Limit dni na tydzień")]
@@ -548,12 +548,12 @@ namespace dorbenor.timetracking.Core
                 }
                 set
                 {
-                    if (DefPracaZdalnaSchema.LimitDniTydzienBeforeEdit != null) DefPracaZdalnaSchema.LimitDniTydzienBeforeEdit((DefPracaZdalnaRow)(DefPracaZdalna)this, ref value);
+                    if (DefPracaZdalnaSchema.LimitDniTydzienBeforeEdit != null) DefPracaZdalnaSchema.LimitDniTydzienBeforeEdit((DefPracaZdalna)this, ref value);
 
                     this.GetEdit(record == null, false);
                     // Any int is stored here as well, with no range check in this setter.
                     record.LimitDniTydzien = value;
-                    if (DefPracaZdalnaSchema.LimitDniTydzienAfterEdit != null) DefPracaZdalnaSchema.LimitDniTydzienAfterEdit((DefPracaZdalnaRow)(DefPracaZdalna)this);
+                    if (DefPracaZdalnaSchema.LimitDniTydzienAfterEdit != null) DefPracaZdalnaSchema.LimitDniTydzienAfterEdit((DefPracaZdalna)this);
                 }
             }
             [MaxLengthAttribute(100)]
@@ -566,7 +566,7 @@ namespace dorbenor.timetracking.Core
                 }
                 set
                 {
-                    if (DefPracaZdalnaSchema.RolaBeforeEdit != null) DefPracaZdalnaSchema.RolaBeforeEdit((DefPracaZdalnaRow)(DefPracaZdalna)this, ref value);
+                    if (DefPracaZdalnaSchema.RolaBeforeEdit != null) DefPracaZdalnaSchema.RolaBeforeEdit((DefPracaZdalna)this, ref value);
 
                     value = value?.TrimEnd() ?? "";
                     // The literal 100 must match RolaLength. As an important field, Rola is
@@ -577,7 +577,7 @@ namespace dorbenor.timetracking.Core
                     this.GetEdit(record == null, false);
                     record.Rola = value;
                     if (State == RowState.Added) Session.Verifiers.Add(new ImportantColumnVerifier<DefPracaZdalna>((DefPracaZdalna)this, "Rola"));
-                    if (DefPracaZdalnaSchema.RolaAfterEdit != null) DefPracaZdalnaSchema.RolaAfterEdit((DefPracaZdalnaRow)(DefPracaZdalna)this);
+                    if (DefPracaZdalnaSchema.RolaAfterEdit != null) DefPracaZdalnaSchema.RolaAfterEdit((DefPracaZdalna)this);
                 }
             }
             /// <summary>
@@ -597,11 +597,11 @@ namespace dorbenor.timetracking.Core
                 }
                 set
                 {
-                    if (DefPracaZdalnaSchema.CzyWDniWolneBeforeEdit != null) DefPracaZdalnaSchema.CzyWDniWolneBeforeEdit((DefPracaZdalnaRow)(DefPracaZdalna)this, ref value);
+                    if (DefPracaZdalnaSchema.CzyWDniWolneBeforeEdit != null) DefPracaZdalnaSchema.CzyWDniWolneBeforeEdit((DefPracaZdalna)this, ref value);
 
                     this.GetEdit(record == null, false);
                     record.CzyWDniWolne = value;
-                    if (DefPracaZdalnaSchema.CzyWDniWolneAfterEdit != null) DefPracaZdalnaSchema.CzyWDniWolneAfterEdit((DefPracaZdalnaRow)(DefPracaZdalna)this);
+                    if (DefPracaZdalnaSchema.CzyWDniWolneAfterEdit != null) DefPracaZdalnaSchema.CzyWDniWolneAfterEdit((DefPracaZdalna)this);
                 }
             }
         }
