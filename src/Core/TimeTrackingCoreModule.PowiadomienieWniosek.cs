@@ -148,10 +148,10 @@ namespace dorbenor.timetracking.Core {
                 set {
                     // Handlers registered in PowiadomienieWniosekSchema run before the value is
                     // stored and can change it through ref.
-                    TimeTrackingCoreModule.PowiadomienieWniosekSchema.ZablokowanaBeforeEdit?.Invoke(((PowiadomienieWniosekRow)this), ref value);
+                    TimeTrackingCoreModule.PowiadomienieWniosekSchema.ZablokowanaBeforeEdit?.Invoke(this, ref value);
                     this.GetEdit(this.record == null);
                     this.record.Zablokowana = value;                   
-                    TimeTrackingCoreModule.PowiadomienieWniosekSchema.ZablokowanaAfterEdit?.Invoke(((PowiadomienieWniosekRow)this));
+                    TimeTrackingCoreModule.PowiadomienieWniosekSchema.ZablokowanaAfterEdit?.Invoke(this);
                 }
             }
             [global::System.ComponentModel.Category("Mail")]
@@ -165,12 +165,12 @@ namespace dorbenor.timetracking.Core {
                 set {
                     // Before-edit handlers run before the read-only check and can replace the
                     // value by ref. Whatever they leave is what gets checked and stored.
-                    TimeTrackingCoreModule.PowiadomienieWniosekSchema.KrokBeforeEdit?.Invoke(((PowiadomienieWniosekRow)this), ref value);
+                    TimeTrackingCoreModule.PowiadomienieWniosekSchema.KrokBeforeEdit?.Invoke(this, ref value);
                     // Krok counts as an important field. Once the host disallows such edits, the
                     // setter throws instead of writing.
                     if (!this.AllowsEditImportantFields("Krok"))
                     {
-                        throw new global::Soneta.Business.ColReadOnlyException(((global::Soneta.Business.IRow)(this)), "Krok");
+                        throw new global::Soneta.Business.ColReadOnlyException(this, "Krok");
                     }
                     this.GetEdit(this.record == null);
                     this.record.Krok = value;
@@ -183,7 +183,7 @@ namespace dorbenor.timetracking.Core {
                     // first saved.
                     if (this.State == Soneta.Business.RowState.Modified)
                         this.Session.Verifiers.Add(new Soneta.Business.ImportantColumnVerifier<PowiadomienieWniosek>((PowiadomienieWniosek)this, "Krok"));
-                    TimeTrackingCoreModule.PowiadomienieWniosekSchema.KrokAfterEdit?.Invoke(((PowiadomienieWniosekRow)this));
+                    TimeTrackingCoreModule.PowiadomienieWniosekSchema.KrokAfterEdit?.Invoke(this);
                 }
             }
             
@@ -201,10 +201,10 @@ namespace dorbenor.timetracking.Core {
                 }
                 
                 set {
-                    TimeTrackingCoreModule.PowiadomienieWniosekSchema.OperatorBeforeEdit?.Invoke(((PowiadomienieWniosekRow)this), ref value);
+                    TimeTrackingCoreModule.PowiadomienieWniosekSchema.OperatorBeforeEdit?.Invoke(this, ref value);
                     if (!this.AllowsEditImportantFields("Operator"))
                     {
-                        throw new global::Soneta.Business.ColReadOnlyException(((global::Soneta.Business.IRow)(this)), "Operator");
+                        throw new global::Soneta.Business.ColReadOnlyException(this, "Operator");
                     }
                     this.GetEdit(this.record == null);
                     this.record.Operator = value;
@@ -216,7 +216,7 @@ namespace dorbenor.timetracking.Core {
                     // Changing the recipient of a stored row queues a check of the HR address
                     // against the new recipient. A row still being added is not queued here.
                     if (this.State != Soneta.Business.RowState.Added) this.Session.Verifiers.Add(new dorbenor.timetracking.core.Weryfikatory.Config.EmailHrPowiadomienieVerifier((PowiadomienieWniosek)this));
-                    TimeTrackingCoreModule.PowiadomienieWniosekSchema.OperatorAfterEdit?.Invoke(((PowiadomienieWniosekRow)this));
+                    TimeTrackingCoreModule.PowiadomienieWniosekSchema.OperatorAfterEdit?.Invoke(this);
                 }
             }
             /// Zwraca true, gdy wartość nie może być modyfikowana.
@@ -233,19 +233,19 @@ namespace dorbenor.timetracking.Core {
                 }
                 
                 set {
-                    TimeTrackingCoreModule.PowiadomienieWniosekSchema.EmailHrBeforeEdit?.Invoke(((PowiadomienieWniosekRow)this), ref value);
+                    TimeTrackingCoreModule.PowiadomienieWniosekSchema.EmailHrBeforeEdit?.Invoke(this, ref value);
                     // Trailing whitespace is trimmed before the length check, so it does not count
                     // toward the limit. For example, 250 characters followed by 10 spaces is
                     // stored as 250 characters and passes.
-                    if( value != null) value = ((string)(value)).TrimEnd();
-                    if( ((string)(value)).Length > 255 ) {
-                        throw new global::Soneta.Business.ValueToLongException(((global::Soneta.Business.IRow)(this)), "EmailHr", 255);
+                    if( value != null) value = value.TrimEnd();
+                    if( value.Length > EmailHrLength ) {
+                        throw new global::Soneta.Business.ValueToLongException(this, "EmailHr", EmailHrLength);
                     }
                     // The length is checked before edit rights, so a value that is too long is
                     // rejected with ValueToLongException even on a row that cannot be edited.
                     if (!this.AllowsEditImportantFields("EmailHr"))
                     {
-                        throw new global::Soneta.Business.ColReadOnlyException(((global::Soneta.Business.IRow)(this)), "EmailHr");
+                        throw new global::Soneta.Business.ColReadOnlyException(this, "EmailHr");
                     }
                     this.GetEdit(this.record == null);
                     this.record.EmailHr = value;
@@ -253,7 +253,7 @@ namespace dorbenor.timetracking.Core {
                     // important-column verifier.
                     if (this.State == Soneta.Business.RowState.Modified)
                         this.Session.Verifiers.Add(new Soneta.Business.ImportantColumnVerifier<PowiadomienieWniosek>((PowiadomienieWniosek)this, "EmailHr"));
-                    TimeTrackingCoreModule.PowiadomienieWniosekSchema.EmailHrAfterEdit?.Invoke(((PowiadomienieWniosekRow)this));
+                    TimeTrackingCoreModule.PowiadomienieWniosekSchema.EmailHrAfterEdit?.Invoke(this);
                 }
             }
             /// Zwraca true, gdy wartość nie może być modyfikowana.
@@ -271,16 +271,16 @@ namespace dorbenor.timetracking.Core {
                 }
                 
                 set {
-                    TimeTrackingCoreModule.PowiadomienieWniosekSchema.TematBeforeEdit?.Invoke(((PowiadomienieWniosekRow)this), ref value);
+                    TimeTrackingCoreModule.PowiadomienieWniosekSchema.TematBeforeEdit?.Invoke(this, ref value);
                     // Temat is trimmed and capped at 255 like EmailHr, but no edit-rights check
                     // follows, so it stays editable whatever AllowsEditImportantFields says.
-                    if( value != null) value = ((string)(value)).TrimEnd();
-                    if( ((string)(value)).Length > 255 ) {
-                        throw new global::Soneta.Business.ValueToLongException(((global::Soneta.Business.IRow)(this)), "Temat", 255);
+                    if( value != null) value = value.TrimEnd();
+                    if( value.Length > TematLength ) {
+                        throw new global::Soneta.Business.ValueToLongException(this, "Temat", TematLength);
                     }
                     this.GetEdit(this.record == null);
                     this.record.Temat = value;                   
-                    TimeTrackingCoreModule.PowiadomienieWniosekSchema.TematAfterEdit?.Invoke(((PowiadomienieWniosekRow)this));
+                    TimeTrackingCoreModule.PowiadomienieWniosekSchema.TematAfterEdit?.Invoke(this);
                 }
             }
             [global::System.ComponentModel.Description("Pole zawiera treść wiadomosci ")]
@@ -291,17 +291,17 @@ namespace dorbenor.timetracking.Core {
                     if( this.record == null ) this.GetRecord();
                     // The memo is created on first read, so callers never get null from this
                     // getter. A fresh record gets its MemoText here.
-                    if( (((Soneta.Business.MemoText)(this.record.Tresc)) == null) ) {
+                    if( (this.record.Tresc == null) ) {
                         this.record.Tresc = this.CreateMemoText("Tresc");
                     }
                     return this.record.Tresc;
                 }
                 
                 set {
-                    TimeTrackingCoreModule.PowiadomienieWniosekSchema.TrescBeforeEdit?.Invoke(((PowiadomienieWniosekRow)this), ref value);
+                    TimeTrackingCoreModule.PowiadomienieWniosekSchema.TrescBeforeEdit?.Invoke(this, ref value);
                     this.GetEdit(this.record == null);
                     this.record.Tresc = value;                   
-                    TimeTrackingCoreModule.PowiadomienieWniosekSchema.TrescAfterEdit?.Invoke(((PowiadomienieWniosekRow)this));
+                    TimeTrackingCoreModule.PowiadomienieWniosekSchema.TrescAfterEdit?.Invoke(this);
                 }
             }
             
@@ -315,48 +315,48 @@ namespace dorbenor.timetracking.Core {
                 // Base rights are computed first, then every registered handler may narrow or
                 // widen them through ref, in the order they were added.
                 global::Soneta.Business.AccessRights returnValue = this.CalcObjectRight();
-                TimeTrackingCoreModule.PowiadomienieWniosekSchema.OnCalcObjectRight?.Invoke(((PowiadomienieWniosekRow)this), ref returnValue);
+                TimeTrackingCoreModule.PowiadomienieWniosekSchema.OnCalcObjectRight?.Invoke(this, ref returnValue);
                 return returnValue;
             }
             protected sealed override global::Soneta.Business.AccessRights GetParentsObjectRight() {
                 global::Soneta.Business.AccessRights returnValue = this.CalcParentsObjectRight();
                 // Parent rights follow the same pattern: base calculation first, then the
                 // handlers.
-                TimeTrackingCoreModule.PowiadomienieWniosekSchema.OnCalcParentsObjectRight?.Invoke(((PowiadomienieWniosekRow)this), ref returnValue);
+                TimeTrackingCoreModule.PowiadomienieWniosekSchema.OnCalcParentsObjectRight?.Invoke(this, ref returnValue);
                 return returnValue;
             }
             protected override System.Boolean CalcReadOnly() {
                 // With no handler registered, the row is editable. Handlers set the result through
                 // ref, and the last one to write wins.
                 bool returnValue = false;
-                TimeTrackingCoreModule.PowiadomienieWniosekSchema.OnCalcReadOnly?.Invoke(((PowiadomienieWniosekRow)this), ref returnValue);
+                TimeTrackingCoreModule.PowiadomienieWniosekSchema.OnCalcReadOnly?.Invoke(this, ref returnValue);
                 return returnValue;
             }
             protected override void OnAdded() {
                 // The base hook runs before the custom handlers, so they see the row already in
                 // its added state. The same order holds for the other lifecycle hooks below.
                 base.OnAdded();
-                TimeTrackingCoreModule.PowiadomienieWniosekSchema.OnAdded?.Invoke(((PowiadomienieWniosekRow)this));
+                TimeTrackingCoreModule.PowiadomienieWniosekSchema.OnAdded?.Invoke(this);
             }
             protected override void OnLoaded() {
                 base.OnLoaded();
-                TimeTrackingCoreModule.PowiadomienieWniosekSchema.OnLoaded?.Invoke(((PowiadomienieWniosekRow)this));
+                TimeTrackingCoreModule.PowiadomienieWniosekSchema.OnLoaded?.Invoke(this);
             }
             protected override void OnEditing() {
                 base.OnEditing();
-                TimeTrackingCoreModule.PowiadomienieWniosekSchema.OnEditing?.Invoke(((PowiadomienieWniosekRow)this));
+                TimeTrackingCoreModule.PowiadomienieWniosekSchema.OnEditing?.Invoke(this);
             }
             protected override void OnDeleting() {
                 base.OnDeleting();
-                TimeTrackingCoreModule.PowiadomienieWniosekSchema.OnDeleting?.Invoke(((PowiadomienieWniosekRow)this));
+                TimeTrackingCoreModule.PowiadomienieWniosekSchema.OnDeleting?.Invoke(this);
             }
             protected override void OnDeleted() {
                 base.OnDeleted();
-                TimeTrackingCoreModule.PowiadomienieWniosekSchema.OnDeleted?.Invoke(((PowiadomienieWniosekRow)this));
+                TimeTrackingCoreModule.PowiadomienieWniosekSchema.OnDeleted?.Invoke(this);
             }
             protected override void OnRepacked() {
                 base.OnRepacked();
-                TimeTrackingCoreModule.PowiadomienieWniosekSchema.OnRepacked?.Invoke(((PowiadomienieWniosekRow)this));
+                TimeTrackingCoreModule.PowiadomienieWniosekSchema.OnRepacked?.Invoke(this);
             }
         }
 
