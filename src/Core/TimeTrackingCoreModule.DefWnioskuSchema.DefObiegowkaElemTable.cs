@@ -506,8 +506,7 @@ namespace dorbenor.timetracking.Core
           }
           // The row switches to edit mode only after the BeforeEdit handlers and the check, so a
           // rejected or overlong value never opens an edit.
-          GetEdit(((this.@record == null) 
-                      || false), false);
+          GetEdit((this.@record == null), false);
           this.@record.Nazwa = value;
           // AfterEdit handlers run only after the record holds the new value, so they read the
           // final, trimmed Nazwa.
@@ -533,8 +532,7 @@ namespace dorbenor.timetracking.Core
           // Handlers may replace the value through ref; whatever they leave is what gets stored,
           // with no range check on the enum afterwards.
           TimeTrackingCoreModule.DefObiegowkaElemSchema.RodzajBeforeEdit?.Invoke(((DefObiegowkaElem)(this)), ref value);
-          GetEdit(((this.@record == null) 
-                      || false), false);
+          GetEdit((this.@record == null), false);
           // The new Rodzaj is written only after GetEdit, and AfterEdit handlers see it on the
           // next line.
           this.@record.Rodzaj = value;
