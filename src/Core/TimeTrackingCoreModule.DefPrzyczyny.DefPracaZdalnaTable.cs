@@ -356,9 +356,7 @@ namespace dorbenor.timetracking.Core
                     if (DefPracaZdalnaSchema.NazwaBeforeEdit != null) DefPracaZdalnaSchema.NazwaBeforeEdit((DefPracaZdalna)this, ref value);
 
                     value = value?.TrimEnd() ?? "";
-                    // The literal 100 must stay equal to NazwaLength and to the MaxLength
-                    // attribute above. Otherwise the UI limit and the setter limit disagree.
-                    if (value.Length > 100) throw new ValueToLongException(this, "Nazwa", 100);
+                    if (value.Length > NazwaLength) throw new ValueToLongException(this, "Nazwa", NazwaLength);
                     if (!AllowsEditImportantFields("Nazwa"))
                         throw new ColReadOnlyException(this, "Nazwa");
                     this.GetEdit(record == null, false);
@@ -388,8 +386,7 @@ namespace dorbenor.timetracking.Core
                     if (DefPracaZdalnaSchema.NazwaEnBeforeEdit != null) DefPracaZdalnaSchema.NazwaEnBeforeEdit((DefPracaZdalna)this, ref value);
 
                     value = value?.TrimEnd() ?? "";
-                    // As with Nazwa, 100 here must match NazwaEnLength and the attribute.
-                    if (value.Length > 100) throw new ValueToLongException(this, "NazwaEn", 100);
+                    if (value.Length > NazwaEnLength) throw new ValueToLongException(this, "NazwaEn", NazwaEnLength);
                     if (!AllowsEditImportantFields("NazwaEn"))
                         throw new ColReadOnlyException(this, "NazwaEn");
                     this.GetEdit(record == null, false);
@@ -569,9 +566,8 @@ namespace dorbenor.timetracking.Core
                     if (DefPracaZdalnaSchema.RolaBeforeEdit != null) DefPracaZdalnaSchema.RolaBeforeEdit((DefPracaZdalna)this, ref value);
 
                     value = value?.TrimEnd() ?? "";
-                    // The literal 100 must match RolaLength. As an important field, Rola is
-                    // checked and verified like Nazwa.
-                    if (value.Length > 100) throw new ValueToLongException(this, "Rola", 100);
+                    // As an important field, Rola is checked and verified like Nazwa.
+                    if (value.Length > RolaLength) throw new ValueToLongException(this, "Rola", RolaLength);
                     if (!AllowsEditImportantFields("Rola"))
                         throw new ColReadOnlyException(this, "Rola");
                     this.GetEdit(record == null, false);

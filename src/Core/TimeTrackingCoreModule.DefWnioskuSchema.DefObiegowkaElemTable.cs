@@ -497,12 +497,9 @@ namespace dorbenor.timetracking.Core
           // last 10 are spaces passes the 255 limit and is stored as 250 characters. A null value
           // is stored as an empty name.
           value = value?.TrimEnd() ?? "";
-          if ((value.Length > 255))
+          if ((value.Length > NazwaLength))
           {
-            // The 255 here must match NazwaLength and the MaxLength attribute; changing one
-            // without the others lets the property accept or reject values the column definition
-            // does not expect.
-            throw new ValueToLongException(this, "Nazwa", 255);
+            throw new ValueToLongException(this, "Nazwa", NazwaLength);
           }
           // The row switches to edit mode only after the BeforeEdit handlers and the check, so a
           // rejected or overlong value never opens an edit.
