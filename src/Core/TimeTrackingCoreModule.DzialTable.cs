@@ -99,14 +99,13 @@ public partial class TimeTrackingCoreModule
             }
 
             /// <summary>
-            /// Finds a department by name. Returns null when no row matches, because of the "as"
-            /// cast.
+            /// Finds a department by name. Returns null when no row matches.
             /// </summary>
             public Dzial this[string nazwa]
             {
                 get
                 {
-                    return Find(nazwa) as Dzial;
+                    return Find(nazwa);
                 }
             }
         }

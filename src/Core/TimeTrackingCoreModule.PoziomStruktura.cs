@@ -111,7 +111,7 @@ public partial class TimeTrackingCoreModule
             {
                 get
                 {
-                    return Find(nazwa) as PoziomStruktura;
+                    return Find(nazwa);
                 }
             }
         }
