@@ -29,25 +29,25 @@ namespace dorbenor.timetracking.Core
 				base.OnEditing();
 				// The base handler runs first, so subscribers see the row after the framework has
 				// put it into edit state.
-				AutoTaskLogSchema.OnEditing?.Invoke((AutoTaskLogRow)this);
+				AutoTaskLogSchema.OnEditing?.Invoke(this);
 			}
 
 			protected override void OnDeleting()
 			{
 				base.OnDeleting();
-				AutoTaskLogSchema.OnDeleting?.Invoke((AutoTaskLogRow)this);
+				AutoTaskLogSchema.OnDeleting?.Invoke(this);
 			}
 
 			protected override void OnDeleted()
 			{
 				base.OnDeleted();
-				AutoTaskLogSchema.OnDeleted?.Invoke((AutoTaskLogRow)this);
+				AutoTaskLogSchema.OnDeleted?.Invoke(this);
 			}
 
 			protected override void OnRepacked()
 			{
 				base.OnRepacked();
-				AutoTaskLogSchema.OnRepacked?.Invoke((AutoTaskLogRow)this);
+				AutoTaskLogSchema.OnRepacked?.Invoke(this);
 			}
 
 			void IRowInvoker.Invoke(Action<RowBase> invoker)

@@ -233,13 +233,13 @@ public partial class TimeTrackingCoreModule : Soneta.Business.Module
 		public sealed override Soneta.Business.AccessRights GetObjectRight()
 		{
 			var result = CalcObjectRight();
-			AutoTaskPowiadomienieSchema.OnCalcObjectRight?.Invoke((TimeTrackingCoreModule.AutoTaskPowiadomienieRow)this, ref result);
+			AutoTaskPowiadomienieSchema.OnCalcObjectRight?.Invoke(this, ref result);
 			return result;
 		}
 		protected sealed override Soneta.Business.AccessRights GetParentsObjectRight()
 		{
 			var result = CalcParentsObjectRight();
-			AutoTaskPowiadomienieSchema.OnCalcParentsObjectRight?.Invoke((TimeTrackingCoreModule.AutoTaskPowiadomienieRow)this, ref result);
+			AutoTaskPowiadomienieSchema.OnCalcParentsObjectRight?.Invoke(this, ref result);
 			return result;
 		}
 		/// <summary>
@@ -249,7 +249,7 @@ public partial class TimeTrackingCoreModule : Soneta.Business.Module
 		protected override bool CalcReadOnly()
 		{
 			bool result = false;
-			AutoTaskPowiadomienieSchema.OnCalcReadOnly?.Invoke((TimeTrackingCoreModule.AutoTaskPowiadomienieRow)this, ref result);
+			AutoTaskPowiadomienieSchema.OnCalcReadOnly?.Invoke(this, ref result);
 			return result;
 		}
 
@@ -261,37 +261,37 @@ public partial class TimeTrackingCoreModule : Soneta.Business.Module
 		{
 			base.OnAdded();
 
-			AutoTaskPowiadomienieSchema.OnAdded?.Invoke((TimeTrackingCoreModule.AutoTaskPowiadomienieRow)this);
+			AutoTaskPowiadomienieSchema.OnAdded?.Invoke(this);
 		}
 
 		protected override void OnLoaded()
 		{
 			base.OnLoaded();
-			AutoTaskPowiadomienieSchema.OnLoaded?.Invoke((TimeTrackingCoreModule.AutoTaskPowiadomienieRow)this);
+			AutoTaskPowiadomienieSchema.OnLoaded?.Invoke(this);
 		}
 
 		protected override void OnEditing()
 		{
 			base.OnEditing();
-			AutoTaskPowiadomienieSchema.OnEditing?.Invoke((TimeTrackingCoreModule.AutoTaskPowiadomienieRow)this);
+			AutoTaskPowiadomienieSchema.OnEditing?.Invoke(this);
 		}
 
 		protected override void OnDeleting()
 		{
 			base.OnDeleting();
-			AutoTaskPowiadomienieSchema.OnDeleting?.Invoke((TimeTrackingCoreModule.AutoTaskPowiadomienieRow)this);
+			AutoTaskPowiadomienieSchema.OnDeleting?.Invoke(this);
 		}
 
 		protected override void OnDeleted()
 		{
 			base.OnDeleted();
-			AutoTaskPowiadomienieSchema.OnDeleted?.Invoke((TimeTrackingCoreModule.AutoTaskPowiadomienieRow)this);
+			AutoTaskPowiadomienieSchema.OnDeleted?.Invoke(this);
 		}
 
 		protected override void OnRepacked()
 		{
 			base.OnRepacked();
-			AutoTaskPowiadomienieSchema.OnRepacked?.Invoke((TimeTrackingCoreModule.AutoTaskPowiadomienieRow)this);
+			AutoTaskPowiadomienieSchema.OnRepacked?.Invoke(this);
 		}
 
 	} public sealed class AutoTaskPowiadomienieRecord : Soneta.Business.GuidedRecord

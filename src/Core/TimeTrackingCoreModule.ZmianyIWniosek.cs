@@ -168,7 +168,7 @@ namespace dorbenor.timetracking.Core
             // The BeforeEdit hooks run before any check and get the value by ref, so a handler can
             // replace it. Access checks and the assignment then use the replaced value, not the
             // caller's.
-            ZmianyIWniosekSchema.WniosekBeforeEdit?.Invoke((ZmianyIWniosekRow)this, ref value);
+            ZmianyIWniosekSchema.WniosekBeforeEdit?.Invoke(this, ref value);
             GetEdit((this.record == null));
             // The access check uses the new parent row, before it is stored. A denied check throws
             // and leaves the record unchanged. This cast needs every IWniosekBase given here to
@@ -179,7 +179,7 @@ namespace dorbenor.timetracking.Core
             // the WgWniosek index right after the parent changes.
             if (State != RowState.Detached)
               ResyncSet(keyInfoZmianyIWniosekWniosek);
-            ZmianyIWniosekSchema.WniosekAfterEdit?.Invoke((ZmianyIWniosekRow)this);
+            ZmianyIWniosekSchema.WniosekAfterEdit?.Invoke(this);
           }
         }
         [System.ComponentModel.Description("Określa date zmiany wniosku")]
@@ -193,14 +193,14 @@ namespace dorbenor.timetracking.Core
             return this.record.DataZmiany;
           }
           set {
-            ZmianyIWniosekSchema.DataZmianyBeforeEdit?.Invoke((ZmianyIWniosekRow)this, ref value);
+            ZmianyIWniosekSchema.DataZmianyBeforeEdit?.Invoke(this, ref value);
             // Date.MinValue counts as "not set". The check runs after the hook and before GetEdit,
             // so a rejected value never puts the row into edit mode.
             if (value == Date.MinValue)
               throw new RequiredException(this, "DataZmiany");
             GetEdit((this.record == null));
             this.record.DataZmiany = value;
-            ZmianyIWniosekSchema.DataZmianyAfterEdit?.Invoke((ZmianyIWniosekRow)this);
+            ZmianyIWniosekSchema.DataZmianyAfterEdit?.Invoke(this);
           }
         }
         [System.ComponentModel.Description("Określa czas zmiany wniosku")]
@@ -214,13 +214,13 @@ namespace dorbenor.timetracking.Core
             return this.record.CzasZmiany;
           }
           set {
-            ZmianyIWniosekSchema.CzasZmianyBeforeEdit?.Invoke((ZmianyIWniosekRow)this, ref value);
+            ZmianyIWniosekSchema.CzasZmianyBeforeEdit?.Invoke(this, ref value);
             // Time.Zero counts as "not set", so midnight cannot be stored as a change time.
             if (value == Time.Zero)
               throw new RequiredException(this, "CzasZmiany");
             GetEdit((this.record == null));
             this.record.CzasZmiany = value;
-            ZmianyIWniosekSchema.CzasZmianyAfterEdit?.Invoke((ZmianyIWniosekRow)this);
+            ZmianyIWniosekSchema.CzasZmianyAfterEdit?.Invoke(this);
           }
         }
         [System.ComponentModel.Description("Określa status wniosku")]
@@ -234,14 +234,14 @@ namespace dorbenor.timetracking.Core
             return this.record.StatusWniosku;
           }
           set {
-            ZmianyIWniosekSchema.StatusWnioskuBeforeEdit?.Invoke((ZmianyIWniosekRow)this, ref value);
+            ZmianyIWniosekSchema.StatusWnioskuBeforeEdit?.Invoke(this, ref value);
             // Brak is the enum's "no status" value and is rejected here like an empty required
             // field.
             if (value == StatusWniosku.Brak)
               throw new RequiredException(this, "StatusWniosku");
             GetEdit((this.record == null));
             this.record.StatusWniosku = value;
-            ZmianyIWniosekSchema.StatusWnioskuAfterEdit?.Invoke((ZmianyIWniosekRow)this);
+            ZmianyIWniosekSchema.StatusWnioskuAfterEdit?.Invoke(this);
           }
         }
         [System.ComponentModel.Description("Określa status wniosku")]
@@ -255,7 +255,7 @@ namespace dorbenor.timetracking.Core
             return this.record.StatusWnioskuOpis;
           }
           set {
-            ZmianyIWniosekSchema.StatusWnioskuOpisBeforeEdit?.Invoke((ZmianyIWniosekRow)this, ref value);
+            ZmianyIWniosekSchema.StatusWnioskuOpisBeforeEdit?.Invoke(this, ref value);
             // Trailing spaces are trimmed before the length check. For example, 148 characters
             // followed by 5 spaces is stored as 148 characters and passes the 150 limit.
             value = value?.TrimEnd() ?? "";
@@ -264,7 +264,7 @@ namespace dorbenor.timetracking.Core
               throw new ValueToLongException(this, "StatusWnioskuOpis", StatusWnioskuOpisLength);
             GetEdit((this.record == null));
             this.record.StatusWnioskuOpis = value;
-            ZmianyIWniosekSchema.StatusWnioskuOpisAfterEdit?.Invoke((ZmianyIWniosekRow)this);
+            ZmianyIWniosekSchema.StatusWnioskuOpisAfterEdit?.Invoke(this);
           }
         }
         [System.ComponentModel.Description("Określa osobę która dokonała zmiany na wniosku")]
@@ -278,14 +278,14 @@ namespace dorbenor.timetracking.Core
           }
           set {
             // Unlike Wniosek, this setter makes no access check against the new employee row.
-            ZmianyIWniosekSchema.ZmieniajacyBeforeEdit?.Invoke((ZmianyIWniosekRow)this, ref value);
+            ZmianyIWniosekSchema.ZmieniajacyBeforeEdit?.Invoke(this, ref value);
             GetEdit((this.record == null));
             this.record.Zmieniajacy = value;
             // Resyncing only attached rows keeps the WgZmieniajacy index in step with the new
             // changer.
             if (State != RowState.Detached)
               ResyncSet(keyInfoZmianyIWniosekZmieniajacy);
-            ZmianyIWniosekSchema.ZmieniajacyAfterEdit?.Invoke((ZmianyIWniosekRow)this);
+            ZmianyIWniosekSchema.ZmieniajacyAfterEdit?.Invoke(this);
           }
         }
         [System.ComponentModel.Description("Określa osobę która dokonała zmiany na wniosku")]
@@ -299,13 +299,13 @@ namespace dorbenor.timetracking.Core
             return this.record.ZmieniajacyOpis;
           }
           set {
-            ZmianyIWniosekSchema.ZmieniajacyOpisBeforeEdit?.Invoke((ZmianyIWniosekRow)this, ref value);
+            ZmianyIWniosekSchema.ZmieniajacyOpisBeforeEdit?.Invoke(this, ref value);
             value = value?.TrimEnd() ?? "";
             if (value.Length > ZmieniajacyOpisLength)
               throw new ValueToLongException(this, "ZmieniajacyOpis", ZmieniajacyOpisLength);
             GetEdit((this.record == null));
             this.record.ZmieniajacyOpis = value;
-            ZmianyIWniosekSchema.ZmieniajacyOpisAfterEdit?.Invoke((ZmianyIWniosekRow)this);
+            ZmianyIWniosekSchema.ZmieniajacyOpisAfterEdit?.Invoke(this);
           }
         }
         [System.ComponentModel.Description("Opisuje zmiany które zostały wykonane")]
@@ -322,10 +322,10 @@ namespace dorbenor.timetracking.Core
             return this.record.Opis;
           }
           set {
-            ZmianyIWniosekSchema.OpisBeforeEdit?.Invoke((ZmianyIWniosekRow)this, ref value);
+            ZmianyIWniosekSchema.OpisBeforeEdit?.Invoke(this, ref value);
             GetEdit((this.record == null));
             this.record.Opis = value;
-            ZmianyIWniosekSchema.OpisAfterEdit?.Invoke((ZmianyIWniosekRow)this);
+            ZmianyIWniosekSchema.OpisAfterEdit?.Invoke(this);
           }
         }
         #endregion
@@ -342,19 +342,19 @@ namespace dorbenor.timetracking.Core
           // The base calculation runs first, and handlers may then change the result through the
           // ref parameter. When several handlers are registered, each one sees the value left by
           // the one before.
-          ZmianyIWniosekSchema.OnCalcObjectRight?.Invoke((ZmianyIWniosekRow)this, ref right);
+          ZmianyIWniosekSchema.OnCalcObjectRight?.Invoke(this, ref right);
           return right;
         }
         protected sealed override Soneta.Business.AccessRights GetParentsObjectRight() {
           AccessRights right = CalcParentsObjectRight();
-          ZmianyIWniosekSchema.OnCalcParentsObjectRight?.Invoke((ZmianyIWniosekRow)this, ref right);
+          ZmianyIWniosekSchema.OnCalcParentsObjectRight?.Invoke(this, ref right);
           return right;
         }
         protected override bool CalcReadOnly() {
           bool readOnly = false;
           // Rows are editable by default. Only a registered handler can make this row read-only,
           // by setting the ref flag.
-          ZmianyIWniosekSchema.OnCalcReadOnly?.Invoke((ZmianyIWniosekRow)this, ref readOnly);
+          ZmianyIWniosekSchema.OnCalcReadOnly?.Invoke(this, ref readOnly);
           return readOnly;
         }
         protected override Soneta.Business.AccessRights CalcParentsObjectRight() {
@@ -395,27 +395,27 @@ namespace dorbenor.timetracking.Core
           Session.Verifiers.Add(new DataZmianyRequiredVerifier(this));
           Session.Verifiers.Add(new CzasZmianyRequiredVerifier(this));
           Session.Verifiers.Add(new StatusWnioskuRequiredVerifier(this));
-          ZmianyIWniosekSchema.OnAdded?.Invoke((ZmianyIWniosekRow)this);
+          ZmianyIWniosekSchema.OnAdded?.Invoke(this);
         }
         protected override void OnLoaded() {
           base.OnLoaded();
-          ZmianyIWniosekSchema.OnLoaded?.Invoke((ZmianyIWniosekRow)this);
+          ZmianyIWniosekSchema.OnLoaded?.Invoke(this);
         }
         protected override void OnEditing() {
           base.OnEditing();
-          ZmianyIWniosekSchema.OnEditing?.Invoke((ZmianyIWniosekRow)this);
+          ZmianyIWniosekSchema.OnEditing?.Invoke(this);
         }
         protected override void OnDeleting() {
           base.OnDeleting();
-          ZmianyIWniosekSchema.OnDeleting?.Invoke((ZmianyIWniosekRow)this);
+          ZmianyIWniosekSchema.OnDeleting?.Invoke(this);
         }
         protected override void OnDeleted() {
           base.OnDeleted();
-          ZmianyIWniosekSchema.OnDeleted?.Invoke((ZmianyIWniosekRow)this);
+          ZmianyIWniosekSchema.OnDeleted?.Invoke(this);
         }
         protected override void OnRepacked() {
           base.OnRepacked();
-          ZmianyIWniosekSchema.OnRepacked?.Invoke((ZmianyIWniosekRow)this);
+          ZmianyIWniosekSchema.OnRepacked?.Invoke(this);
         }
         #endregion
       }
