@@ -38,7 +38,7 @@ namespace dorbenor.timetracking.Core
                     // Hooks run before the edit starts and get the value by ref, so they can
                     // change what is stored or throw to stop the edit before any record is
                     // touched.
-                    DefObiegowkaElemSchema.ZablokowanyBeforeEdit?.Invoke((DefObiegowkaElemRow)(DefObiegowkaElem)(object)this, ref value);
+                    DefObiegowkaElemSchema.ZablokowanyBeforeEdit?.Invoke((DefObiegowkaElem)this, ref value);
                     // The first argument asks for the record to be loaded when it is still
                     // missing; the editable record is only needed after the hooks have agreed to
                     // the value.
@@ -46,7 +46,7 @@ namespace dorbenor.timetracking.Core
                     this.record.Zablokowany = value;
                     // Runs only after the new value is in the record, so handlers read the stored
                     // value.
-                    DefObiegowkaElemSchema.ZablokowanyAfterEdit?.Invoke((DefObiegowkaElemRow)(DefObiegowkaElem)(object)this);
+                    DefObiegowkaElemSchema.ZablokowanyAfterEdit?.Invoke((DefObiegowkaElem)this);
                 }
             }
 
@@ -65,14 +65,14 @@ namespace dorbenor.timetracking.Core
             public sealed override AccessRights GetObjectRight()
             {
                 var right = this.CalcObjectRight();
-                DefObiegowkaElemSchema.OnCalcObjectRight?.Invoke((DefObiegowkaElemRow)(DefObiegowkaElem)(object)this, ref right);
+                DefObiegowkaElemSchema.OnCalcObjectRight?.Invoke((DefObiegowkaElem)this, ref right);
                 return right;
             }
 
             protected sealed override AccessRights GetParentsObjectRight()
             {
                 var right = this.CalcParentsObjectRight();
-                DefObiegowkaElemSchema.OnCalcParentsObjectRight?.Invoke((DefObiegowkaElemRow)(DefObiegowkaElem)(object)this, ref right);
+                DefObiegowkaElemSchema.OnCalcParentsObjectRight?.Invoke((DefObiegowkaElem)this, ref right);
                 return right;
             }
 
@@ -83,7 +83,7 @@ namespace dorbenor.timetracking.Core
             protected override bool CalcReadOnly()
             {
                 var o = false;
-                DefObiegowkaElemSchema.OnCalcReadOnly?.Invoke((DefObiegowkaElemRow)(DefObiegowkaElem)(object)this, ref o);
+                DefObiegowkaElemSchema.OnCalcReadOnly?.Invoke((DefObiegowkaElem)this, ref o);
                 return o;
             }
 
@@ -94,37 +94,37 @@ namespace dorbenor.timetracking.Core
             protected override void OnAdded()
             {
                 base.OnAdded();
-                DefObiegowkaElemSchema.OnAdded?.Invoke((DefObiegowkaElemRow)(DefObiegowkaElem)(object)this);
+                DefObiegowkaElemSchema.OnAdded?.Invoke((DefObiegowkaElem)this);
             }
 
             protected override void OnLoaded()
             {
                 base.OnLoaded();
-                DefObiegowkaElemSchema.OnLoaded?.Invoke((DefObiegowkaElemRow)(DefObiegowkaElem)(object)this);
+                DefObiegowkaElemSchema.OnLoaded?.Invoke((DefObiegowkaElem)this);
             }
 
             protected override void OnEditing()
             {
                 base.OnEditing();
-                DefObiegowkaElemSchema.OnEditing?.Invoke((DefObiegowkaElemRow)(DefObiegowkaElem)(object)this);
+                DefObiegowkaElemSchema.OnEditing?.Invoke((DefObiegowkaElem)this);
             }
 
             protected override void OnDeleting()
             {
                 base.OnDeleting();
-                DefObiegowkaElemSchema.OnDeleting?.Invoke((DefObiegowkaElemRow)(DefObiegowkaElem)(object)this);
+                DefObiegowkaElemSchema.OnDeleting?.Invoke((DefObiegowkaElem)this);
             }
 
             protected override void OnDeleted()
             {
                 base.OnDeleted();
-                DefObiegowkaElemSchema.OnDeleted?.Invoke((DefObiegowkaElemRow)(DefObiegowkaElem)(object)this);
+                DefObiegowkaElemSchema.OnDeleted?.Invoke((DefObiegowkaElem)this);
             }
 
             protected override void OnRepacked()
             {
                 base.OnRepacked();
-                DefObiegowkaElemSchema.OnRepacked?.Invoke((DefObiegowkaElemRow)(DefObiegowkaElem)(object)this);
+                DefObiegowkaElemSchema.OnRepacked?.Invoke((DefObiegowkaElem)this);
             }
         }
 
@@ -342,7 +342,7 @@ namespace dorbenor.timetracking.Core
                 {
                     // Hooks see and may replace the calendar by ref before the row is put into
                     // edit mode.
-                    DefWnioskuKalendarzSchema.KalendarzBeforeEdit?.Invoke((DefWnioskuKalendarzRow)(DefWnioskuKalendarz)(object)this, ref value);
+                    DefWnioskuKalendarzSchema.KalendarzBeforeEdit?.Invoke((DefWnioskuKalendarz)this, ref value);
                     this.GetEdit(this.record == null, false);
                     this.record.Kalendarz = value;
                     // A detached row is not yet in any key index, so only attached rows have their
@@ -352,7 +352,7 @@ namespace dorbenor.timetracking.Core
                         this.ResyncSet(keyInfoDefWnioskuKalendarzKalendarz);
                     // Runs after the key resync, so handlers already see the row under its new
                     // calendar.
-                    DefWnioskuKalendarzSchema.KalendarzAfterEdit?.Invoke((DefWnioskuKalendarzRow)(DefWnioskuKalendarz)(object)this);
+                    DefWnioskuKalendarzSchema.KalendarzAfterEdit?.Invoke((DefWnioskuKalendarz)this);
                 }
             }
 
@@ -377,14 +377,14 @@ namespace dorbenor.timetracking.Core
             public sealed override AccessRights GetObjectRight()
             {
                 var right = this.CalcObjectRight();
-                DefWnioskuKalendarzSchema.OnCalcObjectRight?.Invoke((DefWnioskuKalendarzRow)(DefWnioskuKalendarz)(object)this, ref right);
+                DefWnioskuKalendarzSchema.OnCalcObjectRight?.Invoke((DefWnioskuKalendarz)this, ref right);
                 return right;
             }
 
             protected sealed override AccessRights GetParentsObjectRight()
             {
                 var right = this.CalcParentsObjectRight();
-                DefWnioskuKalendarzSchema.OnCalcParentsObjectRight?.Invoke((DefWnioskuKalendarzRow)(DefWnioskuKalendarz)(object)this, ref right);
+                DefWnioskuKalendarzSchema.OnCalcParentsObjectRight?.Invoke((DefWnioskuKalendarz)this, ref right);
                 return right;
             }
 
@@ -394,7 +394,7 @@ namespace dorbenor.timetracking.Core
             protected override bool CalcReadOnly()
             {
                 var o = false;
-                DefWnioskuKalendarzSchema.OnCalcReadOnly?.Invoke((DefWnioskuKalendarzRow)(DefWnioskuKalendarz)(object)this, ref o);
+                DefWnioskuKalendarzSchema.OnCalcReadOnly?.Invoke((DefWnioskuKalendarz)this, ref o);
                 return o;
             }
 
@@ -408,37 +408,37 @@ namespace dorbenor.timetracking.Core
             protected override void OnAdded()
             {
                 base.OnAdded();
-                DefWnioskuKalendarzSchema.OnAdded?.Invoke((DefWnioskuKalendarzRow)(DefWnioskuKalendarz)(object)this);
+                DefWnioskuKalendarzSchema.OnAdded?.Invoke((DefWnioskuKalendarz)this);
             }
 
             protected override void OnLoaded()
             {
                 base.OnLoaded();
-                DefWnioskuKalendarzSchema.OnLoaded?.Invoke((DefWnioskuKalendarzRow)(DefWnioskuKalendarz)(object)this);
+                DefWnioskuKalendarzSchema.OnLoaded?.Invoke((DefWnioskuKalendarz)this);
             }
 
             protected override void OnEditing()
             {
                 base.OnEditing();
-                DefWnioskuKalendarzSchema.OnEditing?.Invoke((DefWnioskuKalendarzRow)(DefWnioskuKalendarz)(object)this);
+                DefWnioskuKalendarzSchema.OnEditing?.Invoke((DefWnioskuKalendarz)this);
             }
 
             protected override void OnDeleting()
             {
                 base.OnDeleting();
-                DefWnioskuKalendarzSchema.OnDeleting?.Invoke((DefWnioskuKalendarzRow)(DefWnioskuKalendarz)(object)this);
+                DefWnioskuKalendarzSchema.OnDeleting?.Invoke((DefWnioskuKalendarz)this);
             }
 
             protected override void OnDeleted()
             {
                 base.OnDeleted();
-                DefWnioskuKalendarzSchema.OnDeleted?.Invoke((DefWnioskuKalendarzRow)(DefWnioskuKalendarz)(object)this);
+                DefWnioskuKalendarzSchema.OnDeleted?.Invoke((DefWnioskuKalendarz)this);
             }
 
             protected override void OnRepacked()
             {
                 base.OnRepacked();
-                DefWnioskuKalendarzSchema.OnRepacked?.Invoke((DefWnioskuKalendarzRow)(DefWnioskuKalendarz)(object)this);
+                DefWnioskuKalendarzSchema.OnRepacked?.Invoke((DefWnioskuKalendarz)this);
             }
 
             /// <summary>

@@ -283,7 +283,7 @@ namespace dorbenor.timetracking.Core {
             protected StrukturaWniosekRow([Required()] Soneta.Kadry.Pracownik pracownik, dorbenor.timetracking.Enums.TypStruktury typstruktury) : 
                     base(true) {
                 if ((pracownik == null)) {
-                    throw new RequiredException(((IRow)(this)), "Pracownik");
+                    throw new RequiredException(this, "Pracownik");
                 }
                 this.GetRecord();
                 this.record.Pracownik = pracownik;
@@ -324,7 +324,7 @@ namespace dorbenor.timetracking.Core {
                     return ((Soneta.Kadry.Pracownik)(this.GetRowReference(ref this.record.Kierownik)));
                 }
                 set {
-                    StrukturaWniosekSchema.KierownikBeforeEdit?.Invoke(((StrukturaWniosekRow)(StrukturaWniosek)(this)), ref value);
+                    StrukturaWniosekSchema.KierownikBeforeEdit?.Invoke(((StrukturaWniosek)(this)), ref value);
                     this.GetEdit((this.record == null), false);
                     this.record.Kierownik = value;
                     if ((this.State != Soneta.Business.RowState.Detached)) {
@@ -334,7 +334,7 @@ namespace dorbenor.timetracking.Core {
                         this.Session.Verifiers.Add(new StrukturaKierownikVerifier(((StrukturaWniosek)(this))));
                     }
 
-                    StrukturaWniosekSchema.KierownikAfterEdit?.Invoke(((StrukturaWniosekRow)(StrukturaWniosek)(this)));
+                    StrukturaWniosekSchema.KierownikAfterEdit?.Invoke(((StrukturaWniosek)(this)));
                 }
             }
             
@@ -348,7 +348,7 @@ namespace dorbenor.timetracking.Core {
                     return ((PoziomStruktura)(this.GetRowReference(ref this.record.Poziom)));
                 }
                 set {
-                    StrukturaWniosekSchema.PoziomBeforeEdit?.Invoke(((StrukturaWniosekRow)(StrukturaWniosek)(this)), ref value);
+                    StrukturaWniosekSchema.PoziomBeforeEdit?.Invoke(((StrukturaWniosek)(this)), ref value);
                     this.GetEdit((this.record == null), false);
                     this.record.Poziom = value;
                     if ((this.State != Soneta.Business.RowState.Detached)) {
@@ -357,7 +357,7 @@ namespace dorbenor.timetracking.Core {
                         this.Session.Verifiers.Add(new StrukturaPoziomVerifier(((StrukturaWniosek)(this))));
                     }
 
-                    StrukturaWniosekSchema.PoziomAfterEdit?.Invoke(((StrukturaWniosekRow)(StrukturaWniosek)(this)));
+                    StrukturaWniosekSchema.PoziomAfterEdit?.Invoke(((StrukturaWniosek)(this)));
                 }
             }
             
@@ -382,7 +382,7 @@ namespace dorbenor.timetracking.Core {
                     return ((dorbenor.timetracking.Core.Dzial)(this.GetRowReference(ref this.record.Dzial)));
                 }
                 set {
-                    StrukturaWniosekSchema.DzialBeforeEdit?.Invoke(((StrukturaWniosekRow)(StrukturaWniosek)(this)), ref value);
+                    StrukturaWniosekSchema.DzialBeforeEdit?.Invoke(((StrukturaWniosek)(this)), ref value);
                     this.GetEdit((this.record == null), false);
                     this.record.Dzial = value;
                     if ((this.State != Soneta.Business.RowState.Detached)) {
@@ -391,7 +391,7 @@ namespace dorbenor.timetracking.Core {
                         this.Session.Verifiers.Add(new StrukturaDzialVerifier(((StrukturaWniosek)(this))));
                     }
 
-                    StrukturaWniosekSchema.DzialAfterEdit?.Invoke(((StrukturaWniosekRow)(StrukturaWniosek)(this)));
+                    StrukturaWniosekSchema.DzialAfterEdit?.Invoke(((StrukturaWniosek)(this)));
                 }
             }
             
@@ -405,10 +405,10 @@ namespace dorbenor.timetracking.Core {
                     return this.record.UnitType;
                 }
                 set {
-                    StrukturaWniosekSchema.UnitTypeBeforeEdit?.Invoke(((StrukturaWniosekRow)(StrukturaWniosek)(this)), ref value);
+                    StrukturaWniosekSchema.UnitTypeBeforeEdit?.Invoke(((StrukturaWniosek)(this)), ref value);
                     this.GetEdit((this.record == null), false);
                     this.record.UnitType = value;
-                    StrukturaWniosekSchema.UnitTypeAfterEdit?.Invoke(((StrukturaWniosekRow)(StrukturaWniosek)(this)));
+                    StrukturaWniosekSchema.UnitTypeAfterEdit?.Invoke(((StrukturaWniosek)(this)));
                 }
             }
             
@@ -422,10 +422,10 @@ namespace dorbenor.timetracking.Core {
                     return this.record.DirectSuperior;
                 }
                 set {
-                    StrukturaWniosekSchema.DirectSuperiorBeforeEdit?.Invoke(((StrukturaWniosekRow)(StrukturaWniosek)(this)), ref value);
+                    StrukturaWniosekSchema.DirectSuperiorBeforeEdit?.Invoke(((StrukturaWniosek)(this)), ref value);
                     this.GetEdit((this.record == null), false);
                     this.record.DirectSuperior = value;
-                    StrukturaWniosekSchema.DirectSuperiorAfterEdit?.Invoke(((StrukturaWniosekRow)(StrukturaWniosek)(this)));
+                    StrukturaWniosekSchema.DirectSuperiorAfterEdit?.Invoke(((StrukturaWniosek)(this)));
                 }
             }
             #endregion
@@ -454,51 +454,51 @@ namespace dorbenor.timetracking.Core {
             
             public sealed override Soneta.Business.AccessRights GetObjectRight() {
                 Soneta.Business.AccessRights result = this.CalcObjectRight();
-                StrukturaWniosekSchema.OnCalcObjectRight?.Invoke(((StrukturaWniosekRow)(StrukturaWniosek)(this)), ref result);
+                StrukturaWniosekSchema.OnCalcObjectRight?.Invoke(((StrukturaWniosek)(this)), ref result);
                 return result;
             }
          
          protected sealed override Soneta.Business.AccessRights GetParentsObjectRight() {
                 Soneta.Business.AccessRights result = this.CalcParentsObjectRight();
-                StrukturaWniosekSchema.OnCalcParentsObjectRight?.Invoke(((StrukturaWniosekRow)(StrukturaWniosek)(this)), ref result);
+                StrukturaWniosekSchema.OnCalcParentsObjectRight?.Invoke(((StrukturaWniosek)(this)), ref result);
                 return result;
             }
             
             protected override bool CalcReadOnly() {
                 bool result = false;
-                StrukturaWniosekSchema.OnCalcReadOnly?.Invoke(((StrukturaWniosekRow)(StrukturaWniosek)(this)), ref result);
+                StrukturaWniosekSchema.OnCalcReadOnly?.Invoke(((StrukturaWniosek)(this)), ref result);
                 return result;
             }
             
             #region EventHandlers
             protected override void OnAdded() {
                 base.OnAdded();
-                StrukturaWniosekSchema.OnAdded?.Invoke(((StrukturaWniosekRow)(StrukturaWniosek)(this)));
+                StrukturaWniosekSchema.OnAdded?.Invoke(((StrukturaWniosek)(this)));
             }
 
             protected override void OnLoaded() {
                 base.OnLoaded();
-                StrukturaWniosekSchema.OnLoaded?.Invoke(((StrukturaWniosekRow)(StrukturaWniosek)(this)));
+                StrukturaWniosekSchema.OnLoaded?.Invoke(((StrukturaWniosek)(this)));
             }
 
             protected override void OnEditing() {
                 base.OnEditing();
-                StrukturaWniosekSchema.OnEditing?.Invoke(((StrukturaWniosekRow)(StrukturaWniosek)(this)));
+                StrukturaWniosekSchema.OnEditing?.Invoke(((StrukturaWniosek)(this)));
             }
 
             protected override void OnDeleting() {
                 base.OnDeleting();
-                StrukturaWniosekSchema.OnDeleting?.Invoke(((StrukturaWniosekRow)(StrukturaWniosek)(this)));
+                StrukturaWniosekSchema.OnDeleting?.Invoke(((StrukturaWniosek)(this)));
             }
 
             protected override void OnDeleted() {
                 base.OnDeleted();
-                StrukturaWniosekSchema.OnDeleted?.Invoke(((StrukturaWniosekRow)(StrukturaWniosek)(this)));
+                StrukturaWniosekSchema.OnDeleted?.Invoke(((StrukturaWniosek)(this)));
             }
 
             protected override void OnRepacked() {
                 base.OnRepacked();
-                StrukturaWniosekSchema.OnRepacked?.Invoke(((StrukturaWniosekRow)(StrukturaWniosek)(this)));
+                StrukturaWniosekSchema.OnRepacked?.Invoke(((StrukturaWniosek)(this)));
             }
             #endregion
         }
