@@ -193,21 +193,21 @@ namespace dorbenor.timetracking.Core
             /// Combine appends, so handlers run in registration order and nothing removes them; for
             /// ref delegates each handler sees the value left by the one before.
             /// </summary>
-            public static void AddNazwaBeforeEdit(RowDelegate<DefObiegowkaElemRow, string> value) { NazwaBeforeEdit = (RowDelegate<DefObiegowkaElemRow, string>)Delegate.Combine(NazwaBeforeEdit, (Delegate)value); }
-            public static void AddNazwaAfterEdit(RowDelegate<DefObiegowkaElemRow> value) { NazwaAfterEdit = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(NazwaAfterEdit, (Delegate)value); }
-            public static void AddRodzajBeforeEdit(RowDelegate<DefObiegowkaElemRow, dorbenor.timetracking.Enums.RodzajElementuObiegowka> value) { RodzajBeforeEdit = (RowDelegate<DefObiegowkaElemRow, dorbenor.timetracking.Enums.RodzajElementuObiegowka>)Delegate.Combine(RodzajBeforeEdit, (Delegate)value); }
-            public static void AddRodzajAfterEdit(RowDelegate<DefObiegowkaElemRow> value) { RodzajAfterEdit = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(RodzajAfterEdit, (Delegate)value); }
-            public static void AddZablokowanyBeforeEdit(RowDelegate<DefObiegowkaElemRow, bool> value) { ZablokowanyBeforeEdit = (RowDelegate<DefObiegowkaElemRow, bool>)Delegate.Combine(ZablokowanyBeforeEdit, (Delegate)value); }
-            public static void AddZablokowanyAfterEdit(RowDelegate<DefObiegowkaElemRow> value) { ZablokowanyAfterEdit = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(ZablokowanyAfterEdit, (Delegate)value); }
-            public static void AddOnLoaded(RowDelegate<DefObiegowkaElemRow> value) { OnLoaded = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnLoaded, (Delegate)value); }
-            public static void AddOnAdded(RowDelegate<DefObiegowkaElemRow> value) { OnAdded = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnAdded, (Delegate)value); }
-            public static void AddOnEditing(RowDelegate<DefObiegowkaElemRow> value) { OnEditing = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnEditing, (Delegate)value); }
-            public static void AddOnDeleting(RowDelegate<DefObiegowkaElemRow> value) { OnDeleting = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnDeleting, (Delegate)value); }
-            public static void AddOnDeleted(RowDelegate<DefObiegowkaElemRow> value) { OnDeleted = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnDeleted, (Delegate)value); }
-            public static void AddOnRepacked(RowDelegate<DefObiegowkaElemRow> value) { OnRepacked = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnRepacked, (Delegate)value); }
-            public static void AddOnCalcObjectRight(RowAccessRightsDelegate<DefObiegowkaElemRow> value) { OnCalcObjectRight = (RowAccessRightsDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnCalcObjectRight, (Delegate)value); }
-            public static void AddOnCalcParentsObjectRight(RowAccessRightsDelegate<DefObiegowkaElemRow> value) { OnCalcParentsObjectRight = (RowAccessRightsDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnCalcParentsObjectRight, (Delegate)value); }
-            public static void AddOnCalcReadOnly(RowReadOnlyDelegate<DefObiegowkaElemRow> value) { OnCalcReadOnly = (RowReadOnlyDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnCalcReadOnly, (Delegate)value); }
+            public static void AddNazwaBeforeEdit(RowDelegate<DefObiegowkaElemRow, string> value) { NazwaBeforeEdit = (RowDelegate<DefObiegowkaElemRow, string>)Delegate.Combine(NazwaBeforeEdit, value); }
+            public static void AddNazwaAfterEdit(RowDelegate<DefObiegowkaElemRow> value) { NazwaAfterEdit = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(NazwaAfterEdit, value); }
+            public static void AddRodzajBeforeEdit(RowDelegate<DefObiegowkaElemRow, dorbenor.timetracking.Enums.RodzajElementuObiegowka> value) { RodzajBeforeEdit = (RowDelegate<DefObiegowkaElemRow, dorbenor.timetracking.Enums.RodzajElementuObiegowka>)Delegate.Combine(RodzajBeforeEdit, value); }
+            public static void AddRodzajAfterEdit(RowDelegate<DefObiegowkaElemRow> value) { RodzajAfterEdit = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(RodzajAfterEdit, value); }
+            public static void AddZablokowanyBeforeEdit(RowDelegate<DefObiegowkaElemRow, bool> value) { ZablokowanyBeforeEdit = (RowDelegate<DefObiegowkaElemRow, bool>)Delegate.Combine(ZablokowanyBeforeEdit, value); }
+            public static void AddZablokowanyAfterEdit(RowDelegate<DefObiegowkaElemRow> value) { ZablokowanyAfterEdit = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(ZablokowanyAfterEdit, value); }
+            public static void AddOnLoaded(RowDelegate<DefObiegowkaElemRow> value) { OnLoaded = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnLoaded, value); }
+            public static void AddOnAdded(RowDelegate<DefObiegowkaElemRow> value) { OnAdded = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnAdded, value); }
+            public static void AddOnEditing(RowDelegate<DefObiegowkaElemRow> value) { OnEditing = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnEditing, value); }
+            public static void AddOnDeleting(RowDelegate<DefObiegowkaElemRow> value) { OnDeleting = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnDeleting, value); }
+            public static void AddOnDeleted(RowDelegate<DefObiegowkaElemRow> value) { OnDeleted = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnDeleted, value); }
+            public static void AddOnRepacked(RowDelegate<DefObiegowkaElemRow> value) { OnRepacked = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnRepacked, value); }
+            public static void AddOnCalcObjectRight(RowAccessRightsDelegate<DefObiegowkaElemRow> value) { OnCalcObjectRight = (RowAccessRightsDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnCalcObjectRight, value); }
+            public static void AddOnCalcParentsObjectRight(RowAccessRightsDelegate<DefObiegowkaElemRow> value) { OnCalcParentsObjectRight = (RowAccessRightsDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnCalcParentsObjectRight, value); }
+            public static void AddOnCalcReadOnly(RowReadOnlyDelegate<DefObiegowkaElemRow> value) { OnCalcReadOnly = (RowReadOnlyDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnCalcReadOnly, value); }
         }
 
         // ------------------------------------------------------------------ //
@@ -493,17 +493,17 @@ namespace dorbenor.timetracking.Core
             /// <summary>
             /// Adding a handler twice makes it run twice.
             /// </summary>
-            public static void AddKalendarzBeforeEdit(RowDelegate<DefWnioskuKalendarzRow, KalendarzBase> value) { KalendarzBeforeEdit = (RowDelegate<DefWnioskuKalendarzRow, KalendarzBase>)Delegate.Combine(KalendarzBeforeEdit, (Delegate)value); }
-            public static void AddKalendarzAfterEdit(RowDelegate<DefWnioskuKalendarzRow> value) { KalendarzAfterEdit = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(KalendarzAfterEdit, (Delegate)value); }
-            public static void AddOnLoaded(RowDelegate<DefWnioskuKalendarzRow> value) { OnLoaded = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnLoaded, (Delegate)value); }
-            public static void AddOnAdded(RowDelegate<DefWnioskuKalendarzRow> value) { OnAdded = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnAdded, (Delegate)value); }
-            public static void AddOnEditing(RowDelegate<DefWnioskuKalendarzRow> value) { OnEditing = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnEditing, (Delegate)value); }
-            public static void AddOnDeleting(RowDelegate<DefWnioskuKalendarzRow> value) { OnDeleting = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnDeleting, (Delegate)value); }
-            public static void AddOnDeleted(RowDelegate<DefWnioskuKalendarzRow> value) { OnDeleted = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnDeleted, (Delegate)value); }
-            public static void AddOnRepacked(RowDelegate<DefWnioskuKalendarzRow> value) { OnRepacked = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnRepacked, (Delegate)value); }
-            public static void AddOnCalcObjectRight(RowAccessRightsDelegate<DefWnioskuKalendarzRow> value) { OnCalcObjectRight = (RowAccessRightsDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnCalcObjectRight, (Delegate)value); }
-            public static void AddOnCalcParentsObjectRight(RowAccessRightsDelegate<DefWnioskuKalendarzRow> value) { OnCalcParentsObjectRight = (RowAccessRightsDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnCalcParentsObjectRight, (Delegate)value); }
-            public static void AddOnCalcReadOnly(RowReadOnlyDelegate<DefWnioskuKalendarzRow> value) { OnCalcReadOnly = (RowReadOnlyDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnCalcReadOnly, (Delegate)value); }
+            public static void AddKalendarzBeforeEdit(RowDelegate<DefWnioskuKalendarzRow, KalendarzBase> value) { KalendarzBeforeEdit = (RowDelegate<DefWnioskuKalendarzRow, KalendarzBase>)Delegate.Combine(KalendarzBeforeEdit, value); }
+            public static void AddKalendarzAfterEdit(RowDelegate<DefWnioskuKalendarzRow> value) { KalendarzAfterEdit = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(KalendarzAfterEdit, value); }
+            public static void AddOnLoaded(RowDelegate<DefWnioskuKalendarzRow> value) { OnLoaded = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnLoaded, value); }
+            public static void AddOnAdded(RowDelegate<DefWnioskuKalendarzRow> value) { OnAdded = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnAdded, value); }
+            public static void AddOnEditing(RowDelegate<DefWnioskuKalendarzRow> value) { OnEditing = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnEditing, value); }
+            public static void AddOnDeleting(RowDelegate<DefWnioskuKalendarzRow> value) { OnDeleting = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnDeleting, value); }
+            public static void AddOnDeleted(RowDelegate<DefWnioskuKalendarzRow> value) { OnDeleted = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnDeleted, value); }
+            public static void AddOnRepacked(RowDelegate<DefWnioskuKalendarzRow> value) { OnRepacked = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnRepacked, value); }
+            public static void AddOnCalcObjectRight(RowAccessRightsDelegate<DefWnioskuKalendarzRow> value) { OnCalcObjectRight = (RowAccessRightsDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnCalcObjectRight, value); }
+            public static void AddOnCalcParentsObjectRight(RowAccessRightsDelegate<DefWnioskuKalendarzRow> value) { OnCalcParentsObjectRight = (RowAccessRightsDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnCalcParentsObjectRight, value); }
+            public static void AddOnCalcReadOnly(RowReadOnlyDelegate<DefWnioskuKalendarzRow> value) { OnCalcReadOnly = (RowReadOnlyDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnCalcReadOnly, value); }
         }
 
         /// <summary>Definicja przyczyn (DefPrzyczyny) table.</summary>

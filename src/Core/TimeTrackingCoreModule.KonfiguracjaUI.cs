@@ -18,7 +18,7 @@ namespace dorbenor.timetracking.Core
             /// </summary>
             public static void AddPraceSerwisoweAfterEdit(Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow> value)
             {
-                PraceSerwisoweAfterEdit = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow>)System.Delegate.Combine((System.Delegate)PraceSerwisoweAfterEdit, (System.Delegate)value);
+                PraceSerwisoweAfterEdit = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow>)System.Delegate.Combine(PraceSerwisoweAfterEdit, value);
             }
 
             /// <summary>
@@ -28,42 +28,42 @@ namespace dorbenor.timetracking.Core
             /// </summary>
             public static void AddStrukturaHrBeforeEdit(Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow, System.Boolean> value)
             {
-                StrukturaHrBeforeEdit = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow, System.Boolean>)System.Delegate.Combine((System.Delegate)StrukturaHrBeforeEdit, (System.Delegate)value);
+                StrukturaHrBeforeEdit = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow, System.Boolean>)System.Delegate.Combine(StrukturaHrBeforeEdit, value);
             }
 
             public static void AddStrukturaHrAfterEdit(Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow> value)
             {
-                StrukturaHrAfterEdit = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow>)System.Delegate.Combine((System.Delegate)StrukturaHrAfterEdit, (System.Delegate)value);
+                StrukturaHrAfterEdit = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow>)System.Delegate.Combine(StrukturaHrAfterEdit, value);
             }
 
             public static void AddStrukturaDzialBeforeEdit(Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow, System.Boolean> value)
             {
-                StrukturaDzialBeforeEdit = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow, System.Boolean>)System.Delegate.Combine((System.Delegate)StrukturaDzialBeforeEdit, (System.Delegate)value);
+                StrukturaDzialBeforeEdit = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow, System.Boolean>)System.Delegate.Combine(StrukturaDzialBeforeEdit, value);
             }
 
             public static void AddStrukturaDzialAfterEdit(Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow> value)
             {
-                StrukturaDzialAfterEdit = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow>)System.Delegate.Combine((System.Delegate)StrukturaDzialAfterEdit, (System.Delegate)value);
+                StrukturaDzialAfterEdit = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow>)System.Delegate.Combine(StrukturaDzialAfterEdit, value);
             }
 
             public static void AddStrukturaCrBeforeEdit(Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow, System.Boolean> value)
             {
-                StrukturaCrBeforeEdit = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow, System.Boolean>)System.Delegate.Combine((System.Delegate)StrukturaCrBeforeEdit, (System.Delegate)value);
+                StrukturaCrBeforeEdit = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow, System.Boolean>)System.Delegate.Combine(StrukturaCrBeforeEdit, value);
             }
 
             public static void AddStrukturaCrAfterEdit(Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow> value)
             {
-                StrukturaCrAfterEdit = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow>)System.Delegate.Combine((System.Delegate)StrukturaCrAfterEdit, (System.Delegate)value);
+                StrukturaCrAfterEdit = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow>)System.Delegate.Combine(StrukturaCrAfterEdit, value);
             }
 
             public static void AddBlokadaWnioskuWedługBiezacegoMiesiacaBeforeEdit(Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow, System.Boolean> value)
             {
-                BlokadaWnioskuWedługBiezacegoMiesiacaBeforeEdit = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow, System.Boolean>)System.Delegate.Combine((System.Delegate)BlokadaWnioskuWedługBiezacegoMiesiacaBeforeEdit, (System.Delegate)value);
+                BlokadaWnioskuWedługBiezacegoMiesiacaBeforeEdit = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow, System.Boolean>)System.Delegate.Combine(BlokadaWnioskuWedługBiezacegoMiesiacaBeforeEdit, value);
             }
 
             public static void AddBlokadaWnioskuWedługBiezacegoMiesiacaAfterEdit(Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow> value)
             {
-                BlokadaWnioskuWedługBiezacegoMiesiacaAfterEdit = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow>)System.Delegate.Combine((System.Delegate)BlokadaWnioskuWedługBiezacegoMiesiacaAfterEdit, (System.Delegate)value);
+                BlokadaWnioskuWedługBiezacegoMiesiacaAfterEdit = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow>)System.Delegate.Combine(BlokadaWnioskuWedługBiezacegoMiesiacaAfterEdit, value);
             }
 
             /// <summary>
@@ -72,32 +72,32 @@ namespace dorbenor.timetracking.Core
             /// </summary>
             public static void AddOnLoaded(Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow> value)
             {
-                OnLoaded = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow>)System.Delegate.Combine((System.Delegate)OnLoaded, (System.Delegate)value);
+                OnLoaded = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow>)System.Delegate.Combine(OnLoaded, value);
             }
 
             public static void AddOnAdded(Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow> value)
             {
-                OnAdded = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow>)System.Delegate.Combine((System.Delegate)OnAdded, (System.Delegate)value);
+                OnAdded = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow>)System.Delegate.Combine(OnAdded, value);
             }
 
             public static void AddOnEditing(Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow> value)
             {
-                OnEditing = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow>)System.Delegate.Combine((System.Delegate)OnEditing, (System.Delegate)value);
+                OnEditing = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow>)System.Delegate.Combine(OnEditing, value);
             }
 
             public static void AddOnDeleting(Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow> value)
             {
-                OnDeleting = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow>)System.Delegate.Combine((System.Delegate)OnDeleting, (System.Delegate)value);
+                OnDeleting = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow>)System.Delegate.Combine(OnDeleting, value);
             }
 
             public static void AddOnDeleted(Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow> value)
             {
-                OnDeleted = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow>)System.Delegate.Combine((System.Delegate)OnDeleted, (System.Delegate)value);
+                OnDeleted = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow>)System.Delegate.Combine(OnDeleted, value);
             }
 
             public static void AddOnRepacked(Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow> value)
             {
-                OnRepacked = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow>)System.Delegate.Combine((System.Delegate)OnRepacked, (System.Delegate)value);
+                OnRepacked = (Soneta.Business.RowDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow>)System.Delegate.Combine(OnRepacked, value);
             }
 
             /// <summary>
@@ -106,17 +106,17 @@ namespace dorbenor.timetracking.Core
             /// </summary>
             public static void AddOnCalcObjectRight(Soneta.Business.RowAccessRightsDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow> value)
             {
-                OnCalcObjectRight = (Soneta.Business.RowAccessRightsDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow>)System.Delegate.Combine((System.Delegate)OnCalcObjectRight, (System.Delegate)value);
+                OnCalcObjectRight = (Soneta.Business.RowAccessRightsDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow>)System.Delegate.Combine(OnCalcObjectRight, value);
             }
 
             public static void AddOnCalcParentsObjectRight(Soneta.Business.RowAccessRightsDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow> value)
             {
-                OnCalcParentsObjectRight = (Soneta.Business.RowAccessRightsDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow>)System.Delegate.Combine((System.Delegate)OnCalcParentsObjectRight, (System.Delegate)value);
+                OnCalcParentsObjectRight = (Soneta.Business.RowAccessRightsDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow>)System.Delegate.Combine(OnCalcParentsObjectRight, value);
             }
 
             public static void AddOnCalcReadOnly(Soneta.Business.RowReadOnlyDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow> value)
             {
-                OnCalcReadOnly = (Soneta.Business.RowReadOnlyDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow>)System.Delegate.Combine((System.Delegate)OnCalcReadOnly, (System.Delegate)value);
+                OnCalcReadOnly = (Soneta.Business.RowReadOnlyDelegate<dorbenor.timetracking.Core.TimeTrackingCoreModule.TimeTrackingCoreConfigRow>)System.Delegate.Combine(OnCalcReadOnly, value);
             }
         }
 
@@ -424,47 +424,47 @@ namespace dorbenor.timetracking.Core
             /// </summary>
             public static void AddTypKonfiguracjiUIBeforeEdit(Soneta.Business.RowDelegate<KonfiguracjaUIRow, dorbenor.timetracking.Enums.TypKonfiguracjiUI> value)
             {
-                TypKonfiguracjiUIBeforeEdit = (Soneta.Business.RowDelegate<KonfiguracjaUIRow, dorbenor.timetracking.Enums.TypKonfiguracjiUI>)System.Delegate.Combine((System.Delegate)TypKonfiguracjiUIBeforeEdit, (System.Delegate)value);
+                TypKonfiguracjiUIBeforeEdit = (Soneta.Business.RowDelegate<KonfiguracjaUIRow, dorbenor.timetracking.Enums.TypKonfiguracjiUI>)System.Delegate.Combine(TypKonfiguracjiUIBeforeEdit, value);
             }
 
             public static void AddTypKonfiguracjiUIAfterEdit(Soneta.Business.RowDelegate<KonfiguracjaUIRow> value)
             {
-                TypKonfiguracjiUIAfterEdit = (Soneta.Business.RowDelegate<KonfiguracjaUIRow>)System.Delegate.Combine((System.Delegate)TypKonfiguracjiUIAfterEdit, (System.Delegate)value);
+                TypKonfiguracjiUIAfterEdit = (Soneta.Business.RowDelegate<KonfiguracjaUIRow>)System.Delegate.Combine(TypKonfiguracjiUIAfterEdit, value);
             }
 
             public static void AddDefWnioskuBeforeEdit(Soneta.Business.RowDelegate<KonfiguracjaUIRow, dorbenor.timetracking.Core.DefWniosku> value)
             {
-                DefWnioskuBeforeEdit = (Soneta.Business.RowDelegate<KonfiguracjaUIRow, dorbenor.timetracking.Core.DefWniosku>)System.Delegate.Combine((System.Delegate)DefWnioskuBeforeEdit, (System.Delegate)value);
+                DefWnioskuBeforeEdit = (Soneta.Business.RowDelegate<KonfiguracjaUIRow, dorbenor.timetracking.Core.DefWniosku>)System.Delegate.Combine(DefWnioskuBeforeEdit, value);
             }
 
             public static void AddDefWnioskuAfterEdit(Soneta.Business.RowDelegate<KonfiguracjaUIRow> value)
             {
-                DefWnioskuAfterEdit = (Soneta.Business.RowDelegate<KonfiguracjaUIRow>)System.Delegate.Combine((System.Delegate)DefWnioskuAfterEdit, (System.Delegate)value);
+                DefWnioskuAfterEdit = (Soneta.Business.RowDelegate<KonfiguracjaUIRow>)System.Delegate.Combine(DefWnioskuAfterEdit, value);
             }
 
             public static void AddRodzajeTypowBeforeEdit(Soneta.Business.RowDelegate<KonfiguracjaUIRow, dorbenor.timetracking.Enums.RodzajeTypow> value)
             {
-                RodzajeTypowBeforeEdit = (Soneta.Business.RowDelegate<KonfiguracjaUIRow, dorbenor.timetracking.Enums.RodzajeTypow>)System.Delegate.Combine((System.Delegate)RodzajeTypowBeforeEdit, (System.Delegate)value);
+                RodzajeTypowBeforeEdit = (Soneta.Business.RowDelegate<KonfiguracjaUIRow, dorbenor.timetracking.Enums.RodzajeTypow>)System.Delegate.Combine(RodzajeTypowBeforeEdit, value);
             }
 
             public static void AddRodzajeTypowAfterEdit(Soneta.Business.RowDelegate<KonfiguracjaUIRow> value)
             {
-                RodzajeTypowAfterEdit = (Soneta.Business.RowDelegate<KonfiguracjaUIRow>)System.Delegate.Combine((System.Delegate)RodzajeTypowAfterEdit, (System.Delegate)value);
+                RodzajeTypowAfterEdit = (Soneta.Business.RowDelegate<KonfiguracjaUIRow>)System.Delegate.Combine(RodzajeTypowAfterEdit, value);
             }
 
             public static void AddNazwaBeforeEdit(Soneta.Business.RowDelegate<KonfiguracjaUIRow, System.String> value)
             {
-                NazwaBeforeEdit = (Soneta.Business.RowDelegate<KonfiguracjaUIRow, System.String>)System.Delegate.Combine((System.Delegate)NazwaBeforeEdit, (System.Delegate)value);
+                NazwaBeforeEdit = (Soneta.Business.RowDelegate<KonfiguracjaUIRow, System.String>)System.Delegate.Combine(NazwaBeforeEdit, value);
             }
 
             public static void AddNazwaAfterEdit(Soneta.Business.RowDelegate<KonfiguracjaUIRow> value)
             {
-                NazwaAfterEdit = (Soneta.Business.RowDelegate<KonfiguracjaUIRow>)System.Delegate.Combine((System.Delegate)NazwaAfterEdit, (System.Delegate)value);
+                NazwaAfterEdit = (Soneta.Business.RowDelegate<KonfiguracjaUIRow>)System.Delegate.Combine(NazwaAfterEdit, value);
             }
 
             public static void AddTrescPLBeforeEdit(Soneta.Business.RowDelegate<KonfiguracjaUIRow, System.String> value)
             {
-                TrescPLBeforeEdit = (Soneta.Business.RowDelegate<KonfiguracjaUIRow, System.String>)System.Delegate.Combine((System.Delegate)TrescPLBeforeEdit, (System.Delegate)value);
+                TrescPLBeforeEdit = (Soneta.Business.RowDelegate<KonfiguracjaUIRow, System.String>)System.Delegate.Combine(TrescPLBeforeEdit, value);
             }
 
         }
