@@ -39,14 +39,14 @@ namespace dorbenor.timetracking.Core
       protected override void AssignRecord(Record rec)
       {
         this.record = (DefWnioskuRecord) rec;
-        this.Numeracja.AssignRecord((Soneta.Business.Record)this.record?.Numeracja);
+        this.Numeracja.AssignRecord(this.record?.Numeracja);
       }
 
       private void initializer()
       {
         // Links Numeracja to this row under the column name "Numeracja", which is the prefix its
         // fields use in PrepareNames.
-        this.Numeracja.AssignParent((IRow) this, "Numeracja");
+        this.Numeracja.AssignParent(this, "Numeracja");
       }
 
       /// <summary>Określa sposób numerowania definicji</summary>
@@ -74,7 +74,7 @@ namespace dorbenor.timetracking.Core
         : base(true)
       {
         if (typdefinicji == TypDefinicji.NIEKREŚLONA)
-          throw new RequiredException((IRow) this, "TypDefinicji");
+          throw new RequiredException(this, "TypDefinicji");
         // Numeracja must get its parent link before the record is read or written, so that its own
         // edits are attributed to this row.
         this.initializer();
@@ -87,7 +87,7 @@ namespace dorbenor.timetracking.Core
       /// <summary>
       /// Returns null, so this definition has no owning primary row.
       /// </summary>
-      protected override Row PrimaryRow => (Row) null;
+      protected override Row PrimaryRow => null;
 
       /// <summary>Określa czy definicja jest zablokowana</summary>
       [Description("Określa czy definicja jest zablokowana")]
@@ -132,11 +132,11 @@ namespace dorbenor.timetracking.Core
           // Trailing spaces are trimmed before the length check, so "ABC   " is stored as "ABC"
           // (length 3) and padding never counts toward the 10-character limit.
           if (value.Length > SymbolLength)
-            throw new ValueToLongException((IRow) this, nameof (Symbol), SymbolLength);
+            throw new ValueToLongException(this, nameof (Symbol), SymbolLength);
           // The edit-permission check runs before GetEdit, so a rejected change throws without
           // first putting the row into edit.
           if (!this.AllowsEditImportantFields(nameof (Symbol)))
-            throw new ColReadOnlyException((IRow) this, nameof (Symbol));
+            throw new ColReadOnlyException(this, nameof (Symbol));
           this.GetEdit(this.record == null, false);
           this.record.Symbol = value;
           // A detached row is not held in the session's keys, so only attached rows resync their
@@ -150,7 +150,7 @@ namespace dorbenor.timetracking.Core
             // Only rows added in this session get a verifier for this important column. Rows
             // already stored are guarded by the AllowsEditImportantFields check above.
             if (this.State == RowState.Added)
-              this.Session.Verifiers.Add((Verifier) new ImportantColumnVerifier<DefWniosku>((DefWniosku) this, nameof (Symbol)));
+              this.Session.Verifiers.Add(new ImportantColumnVerifier<DefWniosku>((DefWniosku) this, nameof (Symbol)));
           }
           DefWnioskuSchema.SymbolAfterEdit?.Invoke((DefWniosku) this);
         }
@@ -181,16 +181,16 @@ namespace dorbenor.timetracking.Core
           value = value?.TrimEnd() ?? "";
           // Nazwa is also trimmed first and capped at 100 characters, for example, 100 letters
           // followed by spaces still passes.
-          if (value.Length > 100)
-            throw new ValueToLongException((IRow) this, nameof (Nazwa), 100);
+          if (value.Length > NazwaLength)
+            throw new ValueToLongException(this, nameof (Nazwa), NazwaLength);
           if (!this.AllowsEditImportantFields(nameof (Nazwa)))
-            throw new ColReadOnlyException((IRow) this, nameof (Nazwa));
+            throw new ColReadOnlyException(this, nameof (Nazwa));
           this.GetEdit(this.record == null, false);
           this.record.Nazwa = value;
           // No key of this table is built on Nazwa, so this setter has nothing to resync. It only
           // registers the verifier for newly added rows.
           if (this.State == RowState.Added)
-            this.Session.Verifiers.Add((Verifier) new Soneta.Business.ImportantColumnVerifier<DefWniosku>((DefWniosku) this, nameof (Nazwa)));
+            this.Session.Verifiers.Add(new Soneta.Business.ImportantColumnVerifier<DefWniosku>((DefWniosku) this, nameof (Nazwa)));
           DefWnioskuSchema.NazwaAfterEdit?.Invoke((DefWniosku) this);
         }
       }
@@ -217,14 +217,14 @@ namespace dorbenor.timetracking.Core
         {
           DefWnioskuSchema.NazwaEnBeforeEdit?.Invoke((DefWniosku)this, ref value);
           value = value?.TrimEnd() ?? "";
-          if (value.Length > 100)
-            throw new ValueToLongException((IRow) this, nameof (NazwaEn), 100);
+          if (value.Length > NazwaEnLength)
+            throw new ValueToLongException(this, nameof (NazwaEn), NazwaEnLength);
           if (!this.AllowsEditImportantFields(nameof (NazwaEn)))
-            throw new ColReadOnlyException((IRow) this, nameof (NazwaEn));
+            throw new ColReadOnlyException(this, nameof (NazwaEn));
           this.GetEdit(this.record == null, false);
           this.record.NazwaEn = value;
           if (this.State == RowState.Added)
-            this.Session.Verifiers.Add((Verifier) new Soneta.Business.ImportantColumnVerifier<DefWniosku>((DefWniosku) this, nameof (NazwaEn)));
+            this.Session.Verifiers.Add(new Soneta.Business.ImportantColumnVerifier<DefWniosku>((DefWniosku) this, nameof (NazwaEn)));
           DefWnioskuSchema.NazwaEnAfterEdit?.Invoke((DefWniosku) this);
         }
       }
@@ -248,14 +248,14 @@ namespace dorbenor.timetracking.Core
         {
           DefWnioskuSchema.NazwaZaakceptowanyBeforeEdit?.Invoke((DefWniosku)this, ref value);
           value = value?.TrimEnd() ?? "";
-          if (value.Length > 100)
-            throw new ValueToLongException((IRow) this, nameof (NazwaZaakceptowany), 100);
+          if (value.Length > NazwaZaakceptowanyLength)
+            throw new ValueToLongException(this, nameof (NazwaZaakceptowany), NazwaZaakceptowanyLength);
           if (!this.AllowsEditImportantFields(nameof (NazwaZaakceptowany)))
-            throw new ColReadOnlyException((IRow) this, nameof (NazwaZaakceptowany));
+            throw new ColReadOnlyException(this, nameof (NazwaZaakceptowany));
           this.GetEdit(this.record == null, false);
           this.record.NazwaZaakceptowany = value;
           if (this.State == RowState.Added)
-            this.Session.Verifiers.Add((Verifier) new Soneta.Business.ImportantColumnVerifier<DefWniosku>((DefWniosku) this, nameof (NazwaZaakceptowany)));
+            this.Session.Verifiers.Add(new Soneta.Business.ImportantColumnVerifier<DefWniosku>((DefWniosku) this, nameof (NazwaZaakceptowany)));
           DefWnioskuSchema.NazwaZaakceptowanyAfterEdit?.Invoke((DefWniosku) this);
         }
       }
@@ -279,14 +279,14 @@ namespace dorbenor.timetracking.Core
         {
           DefWnioskuSchema.NazwaOdrzuconyBeforeEdit?.Invoke((DefWniosku)this, ref value);
           value = value?.TrimEnd() ?? "";
-          if (value.Length > 100)
-            throw new ValueToLongException((IRow) this, nameof (NazwaOdrzucony), 100);
+          if (value.Length > NazwaOdrzuconyLength)
+            throw new ValueToLongException(this, nameof (NazwaOdrzucony), NazwaOdrzuconyLength);
           if (!this.AllowsEditImportantFields(nameof (NazwaOdrzucony)))
-            throw new ColReadOnlyException((IRow) this, nameof (NazwaOdrzucony));
+            throw new ColReadOnlyException(this, nameof (NazwaOdrzucony));
           this.GetEdit(this.record == null, false);
           this.record.NazwaOdrzucony = value;
           if (this.State == RowState.Added)
-            this.Session.Verifiers.Add((Verifier) new Soneta.Business.ImportantColumnVerifier<DefWniosku>((DefWniosku) this, nameof (NazwaOdrzucony)));
+            this.Session.Verifiers.Add(new Soneta.Business.ImportantColumnVerifier<DefWniosku>((DefWniosku) this, nameof (NazwaOdrzucony)));
           DefWnioskuSchema.NazwaOdrzuconyAfterEdit?.Invoke((DefWniosku) this);
         }
       }
@@ -648,7 +648,7 @@ namespace dorbenor.timetracking.Core
                 {
                     get 
                     { 
-                        return (DefWniosku) base.Find(
+                        return base.Find(
                            symbol);
                     }
                 }
@@ -671,7 +671,7 @@ namespace dorbenor.timetracking.Core
                 {
                     get 
                     { 
-                        return (DefWniosku) base.Find(
+                        return base.Find(
                            kreatorwfwrokflow);
                     }
                 }

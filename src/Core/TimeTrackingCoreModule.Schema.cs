@@ -39,7 +39,7 @@ namespace dorbenor.timetracking.Core
             NazwaEn = creator.Read_string();
             NazwaZaakceptowany = creator.Read_string();
             NazwaOdrzucony = creator.Read_string();
-            ((Record)Numeracja).Load(creator);
+            Numeracja.Load(creator);
             // Enum fields are stored as plain integers and cast without range checks, so a stored
             // number with no matching member still loads as an undefined enum value.
             TypDefinicji = (Enums.TypDefinicji)creator.Read_int();
