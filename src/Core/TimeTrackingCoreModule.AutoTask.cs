@@ -250,7 +250,7 @@ namespace dorbenor.timetracking.Core
 			/// </summary>
 			private void initializer()
 			{
-				((SubRow)Numeracja).AssignParent(this, "Numeracja");
+				Numeracja.AssignParent(this, "Numeracja");
 			}
 
 			/// <summary>Określa sposób numerowania definicji<br />(pole: <b>Numeracja</b>)</summary>
@@ -611,7 +611,7 @@ namespace dorbenor.timetracking.Core
 				// MemberwiseClone copies only the reference to the embedded numbering record, so
 				// it is cloned separately; otherwise the clone and the original would edit one
 				// shared record.
-				clone.Numeracja = (Soneta.Core.CoreModule.DefinicjaNumeracjiRecord)((Record)Numeracja).Clone();
+				clone.Numeracja = (Soneta.Core.CoreModule.DefinicjaNumeracjiRecord)Numeracja.Clone();
 				return clone;
 			}
 			/// <summary>
@@ -624,7 +624,7 @@ namespace dorbenor.timetracking.Core
 				Zablokowana = creator.Read_boolean();
 				Symbol = creator.Read_string();
 				Nazwa = creator.Read_string();
-				((Record)Numeracja).Load(creator);
+				Numeracja.Load(creator);
 				TypZadania = (AutoTaskType)creator.Read_int();
 				AdresEmailAdministrator = creator.Read_string();
 				AdresEmailHr = creator.Read_string();

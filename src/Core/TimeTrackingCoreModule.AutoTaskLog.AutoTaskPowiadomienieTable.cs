@@ -114,7 +114,7 @@ namespace dorbenor.timetracking.Core
 				 // null.
 				 if (Log != null) 
 				 { 
-					 o.Log = (MemoText)Log.Clone();
+					 o.Log = Log.Clone();
 				 }
 				return o;
 			}
@@ -323,7 +323,7 @@ namespace dorbenor.timetracking.Core
 						// Find on the complete key yields at most one row, so this setting is the
 						// one match for that combination of task, step, recipient, level, days and
 						// subject.
-						return (AutoTaskPowiadomienie)this.Find(autotask, krok, _operator, poziom, dni, maildotyczy);
+						return this.Find(autotask, krok, _operator, poziom, dni, maildotyczy);
 					}
 				}
 			}
@@ -334,7 +334,7 @@ namespace dorbenor.timetracking.Core
 			public TimeTrackingCoreModule Module { get { return (TimeTrackingCoreModule)base.Module; } }
 			public IQueryable<AutoTaskPowiadomienie> AsQuery()
 			{
-				return (IQueryable<AutoTaskPowiadomienie>)base.AsQuery<AutoTaskPowiadomienie>();
+				return base.AsQuery<AutoTaskPowiadomienie>();
 			}
 
 			#region Indexers
@@ -348,7 +348,7 @@ namespace dorbenor.timetracking.Core
 
 			protected override Row CreateRow(RowCreator creator)
 			{
-				return (Row)new AutoTaskPowiadomienie(creator);
+				return new AutoTaskPowiadomienie(creator);
 			}
 
 			[TranslateIgnore]

@@ -82,7 +82,7 @@ namespace dorbenor.timetracking.Core
         /// Rows are grouped by their AutoTask reference and then by row ID, so the indexer lists
         /// the log rows of one task in ID order.
         /// </summary>
-        protected override object[] GetData(Row row, Record rec) { return new object[] { ((AutoTaskLogRecord)rec).AutoTask, (int)row.ID }; }
+        protected override object[] GetData(Row row, Record rec) { return new object[] { ((AutoTaskLogRecord)rec).AutoTask, row.ID }; }
         public new SubTable<AutoTaskLog> this[AutoTask autotask] { get { return new SubTable<AutoTaskLog>(this, autotask); } }
       }
       public class WgNumerKey : Soneta.Business.Key<AutoTaskLog>
@@ -93,7 +93,7 @@ namespace dorbenor.timetracking.Core
         /// number still get distinct entries; the indexer returns every row whose full number
         /// matches.
         /// </summary>
-        protected override object[] GetData(Row row, Record rec) { return new object[] { ((AutoTaskLogRecord)rec).Numer.Pelny.TrimEnd(), (int)row.ID }; }
+        protected override object[] GetData(Row row, Record rec) { return new object[] { ((AutoTaskLogRecord)rec).Numer.Pelny.TrimEnd(), row.ID }; }
         public new SubTable<AutoTaskLog> this[string numer_pelny] { get { return new SubTable<AutoTaskLog>(this, numer_pelny); } }
       }
       public class NumerWgSymboluDokumentuKey : Soneta.Business.Key<AutoTaskLog>
@@ -288,12 +288,12 @@ namespace dorbenor.timetracking.Core
         // The record is cached first and then handed to the Numer sub-row, so Numer reads the same
         // stored number as this row; with no record the sub-row gets null.
         this.record = (AutoTaskLogRecord)rec;
-        ((CoreModule.NumerDokumentuRow)this.Numer).AssignRecord(record != null ? record.Numer : null);
+        this.Numer.AssignRecord(record != null ? record.Numer : null);
       }
 
       private void initializer()
       {
-        ((SubRow)this.Numer).AssignParent(this, "Numer");
+        this.Numer.AssignParent(this, "Numer");
       }
       /// <summary>
       /// Used when a row is read from storage; base(false) marks it as an existing row, and the

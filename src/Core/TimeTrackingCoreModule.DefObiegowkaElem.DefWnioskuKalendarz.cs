@@ -318,7 +318,7 @@ namespace dorbenor.timetracking.Core
             /// </summary>
             protected DefWnioskuKalendarzRow(DefWniosku defwniosku) : base(true)
             {
-                this.CheckAccessDenied((Row)defwniosku);
+                this.CheckAccessDenied(defwniosku);
                 this.GetRecord();
                 // DefWniosku has no public setter; the parent is fixed here at creation and cannot
                 // be moved later.
@@ -445,7 +445,7 @@ namespace dorbenor.timetracking.Core
             /// Locking is delegated to the parent request definition, so these rows lock together
             /// with their owner.
             /// </summary>
-            protected override void LockGuidedRoot() => this.LockGuidedRoot((Row)this.DefWniosku);
+            protected override void LockGuidedRoot() => this.LockGuidedRoot(this.DefWniosku);
         }
 
         /// <summary>Definicja wniosków per kalendarz — record.</summary>

@@ -169,7 +169,7 @@ namespace dorbenor.timetracking.Core
                 /// <summary>
                 /// Returns every configuration row attached to one definition; it can be empty.
                 /// </summary>
-                public new Soneta.Business.SubTable<dorbenor.timetracking.Core.KonfiguracjaUI> this[DefWniosku defwniosku] { get { return new Soneta.Business.SubTable<dorbenor.timetracking.Core.KonfiguracjaUI>(this, (object)defwniosku); } }
+                public new Soneta.Business.SubTable<dorbenor.timetracking.Core.KonfiguracjaUI> this[DefWniosku defwniosku] { get { return new Soneta.Business.SubTable<dorbenor.timetracking.Core.KonfiguracjaUI>(this, defwniosku); } }
             }
 
             /// <summary>
@@ -187,7 +187,7 @@ namespace dorbenor.timetracking.Core
                 /// <summary>
                 /// Find returns null when no row has this name.
                 /// </summary>
-                public new KonfiguracjaUI this[string nazwa] { get { return (dorbenor.timetracking.Core.KonfiguracjaUI)base.Find(new object[] {nazwa}); } }
+                public new KonfiguracjaUI this[string nazwa] { get { return base.Find(new object[] {nazwa}); } }
             }
 
             public class WgDefWnioskuNazwaKey : Soneta.Business.Key<KonfiguracjaUI>
@@ -202,7 +202,7 @@ namespace dorbenor.timetracking.Core
                 /// Prefix lookup on the definition only; it yields the same rows as WgDefWniosku,
                 /// but ordered by name.
                 /// </summary>
-                public new Soneta.Business.SubTable<dorbenor.timetracking.Core.KonfiguracjaUI> this[DefWniosku defwniosku] { get { return new Soneta.Business.SubTable<dorbenor.timetracking.Core.KonfiguracjaUI>(this, (object)defwniosku); } }
+                public new Soneta.Business.SubTable<dorbenor.timetracking.Core.KonfiguracjaUI> this[DefWniosku defwniosku] { get { return new Soneta.Business.SubTable<dorbenor.timetracking.Core.KonfiguracjaUI>(this, defwniosku); } }
                 /// <summary>
                 /// Prefix lookup on definition and name; it can return several rows because ID is
                 /// still part of the key.
@@ -287,7 +287,7 @@ namespace dorbenor.timetracking.Core
                       value = value?.TrimEnd() ?? "";
                       // The length is checked before GetEdit, so a rejected value leaves the row
                       // out of edit mode and unchanged.
-                      if (value.Length > NazwaLength) throw new Soneta.Business.ValueToLongException((Soneta.Business.IRow)this, "Nazwa", NazwaLength);
+                      if (value.Length > NazwaLength) throw new Soneta.Business.ValueToLongException(this, "Nazwa", NazwaLength);
                       base.GetEdit(this.record == null, false);
                       record.Nazwa = value;
                       // Nazwa is part of WgNazwa and WgDefWnioskuNazwa, so both are resynced.
@@ -306,7 +306,7 @@ namespace dorbenor.timetracking.Core
                 set { KonfiguracjaUISchema.TrescPLBeforeEdit?.Invoke(this, ref value);
                       value = value?.TrimEnd() ?? "";
                       // The limit is 200 after trimming, the same as for TrescEN.
-                      if (value.Length > TrescPLLength) throw new Soneta.Business.ValueToLongException((Soneta.Business.IRow)this, "TrescPL", TrescPLLength);
+                      if (value.Length > TrescPLLength) throw new Soneta.Business.ValueToLongException(this, "TrescPL", TrescPLLength);
                       base.GetEdit(this.record == null, false);
                       record.TrescPL = value;
                       KonfiguracjaUISchema.TrescPLAfterEdit?.Invoke((KonfiguracjaUI)this); }
@@ -320,7 +320,7 @@ namespace dorbenor.timetracking.Core
                 get { if (this.record == null) base.GetRecord(); return record.TrescEN; }
                 set { KonfiguracjaUISchema.TrescENBeforeEdit?.Invoke(this, ref value);
                       value = value?.TrimEnd() ?? "";
-                      if (value.Length > TrescENLength) throw new Soneta.Business.ValueToLongException((Soneta.Business.IRow)this, "TrescEN", TrescENLength);
+                      if (value.Length > TrescENLength) throw new Soneta.Business.ValueToLongException(this, "TrescEN", TrescENLength);
                       base.GetEdit(this.record == null, false);
                       record.TrescEN = value;
                       KonfiguracjaUISchema.TrescENAfterEdit?.Invoke((KonfiguracjaUI)this); }

@@ -49,7 +49,7 @@ namespace dorbenor.timetracking.Core
                     {
                         // Narrows the key to the rows whose manager level equals the given
                         // PoziomStruktura.
-                        return new SubTable<TimeTrackingCoreConfig>((SubTable)this, (object)domyslnykierownik);
+                        return new SubTable<TimeTrackingCoreConfig>(this, domyslnykierownik);
                     }
                 }
             }
@@ -69,7 +69,7 @@ namespace dorbenor.timetracking.Core
                     {
                         // Narrows the key to the rows whose deputy level equals the given
                         // PoziomStruktura.
-                        return new SubTable<TimeTrackingCoreConfig>((SubTable)this, (object)domyslnyzastepca);
+                        return new SubTable<TimeTrackingCoreConfig>(this, domyslnyzastepca);
                     }
                 }
             }
@@ -82,7 +82,7 @@ namespace dorbenor.timetracking.Core
             public new TimeTrackingCoreConfig this[Guid guid] { get { return (TimeTrackingCoreConfig)base[guid]; } }
             protected override Row CreateRow(RowCreator creator)
             {
-                return (Row)new TimeTrackingCoreConfig();
+                return new TimeTrackingCoreConfig();
             }
 
             [Soneta.Langs.TranslateIgnore]

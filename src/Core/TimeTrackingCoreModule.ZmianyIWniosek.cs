@@ -450,7 +450,7 @@ namespace dorbenor.timetracking.Core
           ZmianyIWniosekRecord result = (ZmianyIWniosekRecord)this.MemberwiseClone();
           // MemberwiseClone copies the MemoText reference. The memo is cloned on its own so that
           // editing the copy's description leaves the original's untouched.
-          if (this.Opis != null) result.Opis = (global::Soneta.Business.MemoText)this.Opis.Clone();
+          if (this.Opis != null) result.Opis = this.Opis.Clone();
           return result;
         }
         #endregion
