@@ -108,15 +108,15 @@ namespace dorbenor.timetracking.Core
 		   {
 				 // MemberwiseClone copies references, so Numer and Log are cloned separately to
 				 // keep the copy from sharing them with this record.
-				 AutoTaskLogRecord o = (AutoTaskLogRecord)(base.MemberwiseClone());
-				 o.Numer = (CoreModule.NumerDokumentuRecord)Numer.Clone();
+				 AutoTaskLogRecord clone = (AutoTaskLogRecord)(base.MemberwiseClone());
+				 clone.Numer = (CoreModule.NumerDokumentuRecord)Numer.Clone();
 				 // Log may be null on a record that has not loaded it, and then the copy keeps
 				 // null.
 				 if (Log != null) 
 				 { 
-					 o.Log = Log.Clone();
+					 clone.Log = Log.Clone();
 				 }
-				return o;
+				return clone;
 			}
 
 			/// <summary>

@@ -82,9 +82,9 @@ namespace dorbenor.timetracking.Core
             /// </summary>
             protected override bool CalcReadOnly()
             {
-                var o = false;
-                DefObiegowkaElemSchema.OnCalcReadOnly?.Invoke((DefObiegowkaElem)this, ref o);
-                return o;
+                var readOnly = false;
+                DefObiegowkaElemSchema.OnCalcReadOnly?.Invoke((DefObiegowkaElem)this, ref readOnly);
+                return readOnly;
             }
 
             /// <summary>
@@ -393,9 +393,9 @@ namespace dorbenor.timetracking.Core
             /// </summary>
             protected override bool CalcReadOnly()
             {
-                var o = false;
-                DefWnioskuKalendarzSchema.OnCalcReadOnly?.Invoke((DefWnioskuKalendarz)this, ref o);
-                return o;
+                var readOnly = false;
+                DefWnioskuKalendarzSchema.OnCalcReadOnly?.Invoke((DefWnioskuKalendarz)this, ref readOnly);
+                return readOnly;
             }
 
             /// <summary>
