@@ -29,25 +29,25 @@ namespace dorbenor.timetracking.Core
 				base.OnEditing();
 				// The base handler runs first, so subscribers see the row after the framework has
 				// put it into edit state.
-				AutoTaskLogSchema.OnEditing?.Invoke((AutoTaskLogRow)this);
+				AutoTaskLogSchema.OnEditing?.Invoke(this);
 			}
 
 			protected override void OnDeleting()
 			{
 				base.OnDeleting();
-				AutoTaskLogSchema.OnDeleting?.Invoke((AutoTaskLogRow)this);
+				AutoTaskLogSchema.OnDeleting?.Invoke(this);
 			}
 
 			protected override void OnDeleted()
 			{
 				base.OnDeleted();
-				AutoTaskLogSchema.OnDeleted?.Invoke((AutoTaskLogRow)this);
+				AutoTaskLogSchema.OnDeleted?.Invoke(this);
 			}
 
 			protected override void OnRepacked()
 			{
 				base.OnRepacked();
-				AutoTaskLogSchema.OnRepacked?.Invoke((AutoTaskLogRow)this);
+				AutoTaskLogSchema.OnRepacked?.Invoke(this);
 			}
 
 			void IRowInvoker.Invoke(Action<RowBase> invoker)
@@ -108,15 +108,15 @@ namespace dorbenor.timetracking.Core
 		   {
 				 // MemberwiseClone copies references, so Numer and Log are cloned separately to
 				 // keep the copy from sharing them with this record.
-				 AutoTaskLogRecord o = (AutoTaskLogRecord)(base.MemberwiseClone());
-				 o.Numer = (CoreModule.NumerDokumentuRecord)Numer.Clone();
+				 AutoTaskLogRecord clone = (AutoTaskLogRecord)(base.MemberwiseClone());
+				 clone.Numer = (CoreModule.NumerDokumentuRecord)Numer.Clone();
 				 // Log may be null on a record that has not loaded it, and then the copy keeps
 				 // null.
 				 if (Log != null) 
 				 { 
-					 o.Log = (MemoText)Log.Clone();
+					 clone.Log = Log.Clone();
 				 }
-				return o;
+				return clone;
 			}
 
 			/// <summary>
@@ -323,7 +323,7 @@ namespace dorbenor.timetracking.Core
 						// Find on the complete key yields at most one row, so this setting is the
 						// one match for that combination of task, step, recipient, level, days and
 						// subject.
-						return (AutoTaskPowiadomienie)this.Find(autotask, krok, _operator, poziom, dni, maildotyczy);
+						return this.Find(autotask, krok, _operator, poziom, dni, maildotyczy);
 					}
 				}
 			}
@@ -334,7 +334,7 @@ namespace dorbenor.timetracking.Core
 			public TimeTrackingCoreModule Module { get { return (TimeTrackingCoreModule)base.Module; } }
 			public IQueryable<AutoTaskPowiadomienie> AsQuery()
 			{
-				return (IQueryable<AutoTaskPowiadomienie>)base.AsQuery<AutoTaskPowiadomienie>();
+				return base.AsQuery<AutoTaskPowiadomienie>();
 			}
 
 			#region Indexers
@@ -348,7 +348,7 @@ namespace dorbenor.timetracking.Core
 
 			protected override Row CreateRow(RowCreator creator)
 			{
-				return (Row)new AutoTaskPowiadomienie(creator);
+				return new AutoTaskPowiadomienie(creator);
 			}
 
 			[TranslateIgnore]

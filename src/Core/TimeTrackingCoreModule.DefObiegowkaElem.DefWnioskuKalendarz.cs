@@ -38,7 +38,7 @@ namespace dorbenor.timetracking.Core
                     // Hooks run before the edit starts and get the value by ref, so they can
                     // change what is stored or throw to stop the edit before any record is
                     // touched.
-                    DefObiegowkaElemSchema.ZablokowanyBeforeEdit?.Invoke((DefObiegowkaElemRow)(DefObiegowkaElem)(object)this, ref value);
+                    DefObiegowkaElemSchema.ZablokowanyBeforeEdit?.Invoke((DefObiegowkaElem)this, ref value);
                     // The first argument asks for the record to be loaded when it is still
                     // missing; the editable record is only needed after the hooks have agreed to
                     // the value.
@@ -46,7 +46,7 @@ namespace dorbenor.timetracking.Core
                     this.record.Zablokowany = value;
                     // Runs only after the new value is in the record, so handlers read the stored
                     // value.
-                    DefObiegowkaElemSchema.ZablokowanyAfterEdit?.Invoke((DefObiegowkaElemRow)(DefObiegowkaElem)(object)this);
+                    DefObiegowkaElemSchema.ZablokowanyAfterEdit?.Invoke((DefObiegowkaElem)this);
                 }
             }
 
@@ -65,14 +65,14 @@ namespace dorbenor.timetracking.Core
             public sealed override AccessRights GetObjectRight()
             {
                 var right = this.CalcObjectRight();
-                DefObiegowkaElemSchema.OnCalcObjectRight?.Invoke((DefObiegowkaElemRow)(DefObiegowkaElem)(object)this, ref right);
+                DefObiegowkaElemSchema.OnCalcObjectRight?.Invoke((DefObiegowkaElem)this, ref right);
                 return right;
             }
 
             protected sealed override AccessRights GetParentsObjectRight()
             {
                 var right = this.CalcParentsObjectRight();
-                DefObiegowkaElemSchema.OnCalcParentsObjectRight?.Invoke((DefObiegowkaElemRow)(DefObiegowkaElem)(object)this, ref right);
+                DefObiegowkaElemSchema.OnCalcParentsObjectRight?.Invoke((DefObiegowkaElem)this, ref right);
                 return right;
             }
 
@@ -82,9 +82,9 @@ namespace dorbenor.timetracking.Core
             /// </summary>
             protected override bool CalcReadOnly()
             {
-                var o = false;
-                DefObiegowkaElemSchema.OnCalcReadOnly?.Invoke((DefObiegowkaElemRow)(DefObiegowkaElem)(object)this, ref o);
-                return o;
+                var readOnly = false;
+                DefObiegowkaElemSchema.OnCalcReadOnly?.Invoke((DefObiegowkaElem)this, ref readOnly);
+                return readOnly;
             }
 
             /// <summary>
@@ -94,37 +94,37 @@ namespace dorbenor.timetracking.Core
             protected override void OnAdded()
             {
                 base.OnAdded();
-                DefObiegowkaElemSchema.OnAdded?.Invoke((DefObiegowkaElemRow)(DefObiegowkaElem)(object)this);
+                DefObiegowkaElemSchema.OnAdded?.Invoke((DefObiegowkaElem)this);
             }
 
             protected override void OnLoaded()
             {
                 base.OnLoaded();
-                DefObiegowkaElemSchema.OnLoaded?.Invoke((DefObiegowkaElemRow)(DefObiegowkaElem)(object)this);
+                DefObiegowkaElemSchema.OnLoaded?.Invoke((DefObiegowkaElem)this);
             }
 
             protected override void OnEditing()
             {
                 base.OnEditing();
-                DefObiegowkaElemSchema.OnEditing?.Invoke((DefObiegowkaElemRow)(DefObiegowkaElem)(object)this);
+                DefObiegowkaElemSchema.OnEditing?.Invoke((DefObiegowkaElem)this);
             }
 
             protected override void OnDeleting()
             {
                 base.OnDeleting();
-                DefObiegowkaElemSchema.OnDeleting?.Invoke((DefObiegowkaElemRow)(DefObiegowkaElem)(object)this);
+                DefObiegowkaElemSchema.OnDeleting?.Invoke((DefObiegowkaElem)this);
             }
 
             protected override void OnDeleted()
             {
                 base.OnDeleted();
-                DefObiegowkaElemSchema.OnDeleted?.Invoke((DefObiegowkaElemRow)(DefObiegowkaElem)(object)this);
+                DefObiegowkaElemSchema.OnDeleted?.Invoke((DefObiegowkaElem)this);
             }
 
             protected override void OnRepacked()
             {
                 base.OnRepacked();
-                DefObiegowkaElemSchema.OnRepacked?.Invoke((DefObiegowkaElemRow)(DefObiegowkaElem)(object)this);
+                DefObiegowkaElemSchema.OnRepacked?.Invoke((DefObiegowkaElem)this);
             }
         }
 
@@ -193,21 +193,21 @@ namespace dorbenor.timetracking.Core
             /// Combine appends, so handlers run in registration order and nothing removes them; for
             /// ref delegates each handler sees the value left by the one before.
             /// </summary>
-            public static void AddNazwaBeforeEdit(RowDelegate<DefObiegowkaElemRow, string> value) { NazwaBeforeEdit = (RowDelegate<DefObiegowkaElemRow, string>)Delegate.Combine(NazwaBeforeEdit, (Delegate)value); }
-            public static void AddNazwaAfterEdit(RowDelegate<DefObiegowkaElemRow> value) { NazwaAfterEdit = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(NazwaAfterEdit, (Delegate)value); }
-            public static void AddRodzajBeforeEdit(RowDelegate<DefObiegowkaElemRow, dorbenor.timetracking.Enums.RodzajElementuObiegowka> value) { RodzajBeforeEdit = (RowDelegate<DefObiegowkaElemRow, dorbenor.timetracking.Enums.RodzajElementuObiegowka>)Delegate.Combine(RodzajBeforeEdit, (Delegate)value); }
-            public static void AddRodzajAfterEdit(RowDelegate<DefObiegowkaElemRow> value) { RodzajAfterEdit = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(RodzajAfterEdit, (Delegate)value); }
-            public static void AddZablokowanyBeforeEdit(RowDelegate<DefObiegowkaElemRow, bool> value) { ZablokowanyBeforeEdit = (RowDelegate<DefObiegowkaElemRow, bool>)Delegate.Combine(ZablokowanyBeforeEdit, (Delegate)value); }
-            public static void AddZablokowanyAfterEdit(RowDelegate<DefObiegowkaElemRow> value) { ZablokowanyAfterEdit = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(ZablokowanyAfterEdit, (Delegate)value); }
-            public static void AddOnLoaded(RowDelegate<DefObiegowkaElemRow> value) { OnLoaded = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnLoaded, (Delegate)value); }
-            public static void AddOnAdded(RowDelegate<DefObiegowkaElemRow> value) { OnAdded = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnAdded, (Delegate)value); }
-            public static void AddOnEditing(RowDelegate<DefObiegowkaElemRow> value) { OnEditing = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnEditing, (Delegate)value); }
-            public static void AddOnDeleting(RowDelegate<DefObiegowkaElemRow> value) { OnDeleting = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnDeleting, (Delegate)value); }
-            public static void AddOnDeleted(RowDelegate<DefObiegowkaElemRow> value) { OnDeleted = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnDeleted, (Delegate)value); }
-            public static void AddOnRepacked(RowDelegate<DefObiegowkaElemRow> value) { OnRepacked = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnRepacked, (Delegate)value); }
-            public static void AddOnCalcObjectRight(RowAccessRightsDelegate<DefObiegowkaElemRow> value) { OnCalcObjectRight = (RowAccessRightsDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnCalcObjectRight, (Delegate)value); }
-            public static void AddOnCalcParentsObjectRight(RowAccessRightsDelegate<DefObiegowkaElemRow> value) { OnCalcParentsObjectRight = (RowAccessRightsDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnCalcParentsObjectRight, (Delegate)value); }
-            public static void AddOnCalcReadOnly(RowReadOnlyDelegate<DefObiegowkaElemRow> value) { OnCalcReadOnly = (RowReadOnlyDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnCalcReadOnly, (Delegate)value); }
+            public static void AddNazwaBeforeEdit(RowDelegate<DefObiegowkaElemRow, string> value) { NazwaBeforeEdit = (RowDelegate<DefObiegowkaElemRow, string>)Delegate.Combine(NazwaBeforeEdit, value); }
+            public static void AddNazwaAfterEdit(RowDelegate<DefObiegowkaElemRow> value) { NazwaAfterEdit = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(NazwaAfterEdit, value); }
+            public static void AddRodzajBeforeEdit(RowDelegate<DefObiegowkaElemRow, dorbenor.timetracking.Enums.RodzajElementuObiegowka> value) { RodzajBeforeEdit = (RowDelegate<DefObiegowkaElemRow, dorbenor.timetracking.Enums.RodzajElementuObiegowka>)Delegate.Combine(RodzajBeforeEdit, value); }
+            public static void AddRodzajAfterEdit(RowDelegate<DefObiegowkaElemRow> value) { RodzajAfterEdit = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(RodzajAfterEdit, value); }
+            public static void AddZablokowanyBeforeEdit(RowDelegate<DefObiegowkaElemRow, bool> value) { ZablokowanyBeforeEdit = (RowDelegate<DefObiegowkaElemRow, bool>)Delegate.Combine(ZablokowanyBeforeEdit, value); }
+            public static void AddZablokowanyAfterEdit(RowDelegate<DefObiegowkaElemRow> value) { ZablokowanyAfterEdit = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(ZablokowanyAfterEdit, value); }
+            public static void AddOnLoaded(RowDelegate<DefObiegowkaElemRow> value) { OnLoaded = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnLoaded, value); }
+            public static void AddOnAdded(RowDelegate<DefObiegowkaElemRow> value) { OnAdded = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnAdded, value); }
+            public static void AddOnEditing(RowDelegate<DefObiegowkaElemRow> value) { OnEditing = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnEditing, value); }
+            public static void AddOnDeleting(RowDelegate<DefObiegowkaElemRow> value) { OnDeleting = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnDeleting, value); }
+            public static void AddOnDeleted(RowDelegate<DefObiegowkaElemRow> value) { OnDeleted = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnDeleted, value); }
+            public static void AddOnRepacked(RowDelegate<DefObiegowkaElemRow> value) { OnRepacked = (RowDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnRepacked, value); }
+            public static void AddOnCalcObjectRight(RowAccessRightsDelegate<DefObiegowkaElemRow> value) { OnCalcObjectRight = (RowAccessRightsDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnCalcObjectRight, value); }
+            public static void AddOnCalcParentsObjectRight(RowAccessRightsDelegate<DefObiegowkaElemRow> value) { OnCalcParentsObjectRight = (RowAccessRightsDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnCalcParentsObjectRight, value); }
+            public static void AddOnCalcReadOnly(RowReadOnlyDelegate<DefObiegowkaElemRow> value) { OnCalcReadOnly = (RowReadOnlyDelegate<DefObiegowkaElemRow>)Delegate.Combine(OnCalcReadOnly, value); }
         }
 
         // ------------------------------------------------------------------ //
@@ -318,7 +318,7 @@ namespace dorbenor.timetracking.Core
             /// </summary>
             protected DefWnioskuKalendarzRow(DefWniosku defwniosku) : base(true)
             {
-                this.CheckAccessDenied((Row)defwniosku);
+                this.CheckAccessDenied(defwniosku);
                 this.GetRecord();
                 // DefWniosku has no public setter; the parent is fixed here at creation and cannot
                 // be moved later.
@@ -342,7 +342,7 @@ namespace dorbenor.timetracking.Core
                 {
                     // Hooks see and may replace the calendar by ref before the row is put into
                     // edit mode.
-                    DefWnioskuKalendarzSchema.KalendarzBeforeEdit?.Invoke((DefWnioskuKalendarzRow)(DefWnioskuKalendarz)(object)this, ref value);
+                    DefWnioskuKalendarzSchema.KalendarzBeforeEdit?.Invoke((DefWnioskuKalendarz)this, ref value);
                     this.GetEdit(this.record == null, false);
                     this.record.Kalendarz = value;
                     // A detached row is not yet in any key index, so only attached rows have their
@@ -352,7 +352,7 @@ namespace dorbenor.timetracking.Core
                         this.ResyncSet(keyInfoDefWnioskuKalendarzKalendarz);
                     // Runs after the key resync, so handlers already see the row under its new
                     // calendar.
-                    DefWnioskuKalendarzSchema.KalendarzAfterEdit?.Invoke((DefWnioskuKalendarzRow)(DefWnioskuKalendarz)(object)this);
+                    DefWnioskuKalendarzSchema.KalendarzAfterEdit?.Invoke((DefWnioskuKalendarz)this);
                 }
             }
 
@@ -377,14 +377,14 @@ namespace dorbenor.timetracking.Core
             public sealed override AccessRights GetObjectRight()
             {
                 var right = this.CalcObjectRight();
-                DefWnioskuKalendarzSchema.OnCalcObjectRight?.Invoke((DefWnioskuKalendarzRow)(DefWnioskuKalendarz)(object)this, ref right);
+                DefWnioskuKalendarzSchema.OnCalcObjectRight?.Invoke((DefWnioskuKalendarz)this, ref right);
                 return right;
             }
 
             protected sealed override AccessRights GetParentsObjectRight()
             {
                 var right = this.CalcParentsObjectRight();
-                DefWnioskuKalendarzSchema.OnCalcParentsObjectRight?.Invoke((DefWnioskuKalendarzRow)(DefWnioskuKalendarz)(object)this, ref right);
+                DefWnioskuKalendarzSchema.OnCalcParentsObjectRight?.Invoke((DefWnioskuKalendarz)this, ref right);
                 return right;
             }
 
@@ -393,9 +393,9 @@ namespace dorbenor.timetracking.Core
             /// </summary>
             protected override bool CalcReadOnly()
             {
-                var o = false;
-                DefWnioskuKalendarzSchema.OnCalcReadOnly?.Invoke((DefWnioskuKalendarzRow)(DefWnioskuKalendarz)(object)this, ref o);
-                return o;
+                var readOnly = false;
+                DefWnioskuKalendarzSchema.OnCalcReadOnly?.Invoke((DefWnioskuKalendarz)this, ref readOnly);
+                return readOnly;
             }
 
             /// <summary>
@@ -408,44 +408,44 @@ namespace dorbenor.timetracking.Core
             protected override void OnAdded()
             {
                 base.OnAdded();
-                DefWnioskuKalendarzSchema.OnAdded?.Invoke((DefWnioskuKalendarzRow)(DefWnioskuKalendarz)(object)this);
+                DefWnioskuKalendarzSchema.OnAdded?.Invoke((DefWnioskuKalendarz)this);
             }
 
             protected override void OnLoaded()
             {
                 base.OnLoaded();
-                DefWnioskuKalendarzSchema.OnLoaded?.Invoke((DefWnioskuKalendarzRow)(DefWnioskuKalendarz)(object)this);
+                DefWnioskuKalendarzSchema.OnLoaded?.Invoke((DefWnioskuKalendarz)this);
             }
 
             protected override void OnEditing()
             {
                 base.OnEditing();
-                DefWnioskuKalendarzSchema.OnEditing?.Invoke((DefWnioskuKalendarzRow)(DefWnioskuKalendarz)(object)this);
+                DefWnioskuKalendarzSchema.OnEditing?.Invoke((DefWnioskuKalendarz)this);
             }
 
             protected override void OnDeleting()
             {
                 base.OnDeleting();
-                DefWnioskuKalendarzSchema.OnDeleting?.Invoke((DefWnioskuKalendarzRow)(DefWnioskuKalendarz)(object)this);
+                DefWnioskuKalendarzSchema.OnDeleting?.Invoke((DefWnioskuKalendarz)this);
             }
 
             protected override void OnDeleted()
             {
                 base.OnDeleted();
-                DefWnioskuKalendarzSchema.OnDeleted?.Invoke((DefWnioskuKalendarzRow)(DefWnioskuKalendarz)(object)this);
+                DefWnioskuKalendarzSchema.OnDeleted?.Invoke((DefWnioskuKalendarz)this);
             }
 
             protected override void OnRepacked()
             {
                 base.OnRepacked();
-                DefWnioskuKalendarzSchema.OnRepacked?.Invoke((DefWnioskuKalendarzRow)(DefWnioskuKalendarz)(object)this);
+                DefWnioskuKalendarzSchema.OnRepacked?.Invoke((DefWnioskuKalendarz)this);
             }
 
             /// <summary>
             /// Locking is delegated to the parent request definition, so these rows lock together
             /// with their owner.
             /// </summary>
-            protected override void LockGuidedRoot() => this.LockGuidedRoot((Row)this.DefWniosku);
+            protected override void LockGuidedRoot() => this.LockGuidedRoot(this.DefWniosku);
         }
 
         /// <summary>Definicja wniosków per kalendarz — record.</summary>
@@ -493,17 +493,17 @@ namespace dorbenor.timetracking.Core
             /// <summary>
             /// Adding a handler twice makes it run twice.
             /// </summary>
-            public static void AddKalendarzBeforeEdit(RowDelegate<DefWnioskuKalendarzRow, KalendarzBase> value) { KalendarzBeforeEdit = (RowDelegate<DefWnioskuKalendarzRow, KalendarzBase>)Delegate.Combine(KalendarzBeforeEdit, (Delegate)value); }
-            public static void AddKalendarzAfterEdit(RowDelegate<DefWnioskuKalendarzRow> value) { KalendarzAfterEdit = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(KalendarzAfterEdit, (Delegate)value); }
-            public static void AddOnLoaded(RowDelegate<DefWnioskuKalendarzRow> value) { OnLoaded = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnLoaded, (Delegate)value); }
-            public static void AddOnAdded(RowDelegate<DefWnioskuKalendarzRow> value) { OnAdded = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnAdded, (Delegate)value); }
-            public static void AddOnEditing(RowDelegate<DefWnioskuKalendarzRow> value) { OnEditing = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnEditing, (Delegate)value); }
-            public static void AddOnDeleting(RowDelegate<DefWnioskuKalendarzRow> value) { OnDeleting = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnDeleting, (Delegate)value); }
-            public static void AddOnDeleted(RowDelegate<DefWnioskuKalendarzRow> value) { OnDeleted = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnDeleted, (Delegate)value); }
-            public static void AddOnRepacked(RowDelegate<DefWnioskuKalendarzRow> value) { OnRepacked = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnRepacked, (Delegate)value); }
-            public static void AddOnCalcObjectRight(RowAccessRightsDelegate<DefWnioskuKalendarzRow> value) { OnCalcObjectRight = (RowAccessRightsDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnCalcObjectRight, (Delegate)value); }
-            public static void AddOnCalcParentsObjectRight(RowAccessRightsDelegate<DefWnioskuKalendarzRow> value) { OnCalcParentsObjectRight = (RowAccessRightsDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnCalcParentsObjectRight, (Delegate)value); }
-            public static void AddOnCalcReadOnly(RowReadOnlyDelegate<DefWnioskuKalendarzRow> value) { OnCalcReadOnly = (RowReadOnlyDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnCalcReadOnly, (Delegate)value); }
+            public static void AddKalendarzBeforeEdit(RowDelegate<DefWnioskuKalendarzRow, KalendarzBase> value) { KalendarzBeforeEdit = (RowDelegate<DefWnioskuKalendarzRow, KalendarzBase>)Delegate.Combine(KalendarzBeforeEdit, value); }
+            public static void AddKalendarzAfterEdit(RowDelegate<DefWnioskuKalendarzRow> value) { KalendarzAfterEdit = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(KalendarzAfterEdit, value); }
+            public static void AddOnLoaded(RowDelegate<DefWnioskuKalendarzRow> value) { OnLoaded = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnLoaded, value); }
+            public static void AddOnAdded(RowDelegate<DefWnioskuKalendarzRow> value) { OnAdded = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnAdded, value); }
+            public static void AddOnEditing(RowDelegate<DefWnioskuKalendarzRow> value) { OnEditing = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnEditing, value); }
+            public static void AddOnDeleting(RowDelegate<DefWnioskuKalendarzRow> value) { OnDeleting = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnDeleting, value); }
+            public static void AddOnDeleted(RowDelegate<DefWnioskuKalendarzRow> value) { OnDeleted = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnDeleted, value); }
+            public static void AddOnRepacked(RowDelegate<DefWnioskuKalendarzRow> value) { OnRepacked = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnRepacked, value); }
+            public static void AddOnCalcObjectRight(RowAccessRightsDelegate<DefWnioskuKalendarzRow> value) { OnCalcObjectRight = (RowAccessRightsDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnCalcObjectRight, value); }
+            public static void AddOnCalcParentsObjectRight(RowAccessRightsDelegate<DefWnioskuKalendarzRow> value) { OnCalcParentsObjectRight = (RowAccessRightsDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnCalcParentsObjectRight, value); }
+            public static void AddOnCalcReadOnly(RowReadOnlyDelegate<DefWnioskuKalendarzRow> value) { OnCalcReadOnly = (RowReadOnlyDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnCalcReadOnly, value); }
         }
 
         /// <summary>Definicja przyczyn (DefPrzyczyny) table.</summary>
